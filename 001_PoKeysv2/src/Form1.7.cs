@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using PoKeysDevice_DLL;
-using PoKeysDevice_DLL.USB;
 using System.IO.Ports;
-using PoKeys_v2.UI;
 using System.IO;
-using PoKeysDevice_DLL.Firmware;
 using System.Xml.Serialization;
 using System.Xml;
 

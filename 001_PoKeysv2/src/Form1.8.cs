@@ -6,18 +6,13 @@ using System.Drawing;
 
 
 using PoKeys_v2.Sensors;
-using PoKeys_v2.Activation;
 
 using PoKeysDevice_DLL;
 using PoKeys_v2.Peripherals;
-using PoKeys_v2.Macros;
 using PoKeys_v2.NetworkDeviceOptions;
 using System.ComponentModel;
 
 
-using PoKeys_v2.Misc;
-using PoKeys_v2.License;
-using PoKeys_v2.OEM;
 using PoKeys_v2.Peripherals.PoExtBusSmart;
 
 namespace PoKeys_v2

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using PoKeys;
 using System.Runtime.InteropServices;
 using System.Resources;
 using System.Drawing.Drawing2D;

@@ -130,12 +130,44 @@ namespace PoKeys_v2
         }
 }
 
-    class cAppUpdates
+    class cCheckForUpdates
     {
         cPKUD PKUD = null;
+        System.Threading.SynchronizationContext uiContext;
 
+        /// <summary>
+        /// Checks for a newer program version in the background when a check is switched on and
+        /// the OEM data allows software updates.
+        /// </summary>
+        public void StartCheck()
+        {
+            if (Program.OEM.bDisableSoftwareUpdates) return;
+            if (!Properties.Settings.Default.CheckForUpdates && !Properties.Settings.Default.CheckForBeta) return;
+            uiContext = System.Threading.SynchronizationContext.Current;
+            System.Threading.Thread thread = new System.Threading.Thread(CheckUpdates);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        /// <summary>
+        /// Reads the update index and tells the user when it names a newer version than this one.
+        /// Versions are compared as major, then minor; the major packs two numbers as in
+        /// cFirmwareFile.GetVersionString (55 with minor 15 is 4.7.15).
+        /// </summary>
         public void CheckUpdates()
         {
+            CheckAppUpdates();
+            if (PKUD == null) return;
+            if ((PKUD.MajorVersion > Program.currentMajorVersionApp) ||
+                ((PKUD.MajorVersion == Program.currentMajorVersionApp) && (PKUD.MinorVersion > Program.currentMinorVersionApp)))
+            {
+                string version = (PKUD.MajorVersion / 16 + 1).ToString() + "." + (PKUD.MajorVersion % 16).ToString() + "." + PKUD.MinorVersion.ToString();
+                string text = Program.UILang.GetText("A new version of the application is available: ") + version + "\n" + PKUD.Message;
+                if (uiContext != null)
+                    uiContext.Post(delegate { MessageBox.Show(text, Program.UILang.GetText("Application update")); }, null);
+                else
+                    MessageBox.Show(text, Program.UILang.GetText("Application update"));
+            }
         }
 
         void CheckAppUpdates()
@@ -190,7 +222,7 @@ namespace PoKeys_v2
         }
     }
 
-    class cPKUD
+    public class cPKUD
     {
         public int MajorVersion = 0;
         public int MinorVersion = 0;

@@ -471,6 +471,12 @@ public struct sPoKeysDeviceData
     public string DeviceName;
     public string DeviceTypeName;
     public string BuildDate;
+    public string DeviceHWName;
+    public bool deviceIsBootloader;
+    public int FWtype;
+    public int HWtype;
+    public int SecondaryFirmwareVersionMajor;
+    public int SecondaryFirmwareVersionMinor;
 };
 
 public struct sPoKeysNetworkDeviceData
@@ -607,7 +613,15 @@ public struct sPoKeysEncoder
         /**
         \brief Device connected via Ethernet network.
         */
-        NetworkDevice
+        NetworkDevice,
+        /// Other names of the two connection types
+        USB = USBDevice,
+        USBConnection = USBDevice,
+        Network = NetworkDevice,
+        NET = NetworkDevice,
+        NETWORK = NetworkDevice,
+        Ethernet = NetworkDevice,
+        EthernetConnection = NetworkDevice
     };
     /**
     \enum ePoKeysDLLOperations
@@ -657,7 +671,22 @@ public struct sPoKeysEncoder
         /// Pin might be used as digital counter
         digitalCounter = 0x40,
         /// Pin is inverted
-        invertPin = 0x80
+        invertPin = 0x80,
+        /// Pin cannot be selected (same value as reserved)
+        NotAvailable = 1,
+        /// Pin is not installed (no capability)
+        PC_NotInstalled = 0,
+        PC_AnalogIn = 8,
+        /// Pin used only as SPI MOSI
+        SPI_MOSI = 0x100,
+        PIN_CAP_NONE = 0,
+        PIN_CAP_RESERVED = 1,
+        PIN_CAP_DIGITAL_IN = 2,
+        PIN_CAP_DIGITAL_OUT = 4,
+        PIN_CAP_ANALOG_IN = 8,
+        /// Pin function values (as frmIO's pinFunctionsEnum)
+        pinFunctionDigitalOutput = 4,
+        pinFunctionAnalogInput = 8
     }
 
     public enum ePinMappingType
@@ -674,6 +703,59 @@ public struct sPoKeysEncoder
     */
     public enum ePoKeysDeviceSupport
     {
-        UltraFastEncoders = 0
+        UltraFastEncoders = 0,
+        // Feature indices of the menus that check them
+        Joystick = 4,
+        EncoderMapping = 6,
+        FastEncoders = 7,
+        Macros = 8,
+        MatrixKeyboard = 9,
+        PWM = 12,
+        LCDSupport = 13,
+        LEDDisplaySupport = 14,
+        AuxilaryBus = 16,
+        StartOutputs = 20,
+        AdditionalOptions = 23,
+        UltraFastEncoderSettings = 27,
+        LCDWebServerCosm = 28,
+        AdvancedFailsafeSettings = 30,
+        ReportServerSettings = 32,
+        StartOutputValues = 35,
+        USBConfiguration = 37,
+        PULSEENGINE_V2 = 39,
+        EasySensors = 42,
+        LCDWebServerReports = 44,
+        DelayedStart = 48,
+        MCSOutputs = 52,
+        Modbus = 58,
+        FastUSB = 61,
+        BinaryUDP = 68,
+        // Features no menu checks
+        TriggeredInputs = 100,
+        TypeMaticDelay,
+        frmRelay,
+        AnalogRCFilter,
+        ButtonMapUp,
+        ExtJoystick,
+        MatrixKeyboardTriggeredInputs,
+        MatrixKeyboardDecimation,
+        CosmSupport,
+        CustomSensorUnits,
+        PoCAN,
+        MiscUSB,
+        CounterDirPin,
+        FastUSBFlag,
+        CORE_WEBINTERFACE,
+        UDP_SERVICES,
+        DEVICE_FEATURE_DST_TIME,
+        PoKeysDevice512,
+        AdvancedReportsServer,
+        DashboardItemsEx,
+        DSP_REPORTS,
+        BacklashCompensation,
+        PoStepDrivers,
+        TorqueCorrection,
+        UseStepsPerSec,
+        EmergencyPin
     }
 }

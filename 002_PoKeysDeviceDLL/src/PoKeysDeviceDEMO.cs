@@ -35,9 +35,18 @@ namespace PoKeysDevice_DLL
 	    /// 12 (120 ms). Changing this one value scales every delay at once.
 	    /// </summary>
 	    private int sim_delay = 10;
+	    /// <summary>
+	    /// Device type reported by GetDeviceType; 11 unless given to the constructor.
+	    /// </summary>
+	    private int type = 11;
 
 	    public PoKeysDeviceDEMO()
 	    {
+	    }
+
+	    public PoKeysDeviceDEMO(int type)
+	    {
+		    this.type = type;
 	    }
 
 	    public override int EnumerateDevices()
@@ -174,11 +183,12 @@ namespace PoKeysDevice_DLL
 	    }
 
 	    /// <summary>
-	    /// Type 11 is also what GetPinCapabilities compares against its threshold of 10.
+	    /// The type given to the constructor (11 by default), which GetPinCapabilities compares
+	    /// against its threshold of 10.
 	    /// </summary>
 	    public override int GetDeviceType()
 	    {
-		    return 11;
+		    return type;
 	    }
 
 	    public override string GetDeviceTypeName()
@@ -1480,7 +1490,7 @@ namespace PoKeysDevice_DLL
 		    if ((pinID >= 41) && (pinID <= 47))
 			    result |= ePinCap.analogInput;
 
-		    // GetDeviceType always returns 11 here, so the first test always passes and the result
+		    // For a type of 10 or more (the default is 11) the first test passes and the result
 		    // depends only on IsCounterAvailable. The byte cast wraps pinID values above 255, so
 		    // 300 is checked as pin 44.
 		    if ((GetDeviceType() >= 10) && (IsCounterAvailable((byte)pinID)))

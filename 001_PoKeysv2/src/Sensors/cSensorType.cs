@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PoKeys_v2.Sensors.SensorDefinitions;
 
 namespace PoKeys_v2.Sensors
 {

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using PoKeysDevice_DLL;
-using Encoder_v2;
 
 namespace PoKeys_v2.Sensors
 {

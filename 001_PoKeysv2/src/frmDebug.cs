@@ -1,0 +1,65 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using PoKeysDevice_DLL;
+
+namespace PoKeys_v2
+{
+    /// <summary>
+    /// Debug window: shows the device debug value with the selected index (GetDebugValueEx),
+    /// read again every 250 ms.
+    /// </summary>
+    public partial class frmDebug : Form
+    {
+        public PoKeysDevice MyDevice = new PoKeysDevice();
+        public Settings MySettings;
+
+        public frmDebug()
+        {
+            InitializeComponent();
+
+            Program.UILang.TranslateForm(this);
+        }
+
+        private void frmDebug_Load(object sender, EventArgs e)
+        {
+            tmrRefresh_Tick(null, null);
+            tmrRefresh.Start();
+        }
+
+        private void tmrRefresh_Tick(object sender, EventArgs e)
+        {
+            byte[] value = new byte[56];
+            if (!MyDevice.GetDebugValueEx((byte)numIndex.Value, ref value))
+            {
+                txtValues.Text = Program.UILang.GetText("Debug value could not be read");
+                return;
+            }
+
+            // 16 bytes a line in hex, then the same bytes as 32-bit values.
+            StringBuilder sb = new StringBuilder();
+            for (int i = 0; i < value.Length; i += 16)
+            {
+                sb.Append(i.ToString("D2") + ":");
+                for (int j = i; j < Math.Min(i + 16, value.Length); j++) sb.Append(" " + value[j].ToString("X2"));
+                sb.Append("\r\n");
+            }
+            sb.Append("\r\n");
+            for (int i = 0; i + 4 <= value.Length; i += 4)
+            {
+                sb.Append("[" + (i / 4) + "] " + BitConverter.ToInt32(value, i) + "\r\n");
+            }
+            txtValues.Text = sb.ToString();
+        }
+
+        private void frmDebug_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            tmrRefresh.Stop();
+        }
+
+        private void cmdClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
