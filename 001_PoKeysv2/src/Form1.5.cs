@@ -139,7 +139,7 @@ namespace PoKeys_v2
         private void LanguageSelection_Click(object sender, EventArgs e)
         {
             string selectedLanguage = (sender as ToolStripMenuItem).Text;
-            for (int index = 1; index < mnuLanguage.DropDownItems.Count; index++)
+            for (int index = 0; index < mnuLanguage.DropDownItems.Count; index++)
             {
                 (mnuLanguage.DropDownItems[index] as ToolStripMenuItem).Checked = Program.UILang.UIlanguages[index] == selectedLanguage;
             }
@@ -277,9 +277,8 @@ namespace PoKeys_v2
                 upgradeFirmwareToolStripMenuItem.Enabled = !MySettings.ConfigurationLocked;
                 poExtBusProToolStripMenuItem.Enabled = !MySettings.ConfigurationLocked;
                 changeDeviceNameToolStripMenuItem.Enabled = !MySettings.ConfigurationLocked;
-                // This overrides the support-based visibility set earlier, so a locked
-                // configuration hides the failsafe item even on boards that support it.
-                failsafeSettingsToolStripMenuItem.Visible = !MySettings.ConfigurationLocked;
+                // A locked configuration also hides the failsafe item on boards that support it.
+                failsafeSettingsToolStripMenuItem.Visible = MyDevice.CheckSupport((ePoKeysDeviceSupport)30) && !MySettings.ConfigurationLocked;
                 changeDevicePIDToolStripMenuItem.Enabled = !MySettings.ConfigurationLocked;
                 defineDefaultDigitalOutputsValuesToolStripMenuItem.Enabled = !MySettings.ConfigurationLocked;
 
@@ -596,6 +595,7 @@ namespace PoKeys_v2
 
         private void cmdSave_Click(object sender, EventArgs e)
         {
+            saveToolStripMenuItem_Click(sender, e);
         }
 
         private void cmdLoad_Click(object sender, EventArgs e)
@@ -680,14 +680,17 @@ namespace PoKeys_v2
             Process[] processes = Process.GetProcesses();
             foreach (Process process in processes)
             {
+                // A process that ends after GetProcesses has no name any more: it is skipped.
+                string name;
+                try { name = process.ProcessName; } catch (InvalidOperationException) { continue; }
                 // Mach3 must match exactly, while Mach4 is matched by prefix. Each flag makes its
                 // warning appear at most once per run.
-                if (process.ProcessName.ToLower() == "mach3" && !bMach3WarningShowed)
+                if (name.ToLower() == "mach3" && !bMach3WarningShowed)
                 {
                     bMach3WarningShowed = true;
                     MessageBox.Show("PoKeys application detected Mach3 running in parallel.\nParallel use of PoKeys configuration application and PoKeys plugin for Mach3 is not supported!.\n\nClose Mach3 or PoKeys configuration application.", "Parallel use of device detected", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
-                if (process.ProcessName.Length > 5 && process.ProcessName.ToLower().Substring(0, 5) == "mach4" && !bMach4WarningShowed)
+                if (name.Length > 5 && name.ToLower().Substring(0, 5) == "mach4" && !bMach4WarningShowed)
                 {
                     bMach4WarningShowed = true;
                     MessageBox.Show("PoKeys application detected Mach4 running in parallel.\nParallel use of PoKeys configuration application and PoKeys plugin for Mach4 is not supported!.\n\nClose Mach4 or PoKeys configuration application.", "Parallel use of device detected", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -67,11 +67,11 @@ namespace PoKeys_v2
                                     if (MySettings.MatrixKeyboardSettings.col_pins[i] == 255)
                                     {
                                         MySettings.MatrixKeyboardSettings.col_pins[i] = tmpPinMap;
-                                        for (int j = 0; j < 16; j++)
+                                        for (int j = 0; j < 8; j++)
                                         {
-                                            if ((j != cmbMatrix.SelectedIndex) && (MySettings.MatrixKeyboardSettings.row_pins[j] == tmpPinMap))
+                                            if ((j != i) && (MySettings.MatrixKeyboardSettings.col_pins[j] == tmpPinMap))
                                             {
-                                                MySettings.MatrixKeyboardSettings.row_pins[j] = 255;
+                                                MySettings.MatrixKeyboardSettings.col_pins[j] = 255;
                                             }
                                         }
                                         RefreshSettings();
@@ -260,9 +260,9 @@ namespace PoKeys_v2
                             for (int i = 0; i < 25; i++)
                             {
                                 if (MySettings.EncoderChannelA[i] == (currentlySelected - 1))
-                                    MySettings.EncoderChannelA[i] = 0;
+                                    MySettings.EncoderChannelA[i] = 255;
                                 if (MySettings.EncoderChannelB[i] == (currentlySelected - 1))
-                                    MySettings.EncoderChannelB[i] = 0;
+                                    MySettings.EncoderChannelB[i] = 255;
                             }
                             int enc = ((int)iEncoderSelection.Value - 1);
                             MySettings.EncoderOptions[enc] = 0;
@@ -647,6 +647,8 @@ namespace PoKeys_v2
             MyDevice.SaveConfigurationAndSetDeviceLock();
             progressBar1.Value = 0;
             disconnectToolStripMenuItem_Click(null, null);
+            // DownloadSettings turned the timer off; the connect dialog comes back with it.
+            tmrCheckState.Enabled = true;
         }
 
         private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

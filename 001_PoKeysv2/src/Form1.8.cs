@@ -705,7 +705,7 @@ namespace PoKeys_v2
         {
             if (!changeFromRefreshSettings && currentlySelected > 0)
             {
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < 4; i++)
                 {
                     if (sender == optsADres[i])
                     {

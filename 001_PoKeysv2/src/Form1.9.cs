@@ -146,7 +146,7 @@ namespace PoKeys_v2
             if (processes.Length > 1)
             {
                 MessageBox.Show(OEM.OEMDeviceName + UILang.GetText(" is already running!"), OEM.OEMDeviceName, MessageBoxButtons.OK);
-                Process process = processes[0];
+                Process process = processes[0].Id != Process.GetCurrentProcess().Id ? processes[0] : processes[1];
                 IntPtr handle = process.MainWindowHandle;
                 ShowWindow((int)handle, SW_RESTORE);
                 SetForegroundWindow((int)handle);

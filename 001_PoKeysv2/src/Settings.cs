@@ -149,6 +149,8 @@ namespace PoKeys_v2
             {
                 DashboardItemsEx[i].Label = new byte[13];
             }
+            // Macro slots stay usable (inactive) until a device read fills them.
+            for (int i = 0; i < Macros.Length; i++) Macros[i] = new Macro();
         }
 
         /// <summary>
@@ -236,6 +238,9 @@ namespace PoKeys_v2
             if (MyDevice.CheckSupport(ePoKeysDeviceSupport.TypeMaticDelay))
             {
                 MyDevice.SetTypeMaticDelaysAndRates(ref PinTypeMaticDelay, ref PinRepeatRate);
+            }
+            if (MyDevice.CheckSupport(ePoKeysDeviceSupport.CounterDirPin))
+            {
                 MyDevice.SetDigitalCounterDirectionPin(ref DigitalInputCounterDirection);
             }
 
@@ -987,12 +992,9 @@ namespace PoKeys_v2
                         //load macro content if the global setting in the software is set to 1
                         if (Properties.Settings.Default.LoadFullMacroContents)
                         {
-                            for (int j = 0; j < 64; j++)
-                            {
-                                MyDevice.MacroGetLength((byte)j, ref Macros[j].Length);
-                                MyDevice.GetMacroKeys((byte)j, ref Macros[j].MacroCodes, ref Macros[j].MacroModifiers);
-                                Macros[j].Updated = true;
-                            }
+                            MyDevice.MacroGetLength((byte)i, ref Macros[i].Length);
+                            MyDevice.GetMacroKeys((byte)i, ref Macros[i].MacroCodes, ref Macros[i].MacroModifiers);
+                            Macros[i].Updated = true;
                         }
                     }
                 }

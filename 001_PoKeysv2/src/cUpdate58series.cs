@@ -267,8 +267,8 @@ namespace PoKeys_v2
         public string GetVersionString()
         {
             // Only meaningful after LoadUpdateFile. Example: updateVersion 0x35 and
-            // updateVersionMinor 0x12 give "v4.2.18".
-            return "v" + ((int)(updateVersion / 16) + 1).ToString() + "." + ((int)(updateVersionMinor % 16)).ToString() + "." + updateVersionMinor.ToString();
+            // updateVersionMinor 0x12 give "v4.5.18".
+            return "v" + ((int)(updateVersion / 16) + 1).ToString() + "." + ((int)(updateVersion % 16)).ToString() + "." + updateVersionMinor.ToString();
         }
 
         /// <summary>

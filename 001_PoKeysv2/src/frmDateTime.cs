@@ -29,9 +29,10 @@ namespace PoKeys_v2
         {
             txtTime.Text = DateTime.Now.ToLongTimeString();
             tmrRefresh.Tick += new EventHandler(tmrRefresh_Tick);
-            // The RTC is read from the device every 100 ms.
+            // The RTC is read from the device every 100 ms while the form is open.
             tmrRefresh.Interval = 100;
             tmrRefresh.Start();
+            this.FormClosed += delegate { tmrRefresh.Stop(); };
 
             cmbDSTOptions.Enabled = myDevice.CheckSupport(PoKeysDevice_DLL.ePoKeysDeviceSupport.DEVICE_FEATURE_DST_TIME);
 

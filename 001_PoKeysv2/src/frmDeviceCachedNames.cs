@@ -36,8 +36,8 @@ namespace PoKeys_v2
 
                 RegistryKey key = Registry.CurrentUser.OpenSubKey(@"System\CurrentControlSet\Control\MediaProperties\PrivateProperties\Joystick\OEM\");
                 // A missing OEM key yields an empty list. Only subkeys whose names contain
-                // VID_1DC3&PID_100 are kept.
-                List<string> subkeynames = key == null ? new List<string>() : key.GetSubKeyNames().ToList().Where(kn => kn.Contains("VID_1DC3&PID_100")).ToList();
+                // VID_1DC3&PID_100 in any case are kept (some registries give the names in lower case).
+                List<string> subkeynames = key == null ? new List<string>() : key.GetSubKeyNames().ToList().Where(kn => kn.ToUpper().Contains("VID_1DC3&PID_100")).ToList();
 
                 foreach (string subkey in subkeynames)
                 {

@@ -69,11 +69,11 @@ namespace PoKeys_v2 {
 				chkDisableIPChange.Checked = ((MySettings.AdditionalNetworkDeviceSettings & 0x4) > 0);
 			}
 			
-			txtIPaddr.Text = MySettings.IPaddress[0].ToString("000")+"."+MySettings.IPaddress[1].ToString("000")+
+			txtIPaddr.Text = MySettings.IPaddress[0].ToString("000")+"."+MySettings.IPaddress[1].ToString("000")+"."+
 				MySettings.IPaddress[2].ToString("000")+"."+MySettings.IPaddress[3].ToString("000");
-			txtSubnet.Text = MySettings.subnetMask[0].ToString("000")+"."+MySettings.subnetMask[1].ToString("000")+
+			txtSubnet.Text = MySettings.subnetMask[0].ToString("000")+"."+MySettings.subnetMask[1].ToString("000")+"."+
 				MySettings.subnetMask[2].ToString("000")+"."+MySettings.subnetMask[3].ToString("000");
-			txtGateway.Text = MySettings.GatewayIP[0].ToString("000")+"."+MySettings.GatewayIP[1].ToString("000")+
+			txtGateway.Text = MySettings.GatewayIP[0].ToString("000")+"."+MySettings.GatewayIP[1].ToString("000")+"."+
 				MySettings.GatewayIP[2].ToString("000")+"."+MySettings.GatewayIP[3].ToString("000");
 			
 			txtTimeout.Text=(MySettings.TCPTimeout/10).ToString();
@@ -141,7 +141,6 @@ namespace PoKeys_v2 {
 					MySettings.AdditionalNetworkDeviceSettings |= (byte)(chkDisableAutoIP.Checked ? 0x2 : 0);
 					MySettings.AdditionalNetworkDeviceSettings |= (byte)(chkDisableIPChange.Checked ? 0x4 : 0);
 				}
-				MySettings.AdditionalNetworkDeviceSettings = 0xA0;
 				clickedOK = true;
 				Close();
 			}

@@ -121,6 +121,11 @@ namespace PoKeys_v2
                 }
             }
 
+            // Settings never read from a device have no failsafe arrays yet.
+            if (MySettings.failSafe.bFailSafeIO == null) MySettings.failSafe.bFailSafeIO = new byte[7];
+            if (MySettings.failSafe.bFailSafePoExtBus == null) MySettings.failSafe.bFailSafePoExtBus = new byte[10];
+            if (MySettings.failSafe.bFailSafePWM == null) MySettings.failSafe.bFailSafePWM = new byte[6];
+
             RefreshSettings();
         }
 

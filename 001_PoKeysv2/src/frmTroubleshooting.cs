@@ -774,7 +774,7 @@ namespace PoKeys_v2
                     else
                     {
                         //check ping
-                        CheckPingLong(dev, "[TCP]");
+                        CheckPingLong(dev, "[UDP]");
                     }
                     
                     dev.DisconnectDevice();

@@ -475,7 +475,7 @@ namespace PoKeys_v2
                 this.chkSPortal.Visible = true;
 
                 this.txtSPortalServer.Text = this.MySettings.CosmSettings.bCosmServerIP[0].ToString("000") + "." +
-                            MySettings.CosmSettings.bCosmServerIP[1].ToString("000") +
+                            MySettings.CosmSettings.bCosmServerIP[1].ToString("000") + "." +
                             MySettings.CosmSettings.bCosmServerIP[2].ToString("000") + "." +
                             MySettings.CosmSettings.bCosmServerIP[3].ToString("000");
 
@@ -498,7 +498,7 @@ namespace PoKeys_v2
 
                 if (MySettings.CosmSettings.bCosmServerIP == null) MySettings.CosmSettings.bCosmServerIP = new byte[4];
                 this.txtCosmServer.Text = MySettings.CosmSettings.bCosmServerIP[0].ToString("000") + "." +
-                            MySettings.CosmSettings.bCosmServerIP[1].ToString("000") +
+                            MySettings.CosmSettings.bCosmServerIP[1].ToString("000") + "." +
                             MySettings.CosmSettings.bCosmServerIP[2].ToString("000") + "." +
                             MySettings.CosmSettings.bCosmServerIP[3].ToString("000");
 
@@ -764,6 +764,7 @@ namespace PoKeys_v2
                 chkUser3.Checked = ((MySettings.dashboardItems[i].accessRights & 0x08) > 0);
                 chkUser4.Checked = ((MySettings.dashboardItems[i].accessRights & 0x10) > 0);
                 chkWebReports.Checked = ((MySettings.dashboardItems[i].accessRights & 0x20) > 0);
+                chkSPortal.Checked = ((MySettings.dashboardItems[i].accessRights & 0x40) > 0);
 
                 if (txtMinValue.Enabled)
                 {

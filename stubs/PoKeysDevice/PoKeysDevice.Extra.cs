@@ -117,7 +117,7 @@ namespace PoKeysDevice_DLL
         public bool ActivateFastInterface() { return false; }
         public bool ConnectToNetworkDeviceUDP(string address) { return false; }
         public bool PingDevice() { return false; }
-        public bool isDeviceBootloader() { return false; }
+        public bool isDeviceBootloader() { return bootloaderMode; }
         public int GetDeviceFamily() { return 0; }
         public int GetLastCommandLatency() { return 0; }
 
@@ -142,7 +142,7 @@ namespace PoKeysDevice_DLL
             return major + "." + minor;
         }
 
-        public bool GetLoadStatusEx(ref byte load, ref byte loadMax, ref byte loadMin)
+        public virtual bool GetLoadStatusEx(ref byte load, ref byte loadMax, ref byte loadMin)
         {
             load = 0; loadMax = 0; loadMin = 0;
             return true;
@@ -274,7 +274,7 @@ namespace PoKeysDevice_DLL
         public bool PoILGetState(ref sPoILStatus status) { status = exCopy(exPoIL); return true; }
 
         /// <summary>No PoNET module is attached: the settings read back as zeros.</summary>
-        public bool PoNET_GetModuleSettings(byte moduleIndex, ref byte addr1, ref byte addr2, ref byte n, ref byte options1)
+        public virtual bool PoNET_GetModuleSettings(byte moduleIndex, ref byte addr1, ref byte addr2, ref byte n, ref byte options1)
         {
             addr1 = 0; addr2 = 0; n = 0; options1 = 0;
             return true;
@@ -344,15 +344,15 @@ namespace PoKeysDevice_DLL
         public bool CustomUnitSet(ref sPoKeysCustomSensorUnit[] customUnits, int startIndex, int count) { exRange(exUnits, customUnits, startIndex, count); return true; }
 
         // PoTLog: no 1-wire sensor is attached.
-        public bool GetAllSensorIDs(ref sPoTLogDevice potlog) { potlog = exCopy(exPoTLog); return true; }
-        public bool GetAllSensorValues(ref sPoTLogDevice potlog) { potlog = exCopy(exPoTLog); return true; }
+        public virtual bool GetAllSensorIDs(ref sPoTLogDevice potlog) { potlog = exCopy(exPoTLog); return true; }
+        public virtual bool GetAllSensorValues(ref sPoTLogDevice potlog) { potlog = exCopy(exPoTLog); return true; }
         public string GetAllSensorValuesString() { return ""; }
 
         // 1-wire bus scan: completes at once and finds no device (status 2).
         public bool prot1Wire_ScanStart(byte pin) { return true; }
         public bool prot1Wire_ScanContinue() { return true; }
         public bool prot1Wire_ScanStop() { return true; }
-        public bool prot1Wire_ScanStatusGet(ref byte retval, ref byte[] ID)
+        public virtual bool prot1Wire_ScanStatusGet(ref byte retval, ref byte[] ID)
         {
             retval = 2;
             if (ID != null) Array.Clear(ID, 0, ID.Length);
@@ -653,7 +653,7 @@ namespace PoKeysDevice_DLL
 
         public bool USBConfigurationSet(byte USBconfiguration) { exUSBconfiguration = USBconfiguration; return true; }
         public bool RebootDevice() { return true; }
-        public bool WS2812_Update(uint[] LEDcolors, int LEDcount) { exWS2812 = new uint[LEDcount]; Array.Copy(LEDcolors, exWS2812, LEDcount); return true; }
+        public virtual bool WS2812_Update(uint[] LEDcolors, int LEDcount) { exWS2812 = new uint[LEDcount]; Array.Copy(LEDcolors, exWS2812, LEDcount); return true; }
         // No receiver is connected to the PPM input: every channel reads 0.
         public bool PPMdecoder_GetValues(ref int[] channelValues) { exTo(ref channelValues, new int[8]); return true; }
         public bool UART_Configure(int baudRate) { exUartBaud = baudRate; return true; }

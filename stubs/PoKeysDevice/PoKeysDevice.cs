@@ -156,6 +156,8 @@ namespace PoKeysDevice_DLL
         // Firmware: approved blocks and the block being sent
         private List<byte> firmware = new List<byte>();
         private List<byte> firmwareBlock = new List<byte>();
+        // Set by StartBootLoader, cleared by BootloaderStartApplication (read by isDeviceBootloader)
+        private bool bootloaderMode;
 
         public PoKeysDevice()
         {
@@ -375,6 +377,17 @@ namespace PoKeysDevice_DLL
             deviceData.DeviceName = GetDeviceName();
             deviceData.DeviceTypeName = GetDeviceTypeName();
             deviceData.BuildDate = buildDate;
+            deviceData.deviceIsBootloader = isDeviceBootloader();
+            // Hardware type of the board (eDeviceTypes), as the firmware images name it
+            switch (GetDeviceType())
+            {
+                case 31: case 32: deviceData.HWtype = 11; break;
+                case 34: case 40: deviceData.HWtype = 10; break;
+                case 35: deviceData.HWtype = 16; break;
+                case 36: deviceData.HWtype = 15; break;
+                case 30: case 37: deviceData.HWtype = 30; break;
+                case 20: deviceData.HWtype = 20; break;
+            }
             return result;
         }
 
@@ -426,7 +439,7 @@ namespace PoKeysDevice_DLL
             return true;
         }
 
-        public bool CheckSupport(ePoKeysDeviceSupport request)
+        public virtual bool CheckSupport(ePoKeysDeviceSupport request)
         {
             return true;
         }
@@ -836,6 +849,7 @@ namespace PoKeysDevice_DLL
 
         public virtual bool StartBootLoader()
         {
+            bootloaderMode = true;
             return true;
         }
 
@@ -919,6 +933,7 @@ namespace PoKeysDevice_DLL
 
         public virtual bool BootloaderStartApplication()
         {
+            bootloaderMode = false;
             return true;
         }
 

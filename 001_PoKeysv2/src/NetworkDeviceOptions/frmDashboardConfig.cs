@@ -545,7 +545,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             MySettings.DashboardItemsEx[toId] = tmpItem;
 
             RefreshItemsList();
-            lstItems.Items[fromId].Selected = true;
+            lstItems.Items[swapId].Selected = true;
             RefreshSelectedItem();
             lstItems.Select();
             lstItems.Focus();
@@ -766,7 +766,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             {
                 MySettings.DashboardItemsEx[i] = MySettings.DashboardItemsEx[i + 1];
             }
-            MySettings.DashboardItemsEx[MySettings.DashboardItemsEx.Length - 2].Source = 0;
+            MySettings.DashboardItemsEx[MySettings.DashboardItemsEx.Length - 1].Source = 0;
             RefreshItemsList();
             RefreshSelectedItem();
         }
@@ -789,7 +789,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             MySettings.DashboardItemsEx[toId] = tmpItem;
 
             RefreshItemsList();
-            lstItems.Items[fromId].Selected = true;
+            lstItems.Items[swapId].Selected = true;
             RefreshSelectedItem();
             lstItems.Select();
             lstItems.Focus();

@@ -166,7 +166,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
 
                         // Group 1 is the method, group 2 the resource, group 3 the version, and
                         // group 4 the host.
-                        rg = new Regex(@"(\S+)\s(\S+)\s(\S+)\nHost: (\S+)");
+                        rg = new Regex(@"(\S+)\s(\S+)\s(\S+)\r?\nHost: (\S+)");
                         
                         rg2 = new Regex(@"Content-Type: (\S+)");
                         
@@ -175,7 +175,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
                         m = rg.Match(headerString);
                         m2 = rg2.Match(headerString);
 
-                        if (m != null && m.Groups.Count == 5)
+                        if (m.Success)
                         {
                             //4 == host name, 2 == resource
                             txtReportHTTPDestination.Text = m.Groups[4].Value + m.Groups[2].Value;

@@ -98,7 +98,11 @@ namespace PoKeys_v2.Sensors
                 if (j < this.values.Count)
                     tmpValue = this.values[j];
                 else
+                {
+                    // Records beyond the known readings (the name record too) are added.
                     tmpValue = new cSensorReading();
+                    this.values.Add(tmpValue);
+                }
 
                 j++;
 

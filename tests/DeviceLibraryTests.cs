@@ -1,0 +1,92 @@
+using PoKeys_v2;
+using PoKeysDevice_DLL;
+using Xunit;
+
+namespace PoKeys_v2.Tests
+{
+    public class DeviceLibraryTests
+    {
+        [Fact]
+        public void DemoDevice_ReportsTheTypeItIsMadeWith()
+        {
+            Assert.Equal(11, new PoKeysDeviceDEMO().GetDeviceType());
+            var entry = new clsPoKeysDeviceEntry();
+            entry.AddDEMODevice();
+            Assert.Equal(31, entry.DLLobject.GetDeviceType());
+            entry.AddDEMODevice(100);
+            Assert.Equal(100, entry.DLLobject.GetDeviceType());
+            Assert.Equal(100, entry.demoType);
+        }
+
+        [Fact]
+        public void DemoDevice_IsDiscoveredOnTheNetworkAsLoopbackSerial30000()
+        {
+            PoKeysDevice device = new PoKeysDeviceDEMO(31);
+            device.StartEthernetDiscovery(5000, false);
+            Assert.Equal(1, device.GetNumberOfDetectedNetworkDevices());
+            Assert.Equal("127.0.0.1", device.GetNetworkDevicesAddressses()[0]);
+            Assert.Equal(30000u, device.GetNetworkDeviceSerialNumbers()[0]);
+            Assert.Equal(ePoKeysDeviceConnectionType.Ethernet, device.GetCurrentDeviceConnectionType());
+        }
+
+        [Fact]
+        public void DemoEntry_IsReadyAndShowsNameUserIdAndVersion()
+        {
+            var entry = new clsPoKeysDeviceEntry();
+            entry.AddDEMODevice(31);
+            Assert.Equal(ePoKeysDeviceConnectionType.NetworkDevice, entry.deviceType);
+            Assert.True(entry.isReady());
+            Assert.Equal(10000u, entry.GetDeviceSerial());
+            Assert.Equal(entry.deviceID + " - 1", entry.ToString());
+            Assert.Equal("v3.0.0", entry.GetVersionString());
+            Assert.Equal("Full access", entry.GetSecurityStatus());
+            entry.SecurityStatus = 255;
+            Assert.Equal("Full lock", entry.GetSecurityStatus());
+            entry.SecurityStatus = 128;
+            Assert.Equal("Read only", entry.GetSecurityStatus());
+        }
+
+        [Fact]
+        public void DeviceEntry_InBootloaderShowsRecoveryMode()
+        {
+            var device = new ConnectedDevice();
+            device.StartBootLoader();
+            var entry = new clsPoKeysDeviceEntry();
+            entry.AddDeviceDetails(device);
+            Assert.True(entry.deviceData.deviceIsBootloader);
+            Assert.EndsWith(" - recovery mode", entry.ToString());
+        }
+
+        /// <summary>
+        /// The device type gives the board's hardware type; v1.1 boards (35, 36) share the images
+        /// of the plain boards; a type without an image gets no update.
+        /// </summary>
+        [Theory]
+        [InlineData(31, 11, "PoKeys57E")]
+        [InlineData(34, 10, "PoKeys57U")]
+        [InlineData(35, 11, "PoKeys57E")]
+        [InlineData(36, 10, "PoKeys57U")]
+        [InlineData(37, 30, "PoKeys57CNC")]
+        [InlineData(20, 20, "PoKeys56E")]
+        [InlineData(11, 0, null)]
+        public void DemoEntry_ResolvesTheFirmwareImageOfItsBoard(int type, int hw, string board)
+        {
+            PulseEngineAndFirmwareTests.LoadFirmwareFiles();
+            var entry = new clsPoKeysDeviceEntry();
+            entry.AddDEMODevice(type);
+            Assert.Equal(hw, entry.deviceData.HWtype);
+            if (board == null)
+            {
+                Assert.Empty(entry.firmwareUpdates);
+                Assert.False(entry.CheckFirmwareVersion());
+                Assert.Equal("?.?.?", entry.GetNewFirmwareVersion());
+                return;
+            }
+            Assert.Single(entry.firmwareUpdates);
+            Assert.Contains(": " + board + " (", entry.firmwareUpdate.ToString());
+            // image 33.0 (3.1.0) is newer than the demo's 32.0 (3.0.0)
+            Assert.True(entry.CheckFirmwareVersion());
+            Assert.Equal("3.1.0", entry.GetNewFirmwareVersion());
+        }
+    }
+}

@@ -1,0 +1,587 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PoKeys_v2;
+using PoKeysDevice_DLL;
+using Xunit;
+
+namespace PoKeys_v2.Tests
+{
+    /// <summary>
+    /// The stand-in device with a few live readings (encoders, counters) and a count of the calls
+    /// that store macros or reset the counters.
+    /// </summary>
+    class KeyboardTestDevice : ConnectedDevice
+    {
+        public int MacroSaves, CounterResets;
+        public int[] Encoders = new int[26];
+        public int[] Counters = new int[55];
+
+        public override bool MacroSaveConfiguration() { MacroSaves++; return base.MacroSaveConfiguration(); }
+        public override bool ResetDigitalCounters() { CounterResets++; Counters = new int[55]; return true; }
+        public override bool GetDigitalCountersValues(ref int[] values) { Array.Copy(Counters, values, 55); return true; }
+        public override bool GetEncoders1_13_RAWValue(ref int[] values) { Array.Copy(Encoders, 0, values, 0, 13); return true; }
+        public override bool GetEncoders14_26_RAWValue(ref int[] values) { Array.Copy(Encoders, 13, values, 0, 13); return true; }
+    }
+
+    public class KeyboardAndEncoderTests
+    {
+        // ---- helpers: the main window as the program builds it, and user input on controls ----
+
+        static Settings ReadFrom(PoKeysDevice device)
+        {
+            var s = new Settings();
+            s.pinNum = 55;
+            Assert.True(s.ReadSettings(device));
+            return s;
+        }
+
+        /// <summary>The main window (not shown) joined to the device and settings, as after a connect.</summary>
+        static Form1 MainWindow(PoKeysDevice device, Settings settings)
+        {
+            var f = new Form1();
+            Set(f, "MyDevice", device);
+            Set(f, "MySettings", settings);
+            // The pin-map images Form1_Load loads first
+            foreach (var m in new[] { "LoadEncoderImages", "LoadMatrixImages", "LoadLCDImages", "LoadLEDImages", "LoadAuxImages", "LoadOtherImages" })
+                typeof(Form1).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            return f;
+        }
+
+        static void Set(object o, string field, object value)
+        {
+            o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).SetValue(o, value);
+        }
+
+        static object Get(object o, string field)
+        {
+            return o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Runs a Form1 menu/button handler.</summary>
+        static void Menu(Form1 f, string handler)
+        {
+            typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            Application.DoEvents();
+        }
+
+        static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+            Application.DoEvents();
+        }
+
+        /// <summary>A mouse click as the user gives it (check boxes and radio buttons change state first).</summary>
+        static void Click(Control c)
+        {
+            Raise(c, "OnClick", EventArgs.Empty);
+        }
+
+        static T Open<T>() where T : Form
+        {
+            var f = Application.OpenForms.OfType<T>().Last();
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>
+        /// Drives a modal window once it is shown, then closes it (unless the drive closed it), so the
+        /// handler that opened it with ShowDialog returns. An exception in the drive is thrown again here.
+        /// </summary>
+        static void Modal<T>(Action open, Action<T> drive) where T : Form
+        {
+            Exception err = null;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f == null || !f.Visible) return;
+                Application.Idle -= idle;
+                try { drive(f); }
+                catch (Exception ex) { err = ex; }
+                if (!f.IsDisposed && f.Visible) f.Close();
+            };
+            Application.Idle += idle;
+            try { open(); }
+            finally { Application.Idle -= idle; }
+            if (err != null) throw new Exception("in " + typeof(T).Name, err);
+        }
+
+        static void Close(Form f)
+        {
+            f.Close();
+            f.Dispose();
+            Application.DoEvents();
+        }
+
+        // Matrix keyboard key (column x, row y) under the mouse: DrawKey puts it at 25 + x * 40, 25 + y * 30.
+        static void ClickKey(frmMatrixKeyboard f, int x, int y)
+        {
+            var pic = C<Control>(f, "picKeyboard");
+            var e = new MouseEventArgs(MouseButtons.Left, 1, 25 + x * 40 + 10, 25 + y * 30 + 10, 0);
+            Raise(pic, "OnMouseMove", e);
+            Raise(pic, "OnMouseClick", e);
+        }
+
+        static int KeyIndex(byte code)
+        {
+            var t = new CodeTableTranslator();
+            t.InitTables();
+            return t.GetIndexFromByteCode(code);
+        }
+
+        static void WithFullMacroContents(Action a)
+        {
+            var ps = typeof(Form1).Assembly.GetType("PoKeys_v2.Properties.Settings");
+            var def = ps.GetProperty("Default").GetValue(null);
+            var p = ps.GetProperty("LoadFullMacroContents");
+            object old = p.GetValue(def);
+            p.SetValue(def, true);
+            try { a(); }
+            finally { p.SetValue(def, old); }
+        }
+
+        // ---- every window on the program's demo device ----
+
+        [Theory]
+        [InlineData("matrixKeyboardToolStripMenuItem_Click", typeof(frmMatrixKeyboard))]
+        [InlineData("editMacrosToolStripMenuItem1_Click", typeof(frmMacros))]
+        [InlineData("pWMOutputsToolStripMenuItem1_Click", typeof(frmPWM))]
+        [InlineData("encoderRAWValuesToolStripMenuItem_Click", typeof(frmEncoders))]
+        [InlineData("enableFastEncodersToolStripMenuItem_Click", typeof(frmFastEncoders))]
+        [InlineData("pPMDecoderToolStripMenuItem_Click", typeof(frmPPMdecoder))]
+        [InlineData("mCSStatusAndControlToolStripMenuItem_Click", typeof(frmMCS))]
+        [InlineData("digitalCountersValuesToolStripMenuItem_Click", typeof(frmCounters))]
+        [InlineData("joystickSettingsToolStripMenuItem_Click", typeof(frmJoystickMapping))]
+        public void EachWindowOpensOnTheDemoDevice(string handler, Type form)
+        {
+            var device = new PoKeysDeviceDEMO(31);
+            var main = MainWindow(device, DemoSettings.Value);
+            Form shown = null;
+            EventHandler idle = (s, e) => { shown = shown ?? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == form && f.Visible); };
+            Application.Idle += idle;
+            // Modal windows are closed once shown; the others stay open after the handler returns.
+            EventHandler closer = (s, e) => { if (shown != null && shown.Modal && shown.Visible) shown.Close(); };
+            Application.Idle += closer;
+            try { Menu(main, handler); idle(null, null); }
+            finally { Application.Idle -= idle; Application.Idle -= closer; }
+            Assert.NotNull(shown);
+            if (!shown.IsDisposed) Close(shown);
+            main.Dispose();
+        }
+
+        static readonly Lazy<Settings> DemoSettings = new Lazy<Settings>(() => ReadFrom(new PoKeysDeviceDEMO(31)));
+
+        // ---- matrix keyboard ----
+
+        [Fact]
+        public void MatrixKeyboardKeysTriggeredKeysAndMacroKeysReachTheDeviceAtSend()
+        {
+            var device = new ConnectedDevice();
+            device.MacroSetName(2, "Paste");
+            var settings = ReadFrom(device);
+            var main = MainWindow(device, settings);
+            Menu(main, "matrixKeyboardToolStripMenuItem_Click");
+            var f = Open<frmMatrixKeyboard>();
+
+            C<NumericUpDown>(f, "numRows").Value = 3;
+            C<NumericUpDown>(f, "numColumns").Value = 5;
+            Click(C<CheckBox>(f, "chkEnable"));
+            // B1: key A with Shift
+            ClickKey(f, 1, 0);
+            C<ComboBox>(f, "cmbKeyCode").SelectedIndex = KeyIndex(0x04);
+            Click(C<CheckBox>(f, "chkShift"));
+            // C2: triggered, B down and C up
+            ClickKey(f, 2, 1);
+            C<CheckBox>(f, "chkTriggered").Checked = true;
+            C<ComboBox>(f, "cmbKeyCode").SelectedIndex = KeyIndex(0x05);
+            C<ComboBox>(f, "cmbKeyCodeUp").SelectedIndex = KeyIndex(0x06);
+            // A3: macro 3
+            ClickKey(f, 0, 2);
+            Click(C<RadioButton>(f, "optMacroMapping"));
+            C<ComboBox>(f, "cmbMacros").SelectedIndex = 2;
+            C<NumericUpDown>(f, "numScanDecimation").Value = 4;
+            Assert.Equal("[3] Paste", C<ComboBox>(f, "cmbMacros").Text);
+            Close(f);
+
+            settings.DownloadSettings(device);
+            var m = ReadFrom(device).MatrixKeyboardSettings;
+            Assert.Equal(new byte[] { 1, 3, 5, 4 }, new[] { m.enabled, m.rows, m.cols, m.ScanDecimation });
+            Assert.Equal(new byte[] { 0x04, 0x02 }, new[] { m.keycodes[1], m.keymodifiers[1] });
+            Assert.True(m.keyTriggered[10]);
+            Assert.Equal(new byte[] { 0x05, 0x06 }, new[] { m.keycodes[10], m.keycodesUp[10] });
+            Assert.True(m.macro_mapped[16]);
+            Assert.Equal(2, m.keycodes[16]);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void MatrixKeyboardAlternateFunctionPinAndKeysReachTheDeviceAtSend()
+        {
+            var device = new ConnectedDevice();
+            var settings = ReadFrom(device);
+            var main = MainWindow(device, settings);
+            Menu(main, "matrixKeyboardToolStripMenuItem_Click");
+            var f = Open<frmMatrixKeyboard>();
+
+            Click(C<CheckBox>(f, "chkEnableAlternate"));
+            C<ComboBox>(f, "cmbFnPlusPin").SelectedIndex = 6;   // pin 7
+            ClickKey(f, 0, 0);
+            C<ComboBox>(f, "cmbKeyCode").SelectedIndex = KeyIndex(0x1E);
+            C<ComboBox>(f, "cmbKeyCodeUp").SelectedIndex = KeyIndex(0x3A);
+            Close(f);
+
+            settings.DownloadSettings(device);
+            var m = ReadFrom(device).MatrixKeyboardSettings;
+            Assert.Equal(7, m.EnableAlternateFunctionInput);
+            Assert.Equal(new byte[] { 0x1E, 0x3A }, new[] { m.keycodes[0], m.keycodesUp[0] });
+            main.Dispose();
+        }
+
+        // ---- macros ----
+
+        [Fact]
+        public void MacroWrittenAndRenamedReachesTheDeviceAndTheMainWindowList()
+        {
+            var device = new KeyboardTestDevice();
+            var settings = ReadFrom(device);
+            var main = MainWindow(device, settings);
+            int free = -1;
+
+            Modal<frmMacros>(() => Menu(main, "editMacrosToolStripMenuItem1_Click"), f =>
+            {
+                var list = C<ListBox>(f, "lstMacros");
+                list.SelectedIndex = 2;
+                Click(list);
+                C<TextBox>(f, "txtMacroName").Text = "Hello";
+                C<Button>(f, "cmdChangeMacroName").PerformClick();
+                C<TextBox>(f, "txtMacroContent").Text = "{Ctrl}ab{/Ctrl}c";
+                C<Button>(f, "button3").PerformClick();
+                free = C<ProgressBar>(f, "progressFreeSpace").Value;
+                Assert.Equal("Macro 3 - Hello", list.Items[2]);
+            });
+
+            string name = null;
+            byte[] keys = new byte[3], mods = new byte[3];
+            device.MacroGetName(2, ref name);
+            device.GetMacroKeys(2, ref keys, ref mods);
+            Assert.Equal("Hello", name);
+            Assert.Equal(new byte[] { 4, 5, 6 }, keys);
+            Assert.Equal(new byte[] { 1, 1, 0 }, mods);
+            Assert.Equal(3584 - 2 * 3, free);
+            Assert.True(device.MacroSaves >= 2);
+            Assert.Equal("[3] Hello", ((ComboBox)Get(main, "cmbMacros")).Items[2]);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void MacroReadBackShowsItsTextAndEmptyTextDeletesIt()
+        {
+            var device = new ConnectedDevice();
+            device.SetMacroKeys(5, 3, new byte[] { 0x0B, 0x0C, 0x28 }, new byte[] { 2, 0, 0 });
+            device.MacroSetName(5, "Hi");
+            var settings = ReadFrom(device);
+            Assert.True(settings.Macros[5].Active);
+            Assert.Equal("Hi", settings.Macros[5].Name);
+
+            var f = new frmMacros { MyDevice = device, MySettings = settings };
+            f.Show();
+            Application.DoEvents();
+            var list = C<ListBox>(f, "lstMacros");
+            list.SelectedIndex = 5;
+            Click(list);
+            var text = C<TextBox>(f, "txtMacroContent");
+            Assert.Equal("{Shift}h{/Shift}i{Enter}", text.Text);
+
+            text.Text = "";
+            C<Button>(f, "button3").PerformClick();
+            Close(f);
+            Assert.False(ReadFrom(device).Macros[5].Active);
+        }
+
+        [Fact]
+        public void WithFullMacroContentsSendWritesMacrosEvenForSettingsNeverReadFromADevice()
+        {
+            // File > New keeps MySettings; a Settings never read (or read from a device without macro
+            // support) has had no macro slots filled by a read.
+            var device = new KeyboardTestDevice();
+            var settings = new Settings();
+            settings.pinNum = 55;
+            settings.Macros[4].Name = "Go";
+            settings.Macros[4].Length = 1;
+            settings.Macros[4].MacroCodes[0] = 0x0A;
+            settings.Macros[4].Updated = true;
+            Settings back = null;
+            WithFullMacroContents(() => { settings.DownloadSettings(device); back = ReadFrom(device); });
+            Assert.Equal(1, device.MacroSaves);
+            Assert.True(back.Macros[4].Active);
+            Assert.Equal("Go", back.Macros[4].Name);
+            Assert.Equal(new byte[] { 1, 0x0A }, new[] { back.Macros[4].Length, back.Macros[4].MacroCodes[0] });
+        }
+
+        [Fact]
+        public void MacroEditorOpensOnSettingsNeverReadFromADevice()
+        {
+            var device = new ConnectedDevice();
+            var main = MainWindow(device, new Settings());
+            Modal<frmMacros>(() => Menu(main, "editMacrosToolStripMenuItem1_Click"), f =>
+            {
+                Assert.Equal(64, C<ListBox>(f, "lstMacros").Items.Count);
+            });
+            Assert.Equal(64, ((ComboBox)Get(main, "cmbMacros")).Items.Count);
+            main.Dispose();
+        }
+
+        [Theory]
+        [InlineData("{Ctrl}a{/Ctrl}b", true)]
+        [InlineData("A", true)]
+        [InlineData("{F12}x", true)]
+        [InlineData("ab{Foo}", false)]
+        [InlineData("{Ctrl", false)]
+        public void MacroTextIsAcceptedOnlyWhenEveryPartNamesAKey(string text, bool accepted)
+        {
+            var device = new ConnectedDevice();
+            var f = new frmMacros { MyDevice = device, MySettings = ReadFrom(device) };
+            f.Show();
+            Application.DoEvents();
+            C<TextBox>(f, "txtMacroContent").Text = text;
+            Assert.Equal(accepted, C<Button>(f, "button3").Enabled);
+            Close(f);
+        }
+
+        // ---- the settings parts in a .pkc file ----
+
+        [Fact]
+        public void SettingsPartsSurviveAPkcSaveAndOpen()
+        {
+            var s = new Settings();
+            s.Macros[3].Active = true;
+            s.Macros[3].Name = "Copy";
+            s.Macros[3].Length = 2;
+            s.Macros[3].MacroCodes[1] = 0x06;
+            s.Macros[3].MacroModifiers[1] = 1;
+            s.MatrixKeyboardSettings.rows = 6;
+            s.MatrixKeyboardSettings.row_pins[5] = 12;
+            s.MatrixKeyboardSettings.macro_mapped[9] = true;
+            s.MatrixKeyboardSettings.keyTriggered[10] = true;
+            s.MatrixKeyboardSettings.keycodesUp[10] = 0x2C;
+            s.TriggeredKeyboard.upKeyCode[54] = 0x29;
+            s.JoystickMapping.LowKeyCode[5] = 0x1F;
+            s.JoystickMapping.Margins[2].values[3] = 200;
+            s.Modbus.ModbusPort = 1502;
+            s.Modbus.ReadAccess = 0x81;
+            s.LEDDisplay2.enabled = true;
+            s.LEDDisplay2.rows = 8;
+
+            // As File > Save writes it and File > Open reads it
+            string file = System.IO.Path.GetTempFileName();
+            var xs = new System.Xml.Serialization.XmlSerializer(typeof(Settings));
+            using (var w = new System.IO.FileStream(file, System.IO.FileMode.Create)) xs.Serialize(w, s);
+            Settings o;
+            using (var r = new System.Xml.XmlTextReader(new System.IO.StreamReader(file)) { XmlResolver = null }) o = (Settings)xs.Deserialize(r);
+            System.IO.File.Delete(file);
+
+            Assert.Equal(64, o.Macros.Length);
+            Assert.False(o.Macros[2].Active);
+            Assert.True(o.Macros[3].Active);
+            Assert.Equal("Copy", o.Macros[3].Name);
+            Assert.Equal(new byte[] { 2, 0x06, 1 }, new[] { o.Macros[3].Length, o.Macros[3].MacroCodes[1], o.Macros[3].MacroModifiers[1] });
+            var m = o.MatrixKeyboardSettings;
+            Assert.Equal(new byte[] { 6, 12, 255, 0x2C }, new[] { m.rows, m.row_pins[5], m.row_pins[6], m.keycodesUp[10] });
+            Assert.Equal(new[] { true, true, false }, new[] { m.macro_mapped[9], m.keyTriggered[10], m.keyTriggered[9] });
+            Assert.Equal(0x29, o.TriggeredKeyboard.upKeyCode[54]);
+            Assert.Equal(0x1F, o.JoystickMapping.LowKeyCode[5]);
+            Assert.Equal(200, o.JoystickMapping.Margins[2].values[3]);
+            Assert.Equal(1502, o.Modbus.ModbusPort);
+            Assert.Equal(0x81u, o.Modbus.ReadAccess);
+            Assert.True(o.LEDDisplay2.enabled);
+            Assert.Equal(8, o.LEDDisplay2.rows);
+        }
+
+        // ---- PWM ----
+
+        [Fact]
+        public void PwmPeriodAndDutyGoToTheDeviceAtOnceAndOutOfRangeDutyIsRefused()
+        {
+            var device = new ConnectedDevice();
+            var settings = ReadFrom(device);
+            var main = MainWindow(device, settings);
+            Modal<frmPWM>(() => Menu(main, "pWMOutputsToolStripMenuItem1_Click"), f =>
+            {
+                var grid = C<DataGridView>(f, "gridPWM");
+                C<NumericUpDown>(f, "numPeriod").Value = 1000;
+                grid.Rows[1].Cells[1].Value = true;
+                grid.Rows[1].Cells[2].Value = "250";
+                Assert.Equal("25.0 %", grid.Rows[1].Cells[3].Value);
+                grid.Rows[2].Cells[2].Value = "5000";
+                Assert.Equal("0", grid.Rows[2].Cells[2].Value);
+            });
+
+            bool[] ch = new bool[6];
+            uint period = 0;
+            uint[] duty = new uint[6];
+            device.GetPWMOutputs(ref ch, ref period, ref duty);
+            Assert.Equal(1000u, period);
+            Assert.True(ch[1]);
+            Assert.Equal(new uint[] { 0, 250, 0, 0, 0, 0 }, duty);
+            Assert.Equal(duty, settings.pwm_duties);
+            main.Dispose();
+        }
+
+        // ---- encoders ----
+
+        [Fact]
+        public void EncoderRawValuesAreShownForAll26Encoders()
+        {
+            var device = new KeyboardTestDevice();
+            device.Encoders[0] = 17;
+            device.Encoders[25] = -4;
+            var main = MainWindow(device, ReadFrom(device));
+            Menu(main, "encoderRAWValuesToolStripMenuItem_Click");
+            var f = Open<frmEncoders>();
+            typeof(frmEncoders).GetMethod("tmrRefresh_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            var list = C<ListView>(f, "lstEncoders");
+            Assert.Equal(26, list.Items.Count);
+            Assert.Equal("17", list.Items[0].SubItems[1].Text);
+            Assert.Equal("-4", list.Items[25].SubItems[1].Text);
+            Close(f);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void FastAndUltraFastEncoderSettingsReachTheDeviceAtSend()
+        {
+            var device = new ConnectedDevice();
+            var settings = ReadFrom(device);
+            var main = MainWindow(device, settings);
+            Modal<frmFastEncoders>(() => Menu(main, "enableFastEncodersToolStripMenuItem_Click"), f =>
+            {
+                C<ComboBox>(f, "cmbFastMode").SelectedIndex = 2;
+                C<CheckBox>(f, "chkInvert2").Checked = true;
+                C<CheckBox>(f, "chkIndex").Checked = true;
+                C<CheckBox>(f, "chkUltraEnabled").Checked = true;
+                C<CheckBox>(f, "chkUltraSwap").Checked = true;
+                C<NumericUpDown>(f, "numFilter").Value = 12;
+                C<Button>(f, "btnOK").PerformClick();
+            });
+
+            settings.DownloadSettings(device);
+            var back = ReadFrom(device);
+            Assert.Equal(0x0A | 0x40, back.FastEncodersEnabled);
+            Assert.Equal(1, back.FastEncodersOptions);
+            Assert.Equal(new byte[] { 1, 1 }, new[] { back.UltraEncodersEnabled, back.UltraEncodersSettings });
+            Assert.Equal(12, back.UltraFastEncodersDigitalFilter);
+            main.Dispose();
+        }
+
+        // ---- PPM decoder, MCS, counters ----
+
+        [Fact]
+        public void PpmDecoderShowsTheChannelValuesReadFromTheDevice()
+        {
+            var device = new ConnectedDevice();
+            var main = MainWindow(device, ReadFrom(device));
+            Menu(main, "pPMDecoderToolStripMenuItem_Click");
+            var f = Open<frmPPMdecoder>();
+            var list = C<ListView>(f, "lstChannels");
+            Assert.Equal(8, list.Items.Count);
+            list.Items[7].SubItems[1].Text = "?";
+            typeof(frmPPMdecoder).GetMethod("tmrRefresh_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            Assert.Equal("0", list.Items[7].SubItems[1].Text);
+            Close(f);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void McsChannelsAppliedReachTheDeviceAndReadBack()
+        {
+            var device = new ConnectedDevice();
+            var settings = ReadFrom(device);
+            var main = MainWindow(device, settings);
+            Menu(main, "mCSStatusAndControlToolStripMenuItem_Click");
+            var f = Open<frmMCS>();
+            var grid = C<DataGridView>(f, "gridChannels");
+            C<CheckBox>(f, "chkEnabled").Checked = true;
+            grid.Rows[3].Cells[1].Value = true;
+            grid.Rows[3].Cells[2].Value = "1234";
+            C<Button>(f, "btnApply").PerformClick();
+            Close(f);
+
+            var back = ReadFrom(device).MCSdata;
+            Assert.Equal(1, back.MCS_Enabled);
+            Assert.Equal(1, back.channels[3].enabled);
+            Assert.Equal(1234, back.channels[3].value);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void CounterValuesAreShownResetAndTheWindowIsReused()
+        {
+            var device = new KeyboardTestDevice();
+            var settings = ReadFrom(device);
+            settings.DigitalInputCounterOptions[4] = 2;
+            device.Counters[4] = 33;
+            var main = MainWindow(device, settings);
+            Menu(main, "digitalCountersValuesToolStripMenuItem_Click");
+            var f = Open<frmCounters>();
+            var tick = typeof(frmCounters).GetMethod("tmrRefresh_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
+            tick.Invoke(f, new object[] { null, null });
+            var row = C<ListView>(f, "lstCounters").Items[4];
+            Assert.Equal(new[] { "falling", "33" }, new[] { row.SubItems[1].Text, row.SubItems[2].Text });
+
+            C<Button>(f, "btnReset").PerformClick();
+            tick.Invoke(f, new object[] { null, null });
+            Assert.Equal(1, device.CounterResets);
+            Assert.Equal("0", row.SubItems[2].Text);
+
+            Menu(main, "digitalCountersValuesToolStripMenuItem_Click");
+            Assert.Same(f, Get(main, "fCounters"));
+            Close(f);
+            Menu(main, "digitalCountersValuesToolStripMenuItem_Click");
+            var again = (Form)Get(main, "fCounters");
+            Assert.NotSame(f, again);
+            Close(again);
+            main.Dispose();
+        }
+
+        // ---- joystick ----
+
+        [Fact]
+        public void JoystickMappingReachesTheDeviceAtSendAndReadsBack()
+        {
+            var device = new ConnectedDevice();
+            var settings = ReadFrom(device);
+            var main = MainWindow(device, settings);
+            Modal<frmJoystickMapping>(() => Menu(main, "joystickSettingsToolStripMenuItem_Click"), f =>
+            {
+                var axes = C<DataGridView>(f, "gridAxes");
+                axes.Rows[2].Cells[1].Value = "5";     // X on pin 4 + 1
+                axes.Rows[2].Cells[2].Value = "10";    // low margin 1
+                axes.Rows[2].Cells[6].Value = true;    // low end sends a key
+                axes.Rows[2].Cells[7].Value = "4";
+                axes.Rows[2].Cells[4].Value = "x";     // not a byte: keeps the old value
+                var buttons = C<DataGridView>(f, "gridButtons");
+                buttons.Rows[0].Cells[1].Value = "7";
+                buttons.Rows[0].Cells[2].Value = true;
+                buttons.Rows[0].Cells[3].Value = "8";
+                C<DataGridView>(f, "gridHAT").Rows[1].Cells[1].Value = "9";
+                C<Button>(f, "btnOK").PerformClick();
+            });
+
+            settings.DownloadSettings(device);
+            var back = ReadFrom(device);
+            Assert.Equal(5, back.JoystickAxisMapping[2]);
+            Assert.Equal(new byte[] { 10, 0, 0, 0 }, back.JoystickMapping.Margins[2].values);
+            Assert.Equal(new byte[] { 1, 4, 1 }, new[] { back.JoystickMapping.LowMappingType[2], back.JoystickMapping.LowKeyCode[2], back.JoystickMapping.EnableKeyMapping[2] });
+            Assert.Equal(new byte[] { 7, 8, 9 }, new[] { back.JoystickButtonsMapping[0], back.JoystickButtonsMappingUp[0], back.JoystickHATpins[1] });
+            Assert.True(back.JoystickTriggeredMapping[0]);
+            main.Dispose();
+        }
+    }
+}
