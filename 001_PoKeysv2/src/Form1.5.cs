@@ -209,6 +209,7 @@ namespace PoKeys_v2
                 ShowOption(defineDefaultDigitalOutputsValuesToolStripMenuItem, (ePoKeysDeviceSupport)35);
                 ShowOption(wireBusTestToolStripMenuItem, (ePoKeysDeviceSupport)22);
                 ShowOption(i2CBusTestToolStripMenuItem, (ePoKeysDeviceSupport)21);
+                ShowOption(poI2CBusSettingsToolStripMenuItem, (ePoKeysDeviceSupport)21);
                 ShowOption(toolStripMenuItem16, (ePoKeysDeviceSupport)21);
                 ShowOption(poExtBusProToolStripMenuItem, (ePoKeysDeviceSupport)17);
                 ShowOption(updateFirmwareToPoTLog27ToolStripMenuItem, (ePoKeysDeviceSupport)26);

@@ -133,6 +133,7 @@ namespace PoKeys_v2
 			this.poExtBusProToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem16 = new System.Windows.Forms.ToolStripSeparator();
 			this.i2CBusTestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.poI2CBusSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.wireBusTestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripSeparator();
 			this.iOStatausToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1552,6 +1553,7 @@ namespace PoKeys_v2
             this.poExtBusProToolStripMenuItem,
             this.toolStripMenuItem16,
             this.i2CBusTestToolStripMenuItem,
+            this.poI2CBusSettingsToolStripMenuItem,
             this.wireBusTestToolStripMenuItem,
             this.toolStripMenuItem8,
             this.iOStatausToolStripMenuItem,
@@ -1639,6 +1641,13 @@ namespace PoKeys_v2
 			this.i2CBusTestToolStripMenuItem.Size = new System.Drawing.Size(239, 22);
 			this.i2CBusTestToolStripMenuItem.Text = "I2C bus test...";
 			this.i2CBusTestToolStripMenuItem.Click += new System.EventHandler(this.i2CBusTestToolStripMenuItem_Click);
+			// 
+			// poI2CBusSettingsToolStripMenuItem
+			// 
+			this.poI2CBusSettingsToolStripMenuItem.Name = "poI2CBusSettingsToolStripMenuItem";
+			this.poI2CBusSettingsToolStripMenuItem.Size = new System.Drawing.Size(239, 22);
+			this.poI2CBusSettingsToolStripMenuItem.Text = "PoI2C bus settings...";
+			this.poI2CBusSettingsToolStripMenuItem.Click += new System.EventHandler(this.poI2CBusSettingsToolStripMenuItem_Click);
 			// 
 			// wireBusTestToolStripMenuItem
 			// 

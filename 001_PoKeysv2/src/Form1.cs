@@ -174,6 +174,7 @@ namespace PoKeys_v2
         private System.Windows.Forms.ToolStripProgressBar loadStatusProgress;
         private System.Windows.Forms.ToolStripStatusLabel lblLoadStatusComment;
         private System.Windows.Forms.ToolStripMenuItem i2CBusTestToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem poI2CBusSettingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem wireBusTestToolStripMenuItem;
         private System.Windows.Forms.ComboBox cmbDirPin;
         private System.Windows.Forms.Label lblCountDirPin;
