@@ -648,15 +648,12 @@ namespace PoKeysDevice_DLL
     
 
         // ---- calls of the forms written with the missing parts ----
-        uint[] exWS2812 = new uint[0];
-        int exUartBaud;
-
         public bool USBConfigurationSet(byte USBconfiguration) { exUSBconfiguration = USBconfiguration; return true; }
         public bool RebootDevice() { return true; }
-        public virtual bool WS2812_Update(uint[] LEDcolors, int LEDcount) { exWS2812 = new uint[LEDcount]; Array.Copy(LEDcolors, exWS2812, LEDcount); return true; }
+        public virtual bool WS2812_Update(uint[] LEDcolors, int LEDcount) { return true; }
         // No receiver is connected to the PPM input: every channel reads 0.
         public bool PPMdecoder_GetValues(ref int[] channelValues) { exTo(ref channelValues, new int[8]); return true; }
-        public bool UART_Configure(int baudRate) { exUartBaud = baudRate; return true; }
+        public bool UART_Configure(int baudRate) { return true; }
         // Nothing is connected to the serial port: what is written goes nowhere and nothing is read.
         public bool UART_Write(byte[] data) { return true; }
         public bool UART_Read(ref byte[] data) { data = new byte[0]; return true; }

@@ -124,7 +124,6 @@ namespace PoKeysDevice_DLL
         private byte lcdOption, lcdRows, lcdCols, lcdX, lcdY;
         private byte[] lcdEntryMode = new byte[2];
         private byte[] lcdOnOff = new byte[3];
-        private byte[][] lcdCustomChars = new byte[N][];
         private char[,] lcdScreen = new char[8, 64];
 
         // LED matrix displays (one byte per row, one bit per column)
@@ -135,7 +134,6 @@ namespace PoKeysDevice_DLL
 
         // PoExtBus
         private byte auxEnabled, auxOldPins;
-        private byte[] auxData = new byte[0];
 
         // Network, Modbus
         private byte dhcp;
@@ -143,15 +141,11 @@ namespace PoKeysDevice_DLL
         private ushort modbusPort, modbusTimeout;
         private uint modbusRead, modbusWrite;
 
-        // I2C, 1-wire, RT mode
+        // I2C, 1-wire
         private bool i2cActive, oneWireActive;
         private byte[][] i2cData = new byte[N][];
         private byte[] i2cRead = new byte[0];
-        private byte[] oneWireWritten = new byte[0];
         private byte[] oneWireRead = new byte[0];
-        private byte rtMode;
-        private byte[] rtOutputs = new byte[0];
-        private int[] rtPWM = new int[0];
 
         // Firmware: approved blocks and the block being sent
         private List<byte> firmware = new List<byte>();
@@ -1511,7 +1505,6 @@ namespace PoKeysDevice_DLL
 
         public virtual bool LCDDefineCustomCharacter(byte CharacterCode, byte[] characterData)
         {
-            lcdCustomChars[CharacterCode] = Copy(characterData, characterData == null ? 0 : characterData.Length);
             return true;
         }
 
@@ -1594,7 +1587,6 @@ namespace PoKeysDevice_DLL
         public virtual bool AuxilaryBusSetData(byte auxilaryBusEnabled, byte[] dataBytes)
         {
             auxEnabled = auxilaryBusEnabled;
-            auxData = Copy(dataBytes, dataBytes == null ? 0 : dataBytes.Length);
             return true;
         }
 
@@ -1805,11 +1797,10 @@ namespace PoKeysDevice_DLL
         }
 
         /// <summary>
-        /// Keeps the bytes written; no device answers, so the bytes read are zeros.
+        /// No device answers on the bus, so the bytes read are zeros.
         /// </summary>
         public virtual bool prot1WireStartWriteAndRead(byte WriteCount, byte ReadCount, byte[] data)
         {
-            oneWireWritten = Copy(data, WriteCount);
             oneWireRead = new byte[ReadCount];
             return true;
         }
@@ -1826,14 +1817,11 @@ namespace PoKeysDevice_DLL
 
         public bool RTmodeSetup(byte RTmodeStatus)
         {
-            rtMode = RTmodeStatus;
             return true;
         }
 
         public bool RTmodeSetData(byte[] DigitalOutputs, int[] PWMOutputs)
         {
-            rtOutputs = Copy(DigitalOutputs, DigitalOutputs == null ? 0 : DigitalOutputs.Length);
-            rtPWM = PWMOutputs == null ? new int[0] : (int[])PWMOutputs.Clone();
             return true;
         }
 
