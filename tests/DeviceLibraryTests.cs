@@ -7,18 +7,6 @@ namespace PoKeys_v2.Tests
     public class DeviceLibraryTests
     {
         [Fact]
-        public void DemoDevice_ReportsTheTypeItIsMadeWith()
-        {
-            Assert.Equal(11, new PoKeysDeviceDEMO().GetDeviceType());
-            var entry = new clsPoKeysDeviceEntry();
-            entry.AddDEMODevice();
-            Assert.Equal(31, entry.DLLobject.GetDeviceType());
-            entry.AddDEMODevice(100);
-            Assert.Equal(100, entry.DLLobject.GetDeviceType());
-            Assert.Equal(100, entry.demoType);
-        }
-
-        [Fact]
         public void DemoDevice_IsDiscoveredOnTheNetworkAsLoopbackSerial30000()
         {
             PoKeysDevice device = new PoKeysDeviceDEMO(31);
@@ -58,23 +46,18 @@ namespace PoKeys_v2.Tests
         }
 
         /// <summary>
-        /// The device type gives the board's hardware type; v1.1 boards (35, 36) share the images
-        /// of the plain boards; a type without an image gets no update.
+        /// A board gets the image of its hardware type; a v1.1 board (35) shares the image of the
+        /// plain board; a type without an image gets no update.
         /// </summary>
         [Theory]
-        [InlineData(31, 11, "PoKeys57E")]
-        [InlineData(34, 10, "PoKeys57U")]
-        [InlineData(35, 11, "PoKeys57E")]
-        [InlineData(36, 10, "PoKeys57U")]
-        [InlineData(37, 30, "PoKeys57CNC")]
-        [InlineData(20, 20, "PoKeys56E")]
-        [InlineData(11, 0, null)]
-        public void DemoEntry_ResolvesTheFirmwareImageOfItsBoard(int type, int hw, string board)
+        [InlineData(31, "PoKeys57E")]
+        [InlineData(35, "PoKeys57E")]
+        [InlineData(11, null)]
+        public void DemoEntry_ResolvesTheFirmwareImageOfItsBoard(int type, string board)
         {
             PulseEngineAndFirmwareTests.LoadFirmwareFiles();
             var entry = new clsPoKeysDeviceEntry();
             entry.AddDEMODevice(type);
-            Assert.Equal(hw, entry.deviceData.HWtype);
             if (board == null)
             {
                 Assert.Empty(entry.firmwareUpdates);

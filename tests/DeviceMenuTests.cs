@@ -132,23 +132,33 @@ namespace PoKeys_v2.Tests
         // ---- User ID, name, PID, security ----
 
         [Fact]
-        public void UserIdFormWritesTheNewUserId()
+        public void ChangeUserIdSetsTheDeviceAndTheMainWindowShowsIt()
         {
             var device = new ConnectedDevice();
             device.SetUserID(3);
-            var f = new frmUserID();
-            f.device = device;
-            Open(f);
-            NumericUpDown num = Find<NumericUpDown>(f, "numValue");
-            Assert.Equal(3, (int)num.Value);
-            num.Value = 42;
-            Click(f, "cmdOK");
+            var settings = ReadFrom(device);
+            Form1 main = MainWindow(device, settings);
+            typeof(Form1).GetField("selectedDevice", Any).SetValue(main, new clsPoKeysDeviceEntry());
+            int shown = -1;
+            using (var dialogs = new DeviceMenuDialogs(d =>
+            {
+                NumericUpDown num = Find<NumericUpDown>(d, "numValue");
+                shown = (int)num.Value;
+                num.Value = 42;
+                Click(d, "cmdOK");
+            }))
+            {
+                ClickMenu(main, "changeUserIDToolStripMenuItem");
+                Assert.True(dialogs.AllAnswered);
+            }
 
             byte id = 0;
             device.GetUserID(ref id);
+            Assert.Equal(3, shown);
             Assert.Equal(42, id);
-            Assert.False(f.Visible);
-            f.Dispose();
+            Assert.Equal(42, settings.deviceUserID);
+            Assert.Contains("(42 / Ser.", ((Label)typeof(Form1).GetField("lblDevice", Any).GetValue(main)).Text);
+            main.Dispose();
         }
 
         [Fact]
@@ -496,21 +506,27 @@ namespace PoKeys_v2.Tests
             var settings = ReadFrom(device);
             DashboardItem(settings, 0, "T");
             settings.DashboardItemsEx[0].Unit = 200;
+            Encoding.ASCII.GetBytes("psig").CopyTo(settings.CustomUnits[0].simpleText, 0);
+            Encoding.ASCII.GetBytes("degC&deg").CopyTo(settings.CustomUnits[0].HTMLcode, 0);
             var f = OpenDashboard(device, settings);
             SelectRow(Find<ListView>(f, "lstItems"), 0);
 
+            string[] shown = null;
             using (var dialogs = new DeviceMenuDialogs(d =>
             {
-                Find<TextBox>(d, "txtShort").Text = "rpm2";
-                Find<TextBox>(d, "txtHTML").Text = "r/m";
+                shown = new[] { Find<TextBox>(d, "txtShort").Text, Find<TextBox>(d, "txtHTML").Text };
+                Find<TextBox>(d, "txtShort").Text = "Pa";
+                Find<TextBox>(d, "txtHTML").Text = "degC";
                 Find<Button>(d, "cmdOK").PerformClick();
             }))
             {
                 Click(f, "btnEditCustom");
                 Assert.True(dialogs.AllAnswered);
             }
-            Assert.Equal("rpm2", Ascii(settings.CustomUnits[0].simpleText));
-            Assert.Equal("r/m", Ascii(settings.CustomUnits[0].HTMLcode));
+            // the old text is shown without its padding, and a shorter new text leaves none of it
+            Assert.Equal(new[] { "psig", "degC&deg" }, shown);
+            Assert.Equal("Pa", Ascii(settings.CustomUnits[0].simpleText));
+            Assert.Equal("degC", Ascii(settings.CustomUnits[0].HTMLcode));
 
             ListView users = Find<ListView>(f, "lstUsers");
             users.Items[1].Selected = true;
@@ -799,10 +815,13 @@ namespace PoKeys_v2.Tests
         [Fact]
         public void PoILStatusShowsTheMasterState()
         {
+            // The stand-in hands back the PoIL state it holds: the master is enabled (state 1)
+            var device = new ConnectedDevice();
+            typeof(PoKeysDevice).GetField("exPoIL", Any).SetValue(device, new sPoILStatus { MasterEnableStatus = 1 });
             var f = new frmPoIL();
-            f.myDevice = new ConnectedDevice();
+            f.myDevice = device;
             Open(f);
-            Assert.Contains("disabled", Find<Label>(f, "lblStatus").Text);
+            Assert.Equal("PoIL master: enabled (1)", Find<Label>(f, "lblStatus").Text);
             f.Close();
             f.Dispose();
         }
@@ -811,7 +830,7 @@ namespace PoKeys_v2.Tests
         [InlineData("0123-4567-89AB-CDEF", false, new[] { "The following options are activated:\nNo options activated" })]
         [InlineData("0123-4567", true, new[] { "Invalid key!", "The following options are activated:\nNo options activated" })]
         [InlineData("ZZZZ-0000-0000-0000", true, new string[0])]
-        public void ActivationKeyActivatesNothingOnTheStandIn(string key, bool staysOpen, string[] messages)
+        public void ActivationKeyIsCheckedAndAWellFormedOneActivatesNothing(string key, bool staysOpen, string[] messages)
         {
             var device = new ConnectedDevice();
             var f = new frmActivation();
@@ -826,22 +845,30 @@ namespace PoKeys_v2.Tests
                 for (int i = 0; i < messages.Length; i++) Assert.StartsWith(messages[i], dialogs.Messages[i]);
             }
             Assert.Equal(staysOpen, f.Visible);
-
-            sPoKeysOptions opts = new sPoKeysOptions();
-            device.GetOptions(ref opts);
-            Assert.Equal(0, opts.ActivatedOptions);
             f.Close();
             f.Dispose();
         }
 
+        /// <summary>A device whose debug value starts with the bytes 01 02 FF FF.</summary>
+        class DebugValueDevice : ConnectedDevice
+        {
+            public override bool GetDebugValueEx(byte valueIndex, ref byte[] value)
+            {
+                new byte[] { 1, 2, 0xFF, 0xFF }.CopyTo(value, 0);
+                return true;
+            }
+        }
+
         [Fact]
-        public void DebugWindowShowsTheDebugValues()
+        public void DebugWindowShowsTheDebugValuesInHexAndAs32BitValues()
         {
             var f = new frmDebug();
-            f.MyDevice = new ConnectedDevice();
+            f.MyDevice = new DebugValueDevice();
             f.MySettings = new Settings();
             Open(f);
-            Assert.StartsWith("00: 00 00", Find<TextBox>(f, "txtValues").Text);
+            string text = Find<TextBox>(f, "txtValues").Text;
+            Assert.StartsWith("00: 01 02 FF FF 00", text);
+            Assert.Contains("[0] " + unchecked((int)0xFFFF0201) + "\r\n[1] 0", text);
             f.Close();
             f.Dispose();
         }

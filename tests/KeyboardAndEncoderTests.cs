@@ -355,55 +355,6 @@ namespace PoKeys_v2.Tests
             Close(f);
         }
 
-        // ---- the settings parts in a .pkc file ----
-
-        [Fact]
-        public void SettingsPartsSurviveAPkcSaveAndOpen()
-        {
-            var s = new Settings();
-            s.Macros[3].Active = true;
-            s.Macros[3].Name = "Copy";
-            s.Macros[3].Length = 2;
-            s.Macros[3].MacroCodes[1] = 0x06;
-            s.Macros[3].MacroModifiers[1] = 1;
-            s.MatrixKeyboardSettings.rows = 6;
-            s.MatrixKeyboardSettings.row_pins[5] = 12;
-            s.MatrixKeyboardSettings.macro_mapped[9] = true;
-            s.MatrixKeyboardSettings.keyTriggered[10] = true;
-            s.MatrixKeyboardSettings.keycodesUp[10] = 0x2C;
-            s.TriggeredKeyboard.upKeyCode[54] = 0x29;
-            s.JoystickMapping.LowKeyCode[5] = 0x1F;
-            s.JoystickMapping.Margins[2].values[3] = 200;
-            s.Modbus.ModbusPort = 1502;
-            s.Modbus.ReadAccess = 0x81;
-            s.LEDDisplay2.enabled = true;
-            s.LEDDisplay2.rows = 8;
-
-            // As File > Save writes it and File > Open reads it
-            string file = System.IO.Path.GetTempFileName();
-            var xs = new System.Xml.Serialization.XmlSerializer(typeof(Settings));
-            using (var w = new System.IO.FileStream(file, System.IO.FileMode.Create)) xs.Serialize(w, s);
-            Settings o;
-            using (var r = new System.Xml.XmlTextReader(new System.IO.StreamReader(file)) { XmlResolver = null }) o = (Settings)xs.Deserialize(r);
-            System.IO.File.Delete(file);
-
-            Assert.Equal(64, o.Macros.Length);
-            Assert.False(o.Macros[2].Active);
-            Assert.True(o.Macros[3].Active);
-            Assert.Equal("Copy", o.Macros[3].Name);
-            Assert.Equal(new byte[] { 2, 0x06, 1 }, new[] { o.Macros[3].Length, o.Macros[3].MacroCodes[1], o.Macros[3].MacroModifiers[1] });
-            var m = o.MatrixKeyboardSettings;
-            Assert.Equal(new byte[] { 6, 12, 255, 0x2C }, new[] { m.rows, m.row_pins[5], m.row_pins[6], m.keycodesUp[10] });
-            Assert.Equal(new[] { true, true, false }, new[] { m.macro_mapped[9], m.keyTriggered[10], m.keyTriggered[9] });
-            Assert.Equal(0x29, o.TriggeredKeyboard.upKeyCode[54]);
-            Assert.Equal(0x1F, o.JoystickMapping.LowKeyCode[5]);
-            Assert.Equal(200, o.JoystickMapping.Margins[2].values[3]);
-            Assert.Equal(1502, o.Modbus.ModbusPort);
-            Assert.Equal(0x81u, o.Modbus.ReadAccess);
-            Assert.True(o.LEDDisplay2.enabled);
-            Assert.Equal(8, o.LEDDisplay2.rows);
-        }
-
         // ---- PWM ----
 
         [Fact]

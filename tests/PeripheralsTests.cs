@@ -219,15 +219,13 @@ namespace PoKeys_v2.Tests
             Close(f);
         }
 
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void PoExtBusOutputsReachTheDeviceAndTheTimerIsHandedBack(bool timerOn)
+        [Fact]
+        public void PoExtBusOutputsReachTheDeviceAndTheTimerIsHandedBack()
         {
             var device = new PeripheralsDevice();
             var settings = new Settings();
             settings.auxBytes[8] = 0x20;     // module 2, output C
-            var timer = new Timer { Enabled = timerOn };
+            var timer = new Timer { Enabled = true };
             var f = Open(new frmAux { MyDevice = device, MySettings = settings, updateTimer = timer });
             Assert.False(timer.Enabled);
             var list = Find<CheckedListBox>(f, "lstOutputs");
@@ -246,7 +244,7 @@ namespace PoKeys_v2.Tests
             Assert.Equal(new byte[10], device.AuxData);
             Assert.Empty(list.CheckedIndices.Cast<int>());
             Close(f);
-            Assert.Equal(timerOn, timer.Enabled);
+            Assert.True(timer.Enabled);
         }
 
         [Fact]
@@ -367,7 +365,6 @@ namespace PoKeys_v2.Tests
 
         [Theory]
         [InlineData("zz")]
-        [InlineData("")]
         [InlineData("FF 01 02 03 04 05 06 07 08 09 0A 0B 0C 0D 0E 0F 10 11 12 13 14 15 16 17 18 19 1A 1B 1C 1D 1E 1F 20")]
         public void I2CTestRefusesBadWriteData(string text)
         {

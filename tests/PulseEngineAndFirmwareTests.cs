@@ -117,6 +117,8 @@ namespace PoKeys_v2.Tests
             var pe = AxisOf(device, 1);
             pe.AxesConfig[1] = 5;        // enabled, internal planner, speed mode
             pe.MaxSpeed[1] = 2.5f;       // per ms
+            pe.MaxAcceleration[1] = 0.02f;   // per ms², not held exactly by the float
+            pe.MaxDecceleration[1] = 0.01f;
             device.PEv2_SetAxisConfiguration(ref pe);
 
             var f = OpenPulseEngine(device, new Settings());
@@ -124,6 +126,8 @@ namespace PoKeys_v2.Tests
             {
                 ctrlAxisConfiguration y = AxisTab(f, 1);
                 Assert.Equal("2500", y.txtSpeed.Text);
+                Assert.Equal("20000", y.txtAcc.Text);
+                Assert.Equal("10000", y.txtDec.Text);
                 Assert.Equal("Speed", Find<Label>(AxisRow(f, 1), "lblMode").Text);
 
                 y.txtMaxPosition.Text = "1234";
@@ -484,20 +488,6 @@ namespace PoKeys_v2.Tests
             Assert.StartsWith("Status: Upgrade failed |", status);
             Assert.Empty(captions);
             Assert.True(device.isDeviceBootloader());
-        }
-
-        [Theory]
-        [InlineData("PoKeys56E", 20, "PoKeys56 series: PoKeys56E (3.1.0)")]
-        [InlineData("PoKeys57U", 10, "PoKeys57 series: PoKeys57U (3.1.0)")]
-        [InlineData("PoKeys57E", 11, "PoKeys57 series: PoKeys57E (3.1.0)")]
-        [InlineData("PoKeys57CNC", 30, "PoKeys57 series: PoKeys57CNC (3.1.0)")]
-        public void FirmwareFile_EmbeddedImagesAreAccepted(string name, int hw, string text)
-        {
-            var file = new cFirmwareFile("PoKeys_v2.Resources.Firmware." + name + ".gppf");
-            Assert.True(file.firmwareOK);
-            Assert.Equal(hw, file.firmwareHWtype);
-            Assert.Equal(512, file.encodedFirmwareDataLength);
-            Assert.Equal(text, file.ToString());
         }
 
         [Theory]

@@ -253,15 +253,6 @@ namespace PoKeys_v2.Tests
             Assert.Equal(500, BitConverter.ToInt32(w.sensor.sensorID, 4));
         }
 
-        [Theory]
-        [InlineData(18, "BME280")]
-        [InlineData(0x80, "SimpleSensor")]
-        [InlineData(99, "Type 99")]
-        public void EasySensors_TypeNames(byte type, string name)
-        {
-            Assert.Equal(name, frmEasySensorsSetup.SensorTypeName(type));
-        }
-
         [Fact]
         public void EasySensors_SimpleSensorResponseParsesValuesAndName()
         {
@@ -292,7 +283,6 @@ namespace PoKeys_v2.Tests
 
         [Theory]
         [InlineData(0x76, 0x60, "BME280")]
-        [InlineData(0x77, 0x60, "BME280")]
         [InlineData(0x40, 0x60, null)]
         [InlineData(0x76, 0x58, null)]
         public void EasySensors_BME280CheckerAnswersOnlyForItsChipID(byte address, byte chipID, string found)

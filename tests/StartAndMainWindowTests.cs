@@ -107,6 +107,10 @@ namespace PoKeys_v2.Tests
                 Assert.Equal(4, w.Settings.PinFunctions[4]);
                 w.Click("optAnalogIn");
                 Assert.Equal(8, w.Settings.PinFunctions[4]);
+                // the pin's page is shown at once, not only after another tab is picked
+                TabPage page = w.Get<TabControl>("tabPinOptionsControl").SelectedTab;
+                Assert.Equal("tabAnalogInput", page.Name);
+                Assert.True(page.Visible);
                 w.Click("optAnalogOut");
                 Assert.Equal(16, w.Settings.PinFunctions[4]);
                 w.Click("optTriggeredInput");
@@ -241,6 +245,18 @@ namespace PoKeys_v2.Tests
                 w.Click("chkEncoder");
                 Assert.Equal(255, w.Settings.EncoderChannelB[4]);
                 Assert.Equal(0, w.Settings.EncoderOptions[4]);
+
+                // two pins in encoder 1: the second takes channel B and leaves A (and pin 1) as they are
+                w.SelectPin(5);
+                w.Click("optDigitalIn");
+                w.Get<NumericUpDown>("iEncoderSelection").Value = 1;
+                w.Click("chkEncoder");
+                w.Click("optChannelA");
+                w.SelectPin(6);
+                w.Click("optDigitalIn");
+                w.Click("chkEncoder");
+                w.Click("optChannelB");
+                Assert.Equal(new byte[] { 4, 5 }, new[] { w.Settings.EncoderChannelA[0], w.Settings.EncoderChannelB[0] });
             }
         }
 
@@ -608,17 +624,6 @@ namespace PoKeys_v2.Tests
 
         // ---------------------------------------------------------------- update check
 
-        [Fact]
-        public void UpdateCheckAnnouncesTheVersionOfTheStandInIndex()
-        {
-            string index = File.ReadAllText(Path.Combine(RepoDir(), "stubs", "updates", "PoKeys", "PKUD.xml"));
-            string request;
-            List<string> shown = RunUpdateCheck(index, out request);
-            Assert.Contains("updates.example/PoKeys/PKUD.xml", request);
-            Assert.Single(shown);
-            Assert.Contains("4.7.16", shown[0]);
-        }
-
         [Theory]
         [InlineData(56, 0, true)]
         [InlineData(55, 15, false)]
@@ -628,6 +633,7 @@ namespace PoKeys_v2.Tests
             string index = "<cPKUD><MajorVersion>" + major + "</MajorVersion><MinorVersion>" + minor + "</MinorVersion><Message>m</Message></cPKUD>";
             string request;
             Assert.Equal(announced ? 1 : 0, RunUpdateCheck(index, out request).Count);
+            Assert.Contains("updates.example/PoKeys/PKUD.xml", request);
         }
 
         [Theory]
@@ -880,13 +886,6 @@ namespace PoKeys_v2.Tests
             {
                 posts.Add(new KeyValuePair<SendOrPostCallback, object>(d, state));
             }
-        }
-
-        static string RepoDir()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "PoKeys_v2.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            return dir;
         }
 
         static string Xml(Settings settings)

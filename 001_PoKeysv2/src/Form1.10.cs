@@ -127,6 +127,10 @@ namespace PoKeys_v2
             {
                 chk4xSampling.Checked = false;
                 chk2xSampling.Checked = false;
+                // Ticking Encoder puts the pin on the selected encoder's free channel: B when A is in use
+                int selected = (int)iEncoderSelection.Value - 1;
+                optChannelB.Checked = (MySettings.EncoderOptions[selected] & 1) > 0 && MySettings.EncoderChannelA[selected] != 255;
+                optChannelA.Checked = !optChannelB.Checked;
             }
             chkEncoder.Checked = encoder >= 0;
             iEncoderSelection.Enabled = encoder < 0;

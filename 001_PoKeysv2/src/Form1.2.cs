@@ -103,6 +103,11 @@ namespace PoKeys_v2
                 tabPinOptionsControl.TabPages.Add(tabNoOptions);
             if ((tabPinOptionsControl.TabPages.Count > 1) && (tabPinOptionsControl.TabPages.Contains(tabNoOptions)))
                 tabPinOptionsControl.TabPages.Remove(tabNoOptions);
+            // Selected again: under Mono a page that becomes selected because the selected one was
+            // removed is not drawn until it is selected anew.
+            System.Windows.Forms.TabPage shown = tabPinOptionsControl.SelectedTab;
+            tabPinOptionsControl.SelectedIndex = -1;
+            tabPinOptionsControl.SelectedTab = shown;
         }
 
         #region RefreshUI

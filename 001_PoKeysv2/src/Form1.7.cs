@@ -628,8 +628,9 @@ namespace PoKeys_v2
             frmUserID ui = new frmUserID();
             ui.device = MyDevice;
             ui.myParent = this;
-            ui.ShowDialog(this);
-           
+            // After a successful set the label and the saved settings carry the new ID
+            if (ui.ShowDialog(this) == DialogResult.OK && MyDevice.GetUserID(ref MySettings.deviceUserID))
+                lblDevice.Text = Program.UILang.GetText("Connected to ") + selectedDevice.deviceID + " (" + MySettings.deviceUserID + " / Ser. " + MySettings.deviceSerial + ")";
         }
 
         private void sendSettingsToDeviceToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1450,9 +1450,9 @@ namespace PoKeys_v2
             // "2500". The int cast truncates any fraction.
             txtSpeed.Text = ((int)(this.PEconfig.MaxSpeed[ID] * 1000.0)).ToString();
             // Acceleration and deceleration are stored per millisecond squared and shown in
-            // pulses/s^2. A stored 0.005 is shown as "5000".
-            txtAcc.Text = ((int)(this.PEconfig.MaxAcceleration[ID] * 1000000.0)).ToString();
-            txtDec.Text = ((int)(this.PEconfig.MaxDecceleration[ID] * 1000000.0)).ToString();
+            // pulses/s^2, rounded, as the float does not hold them exactly. A stored 0.005 is shown as "5000".
+            txtAcc.Text = ((int)Math.Round(this.PEconfig.MaxAcceleration[ID] * 1000000.0)).ToString();
+            txtDec.Text = ((int)Math.Round(this.PEconfig.MaxDecceleration[ID] * 1000000.0)).ToString();
             // TextChanged is suppressed during the load, so the colours have to be reset here to
             // clear edit or error marks left from the previous axis.
             txtSpeed.BackColor = Color.White;

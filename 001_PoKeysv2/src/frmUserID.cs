@@ -37,7 +37,7 @@ namespace PoKeys_v2
                 MessageBox.Show(myParent, Program.UILang.GetText("Error setting the user ID"), Program.UILang.GetText("Change user ID"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            this.Close();
+            this.DialogResult = DialogResult.OK;
         }
 
         private void cmdCancel_Click(object sender, EventArgs e)

@@ -720,8 +720,8 @@ namespace PoKeys_v2.NetworkDeviceOptions
             frmCustomUnitEditor frmCUE = new frmCustomUnitEditor();
             // Custom unit IDs start at 200, so unit 203 edits CustomUnits[3].
             int customUnitIndex = unit.ID - 200;
-            frmCUE.txtShort.Text = Encoding.ASCII.GetString(MySettings.CustomUnits[customUnitIndex].simpleText);
-            frmCUE.txtHTML.Text = Encoding.ASCII.GetString(MySettings.CustomUnits[customUnitIndex].HTMLcode);
+            frmCUE.txtShort.Text = Encoding.ASCII.GetString(MySettings.CustomUnits[customUnitIndex].simpleText).Replace("\0", String.Empty);
+            frmCUE.txtHTML.Text = Encoding.ASCII.GetString(MySettings.CustomUnits[customUnitIndex].HTMLcode).Replace("\0", String.Empty);
             if (frmCUE.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
             {
                 return;
@@ -730,7 +730,8 @@ namespace PoKeys_v2.NetworkDeviceOptions
             byte[] cmd;
             cmd = Encoding.ASCII.GetBytes(frmCUE.txtShort.Text);
             // The short name holds at most 8 bytes and the HTML code at most 32. Longer input is
-            // cut to that length.
+            // cut to that length. The old text is cleared first, so a shorter one leaves none of it.
+            Array.Clear(MySettings.CustomUnits[customUnitIndex].simpleText, 0, 8);
             if (cmd.Length < 8)
             {
                 cmd.CopyTo(MySettings.CustomUnits[customUnitIndex].simpleText, 0);
@@ -741,6 +742,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             }
 
             cmd = Encoding.ASCII.GetBytes(frmCUE.txtHTML.Text);
+            Array.Clear(MySettings.CustomUnits[customUnitIndex].HTMLcode, 0, 32);
             if (cmd.Length < 32)
             {
                 cmd.CopyTo(MySettings.CustomUnits[customUnitIndex].HTMLcode, 0);
