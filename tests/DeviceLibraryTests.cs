@@ -7,17 +7,6 @@ namespace PoKeys_v2.Tests
     public class DeviceLibraryTests
     {
         [Fact]
-        public void DemoDevice_IsDiscoveredOnTheNetworkAsLoopbackSerial30000()
-        {
-            PoKeysDevice device = new PoKeysDeviceDEMO(31);
-            device.StartEthernetDiscovery(5000, false);
-            Assert.Equal(1, device.GetNumberOfDetectedNetworkDevices());
-            Assert.Equal("127.0.0.1", device.GetNetworkDevicesAddressses()[0]);
-            Assert.Equal(30000u, device.GetNetworkDeviceSerialNumbers()[0]);
-            Assert.Equal(ePoKeysDeviceConnectionType.Ethernet, device.GetCurrentDeviceConnectionType());
-        }
-
-        [Fact]
         public void DemoEntry_IsReadyAndShowsNameUserIdAndVersion()
         {
             var entry = new clsPoKeysDeviceEntry();

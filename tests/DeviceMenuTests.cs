@@ -8,6 +8,7 @@ using PoKeys_v2;
 using PoKeys_v2.NetworkDeviceOptions;
 using PoKeysDevice_DLL;
 using Xunit;
+using static PoKeys_v2.Tests.TestUi;
 
 namespace PoKeys_v2.Tests
 {
@@ -68,52 +69,6 @@ namespace PoKeys_v2.Tests
         static Action<Form> Reply(DialogResult r)
         {
             return f => f.DialogResult = r;
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        static T Open<T>(T form) where T : Form
-        {
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
-        static void Click(Control parent, string button)
-        {
-            Find<Button>(parent, button).PerformClick();
-            Application.DoEvents();
-        }
-
-        /// <summary>Settings as the connect reads them from the device.</summary>
-        static Settings ReadFrom(PoKeysDevice device)
-        {
-            Settings s = new Settings();
-            s.pinNum = 55;
-            Assert.True(s.ReadSettings(device));
-            return s;
-        }
-
-        /// <summary>Settings sent to the device ("Send to device") and read back as on the next connect.</summary>
-        static Settings SendAndReadBack(Settings settings, PoKeysDevice device)
-        {
-            settings.DownloadSettings(device);
-            return ReadFrom(device);
-        }
-
-        /// <summary>The main window joined to a device and its settings, as after a connect (not shown).</summary>
-        static Form1 MainWindow(PoKeysDevice device, Settings settings)
-        {
-            Form1 f = new Form1();
-            typeof(Form1).GetField("MyDevice", Any).SetValue(f, device);
-            typeof(Form1).GetField("MySettings", Any).SetValue(f, settings);
-            // The pin-map images Form1_Load loads first (the disconnect redraws the pin map)
-            foreach (string m in new[] { "LoadEncoderImages", "LoadMatrixImages", "LoadLCDImages", "LoadLEDImages", "LoadAuxImages", "LoadOtherImages" })
-                typeof(Form1).GetMethod(m, Any).Invoke(f, null);
-            return f;
         }
 
         /// <summary>Clicks a main-window menu item (raises the Click its designer wires).</summary>
@@ -860,7 +815,7 @@ namespace PoKeys_v2.Tests
         }
 
         [Fact]
-        public void DebugWindowShowsTheDebugValuesInHexAndAs32BitValues()
+        public void DebugWindowShowsTheDebugValueInHex()
         {
             var f = new frmDebug();
             f.MyDevice = new DebugValueDevice();
@@ -868,7 +823,7 @@ namespace PoKeys_v2.Tests
             Open(f);
             string text = Find<TextBox>(f, "txtValues").Text;
             Assert.StartsWith("00: 01 02 FF FF 00", text);
-            Assert.Contains("[0] " + unchecked((int)0xFFFF0201) + "\r\n[1] 0", text);
+            Assert.Contains("\r\n48: 00", text);
             f.Close();
             f.Dispose();
         }

@@ -8,6 +8,7 @@ using PoKeys_v2;
 using PoKeys_v2.Peripherals.PoExtBusSmart;
 using PoKeysDevice_DLL;
 using Xunit;
+using static PoKeys_v2.Tests.TestUi;
 
 namespace PoKeys_v2.Tests
 {
@@ -111,30 +112,6 @@ namespace PoKeys_v2.Tests
                 }
                 return base.I2CStartWrite(address, (byte)answer.Length, answer);
             }
-        }
-
-        static T Find<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true).Single();
-        }
-
-        static void Click(Form f, string button)
-        {
-            Find<Button>(f, button).PerformClick();
-            Application.DoEvents();
-        }
-
-        static T Open<T>(T f) where T : Form
-        {
-            f.Show();
-            Application.DoEvents();
-            return f;
-        }
-
-        static void Close(Form f)
-        {
-            f.Close();
-            f.Dispose();
         }
 
         [Fact]
@@ -248,25 +225,12 @@ namespace PoKeys_v2.Tests
         }
 
         [Fact]
-        public void PoExtBusSmartFindsNoDeviceOnTheStandInAndHandsTheTimerBack()
+        public void PoExtBusSmartListsADeviceInBootloaderAndOffersItsUpdate()
         {
             var settings = new Settings();
             var timer = new Timer { Enabled = true };
-            var f = Open(new frmPoExtBusSmart { MyDevice = new ConnectedDevice(), MySettings = settings, updateTimer = timer });
+            var f = Open(new frmPoExtBusSmart { MyDevice = new BootloaderDevice(), MySettings = settings, updateTimer = timer });
             Assert.False(timer.Enabled);
-            Click(f, "cmdFind");
-            Assert.Equal(0, Find<ListBox>(f, "lstDevices").Items.Count);
-            Assert.StartsWith("0 ", Find<Label>(f, "lblStatus").Text);
-            Find<CheckBox>(f, "chkPoCAN").Checked = true;
-            Assert.Equal(1, settings.PoCANenabled);
-            Close(f);
-            Assert.True(timer.Enabled);
-        }
-
-        [Fact]
-        public void PoExtBusSmartListsADeviceInBootloaderAndOffersItsUpdate()
-        {
-            var f = Open(new frmPoExtBusSmart { MyDevice = new BootloaderDevice(), MySettings = new Settings() });
             Click(f, "cmdFind");
             var list = Find<ListBox>(f, "lstDevices");
             var entry = Assert.IsType<PoExtBusSmartDeviceEntry>(list.Items.Cast<object>().Single());
@@ -276,7 +240,10 @@ namespace PoKeys_v2.Tests
             Assert.False(Find<Button>(f, "cmdUpdate").Enabled);
             list.SelectedIndex = 0;
             Assert.True(Find<Button>(f, "cmdUpdate").Enabled);
+            Find<CheckBox>(f, "chkPoCAN").Checked = true;
+            Assert.Equal(1, settings.PoCANenabled);
             Close(f);
+            Assert.True(timer.Enabled);
         }
 
         [Theory]
@@ -396,7 +363,7 @@ namespace PoKeys_v2.Tests
         }
 
         [Fact]
-        public void AnalogStatusShowsLiveValuesUntilStopped()
+        public void AnalogStatusShowsLiveValuesUntilClosed()
         {
             var device = new PeripheralsDevice();
             device.Analog[0] = 1000;
@@ -406,14 +373,11 @@ namespace PoKeys_v2.Tests
             Assert.Equal("1000", Find<Label>(f, "lblValue1").Text);
             Assert.Equal("4095", Find<Label>(f, "lblValue7").Text);   // shown within the range
 
-            f.stop = true;
-            Pump(300);
+            f.Close();
             int reads = device.AnalogReads;
-            device.Analog[0] = 5;
             Pump(300);
             Assert.Equal(reads, device.AnalogReads);
-            Assert.Equal("1000", Find<Label>(f, "lblValue1").Text);
-            Close(f);
+            f.Dispose();
         }
 
         [Fact]
@@ -503,16 +467,6 @@ namespace PoKeys_v2.Tests
             {
                 using (var g = Graphics.FromImage(bmp)) g.CopyFromScreen(p, Point.Empty, new Size(1, 1));
                 return bmp.GetPixel(0, 0);
-            }
-        }
-
-        static void Pump(int ms)
-        {
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
             }
         }
 

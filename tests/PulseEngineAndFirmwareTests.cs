@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using PoKeys_v2;
 using PoKeysDevice_DLL;
 using Xunit;
+using static PoKeys_v2.Tests.TestUi;
 
 namespace PoKeys_v2.Tests
 {
@@ -39,17 +40,6 @@ namespace PoKeys_v2.Tests
             foreach (string resource in typeof(Form1).Assembly.GetManifestResourceNames())
                 if (resource.StartsWith("PoKeys_v2.Resources.Firmware.") && resource.EndsWith(".gppf"))
                     files.Add(new cFirmwareFile(resource));
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        static void Pump(int ms)
-        {
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(10); }
         }
 
         /// <summary>
@@ -398,7 +388,7 @@ namespace PoKeys_v2.Tests
             if (entry.deviceData.deviceIsBootloader) fu.HideVersion();
             fu.Show();
             Application.DoEvents();
-            // AUTOUPGRADE (no success box) is switched on only after the window has been shown
+            // AUTOUPGRADE: no success box
             SetProgram("autoUpdateFirmware", auto);
             try
             {

@@ -9,6 +9,7 @@ using PoKeys_v2;
 using PoKeys_v2.Sensors;
 using PoKeysDevice_DLL;
 using Xunit;
+using static PoKeys_v2.Tests.TestUi;
 
 namespace PoKeys_v2.Tests
 {
@@ -39,18 +40,6 @@ namespace PoKeys_v2.Tests
     public class SensorsAndLoggingTests
     {
         // ---- helpers ----
-
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>Pumps messages for the given time (timers tick, modal dialogs opened meanwhile get driven).</summary>
-        static void Pump(int ms)
-        {
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(10); }
-        }
 
         /// <summary>
         /// Drives the next dialog of type T that the code under test opens with ShowDialog; a dialog still open
@@ -87,14 +76,6 @@ namespace PoKeys_v2.Tests
         static string failure;
         static void Fail(string s) { failure = s; }
 
-        static Settings SentAndReadBack(Settings sent, PoKeysDevice device)
-        {
-            sent.DownloadSettings(device);
-            var read = new Settings();
-            read.pinNum = 55;
-            Assert.True(read.ReadSettings(device));
-            return read;
-        }
 
         // ---- EasySensors ----
 
@@ -121,6 +102,11 @@ namespace PoKeys_v2.Tests
                 Find<Button>(w, "btnFinish").PerformClick();
             }, Fail);
             Find<Button>(f, "btnAddDHT").PerformClick();
+            sPoKeysEasySensor dht = settings.EasySensors[0];
+            Assert.Equal(new byte[] { 23, 4, 1, 20 }, new[] { dht.sensorType, dht.sensorID[0], dht.sensorReadingID, dht.sensorRefreshPeriod });
+            // Closing a wizard without Finish adds nothing
+            OnDialog<frmEasySensors_DHT1WireWizard>(w => w.Close(), Fail);
+            Find<Button>(f, "btnAddDHT").PerformClick();
 
             // Analog input on pin 43
             OnDialog<frmEasySensors_Analog>(w =>
@@ -144,44 +130,12 @@ namespace PoKeys_v2.Tests
             f.Dispose();
 
             // Sent to the device and read back
-            Settings read = SentAndReadBack(settings, device);
+            Settings read = SendAndReadBack(settings, device);
             Assert.Equal(0, read.EasySensors[0].sensorType);
             Assert.Equal(240, read.EasySensors[1].sensorType);
             Assert.Equal(43, read.EasySensors[1].sensorReadingID);
             // Gain 1.00 is stored as 330
             Assert.Equal(330, BitConverter.ToInt32(read.EasySensors[1].sensorID, 0));
-        }
-
-        [Fact]
-        public void EasySensors_DHTWizardStoresTypePinReadingAndPeriod()
-        {
-            failure = null;
-            var settings = new Settings();
-            var f = new frmEasySensorsSetup { MyDevice = new ConnectedDevice(), MySettings = settings };
-            f.RefreshWindow();
-            f.Show();
-            OnDialog<frmEasySensors_DHT1WireWizard>(w =>
-            {
-                Find<ComboBox>(w, "cmbDeviceTypes").SelectedIndex = 1;
-                Find<ComboBox>(w, "cmbBusPin").SelectedIndex = 4;
-                Find<ComboBox>(w, "cmbReading").SelectedIndex = 1;
-                Find<ComboBox>(w, "cmbRefreshRate").SelectedIndex = 20;
-                Find<Button>(w, "btnFinish").PerformClick();
-            }, Fail);
-            Find<Button>(f, "btnAddDHT").PerformClick();
-            // Closing a wizard without Finish adds nothing
-            OnDialog<frmEasySensors_DHT1WireWizard>(w => w.Close(), Fail);
-            Find<Button>(f, "btnAddDHT").PerformClick();
-            f.Close();
-            f.Dispose();
-            Assert.Null(failure);
-
-            sPoKeysEasySensor s = settings.EasySensors[0];
-            Assert.Equal(23, s.sensorType);
-            Assert.Equal(4, s.sensorID[0]);
-            Assert.Equal(1, s.sensorReadingID);
-            Assert.Equal(20, s.sensorRefreshPeriod);
-            Assert.True(frmEasySensorsSetup.IsFree(settings.EasySensors[1]));
         }
 
         [Fact]
@@ -314,7 +268,7 @@ namespace PoKeys_v2.Tests
             Find<Button>(f, "btnOK").PerformClick();
             f.Dispose();
 
-            Settings read = SentAndReadBack(settings, device);
+            Settings read = SendAndReadBack(settings, device);
             Assert.Equal(5, read.Sensors[10].sensorType);
             Assert.Equal(new byte[] { 0x28, 0xA1, 2, 0, 0, 0, 0, 0 }, read.Sensors[10].sensorID);
             Assert.Equal(0, read.Sensors[11].sensorType);
@@ -409,7 +363,7 @@ namespace PoKeys_v2.Tests
             Find<Button>(f, "button1").PerformClick();
             f.Dispose();
 
-            Settings read = SentAndReadBack(settings, device);
+            Settings read = SendAndReadBack(settings, device);
             Assert.Equal(5, read.failSafe.bFailSafeEnabled);
             Assert.Equal(1 + 4, read.failSafe.bFailSafePeripherals);
             Assert.Equal(0x02, read.failSafe.bFailSafeIO[1]);
@@ -467,7 +421,7 @@ namespace PoKeys_v2.Tests
             Find<Button>(f, "btnOK").PerformClick();
             f.Dispose();
 
-            Settings read = SentAndReadBack(settings, device);
+            Settings read = SendAndReadBack(settings, device);
             Assert.Equal(0x81, read.EasySensors[3].sensorFailsafeConfig);
             Assert.Equal(0x80, read.EasySensors[7].sensorFailsafeConfig);
         }

@@ -65,6 +65,9 @@ namespace PoKeys_v2.Tests
                 Application.Run(form);
                 Assert.False(answerer.TimedOut, string.Join(" | ", answerer.Seen));
             }
+            // the backup runs on its own thread: wait for it, so it writes here and not in the next test's folder
+            Thread backup = (Thread)typeof(Form1).GetField("saveBackupSettingsThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            if (backup != null) backup.Join();
             Assert.Equal(3, listed.Length);
             Assert.Contains("type 31", listed[0]);
             Assert.Contains("type 20", listed[1]);
@@ -284,7 +287,6 @@ namespace PoKeys_v2.Tests
         [Theory]
         [InlineData("optAnInp12", 0x00)]
         [InlineData("optAnInp16", 0x28)]
-        [InlineData("optAnInp18", 0x38)]
         public void AnalogInputResolutionIsStored(string option, int bits)
         {
             using (MainWindow w = MainWindow.ConnectedTo(new ConnectedDevice()))

@@ -361,13 +361,18 @@ namespace PoKeys_v2
 
             progressBar1.Value = 0;
             MySettings.deviceSerial = serial;
-            lblDevice.Text = Program.UILang.GetText("Connected to ") + selectedDevice.deviceID + " (" + MySettings.deviceUserID + " / Ser. " + serial + ")";
+            ShowConnectedDevice();
+            return true;
+        }
+
+        private void ShowConnectedDevice()
+        {
+            lblDevice.Text = Program.UILang.GetText("Connected to ") + selectedDevice.deviceID + " (" + MySettings.deviceUserID + " / Ser. " + MySettings.deviceSerial + ")";
             // A trailing dot in the label marks the fast interface.
             if (MyDevice.iUseFastInterface > 0)
             {
                 lblDevice.Text += ".";
             }
-            return true;
         }
 
         private void BackupSettingsTask()

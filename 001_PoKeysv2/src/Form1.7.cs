@@ -630,7 +630,7 @@ namespace PoKeys_v2
             ui.myParent = this;
             // After a successful set the label and the saved settings carry the new ID
             if (ui.ShowDialog(this) == DialogResult.OK && MyDevice.GetUserID(ref MySettings.deviceUserID))
-                lblDevice.Text = Program.UILang.GetText("Connected to ") + selectedDevice.deviceID + " (" + MySettings.deviceUserID + " / Ser. " + MySettings.deviceSerial + ")";
+                ShowConnectedDevice();
         }
 
         private void sendSettingsToDeviceToolStripMenuItem_Click(object sender, EventArgs e)

@@ -91,7 +91,12 @@ namespace PoKeys_v2
         /// </summary>
         public string GetVersionString()
         {
-            return ( (firmwareVersionMajor / 16)+1).ToString() + "." + (firmwareVersionMajor % 16).ToString() + "."+ firmwareVersionMinor;
+            return FormatVersion(firmwareVersionMajor, firmwareVersionMinor);
+        }
+
+        public static string FormatVersion(int major, int minor)
+        {
+            return ( (major / 16)+1).ToString() + "." + (major % 16).ToString() + "."+ minor;
         }
 
         public string ToString()
@@ -161,12 +166,8 @@ namespace PoKeys_v2
             if ((PKUD.MajorVersion > Program.currentMajorVersionApp) ||
                 ((PKUD.MajorVersion == Program.currentMajorVersionApp) && (PKUD.MinorVersion > Program.currentMinorVersionApp)))
             {
-                string version = (PKUD.MajorVersion / 16 + 1).ToString() + "." + (PKUD.MajorVersion % 16).ToString() + "." + PKUD.MinorVersion.ToString();
-                string text = Program.UILang.GetText("A new version of the application is available: ") + version + "\n" + PKUD.Message;
-                if (uiContext != null)
-                    uiContext.Post(delegate { MessageBox.Show(text, Program.UILang.GetText("Application update")); }, null);
-                else
-                    MessageBox.Show(text, Program.UILang.GetText("Application update"));
+                string text = Program.UILang.GetText("A new version of the application is available: ") + cFirmwareFile.FormatVersion(PKUD.MajorVersion, PKUD.MinorVersion) + "\n" + PKUD.Message;
+                uiContext.Post(delegate { MessageBox.Show(text, Program.UILang.GetText("Application update")); }, null);
             }
         }
 

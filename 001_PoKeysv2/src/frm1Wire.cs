@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -44,10 +43,7 @@ namespace PoKeys_v2
             try
             {
                 // Hex bytes separated by spaces or commas ("CC 44").
-                string[] parts = txtWrite.Text.Split(new char[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
-                data = new byte[parts.Length];
-                for (int i = 0; i < parts.Length; i++)
-                    data[i] = byte.Parse(parts[i].Replace("0x", ""), NumberStyles.HexNumber);
+                data = frmI2CTest.ParseHexBytes(txtWrite.Text);
             }
             catch (Exception)
             {

@@ -23,7 +23,7 @@ namespace PoKeys_v2
         private void frmAbout_Load(object sender, EventArgs e)
         {
             // The major number packs two digits as in the firmware versions: 55 reads as 4.7
-            string version = (Program.currentMajorVersionApp / 16 + 1) + "." + (Program.currentMajorVersionApp % 16) + "." + Program.currentMinorVersionApp + Program.currentSWVersion;
+            string version = cFirmwareFile.FormatVersion(Program.currentMajorVersionApp, Program.currentMinorVersionApp) + Program.currentSWVersion;
             Text = Program.UILang.GetText("About ") + Program.OEM.OEMDeviceName;
             lblName.Text = Program.OEM.OEMDeviceName + Program.UILang.GetText(" configuration");
             lblVersion.Text = Program.UILang.GetText("Version ") + version;

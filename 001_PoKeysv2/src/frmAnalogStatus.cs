@@ -8,8 +8,7 @@ namespace PoKeys_v2
         public PoKeysDevice_DLL.PoKeysDevice myDevice = new PoKeysDevice_DLL.PoKeysDevice();
         public Settings mySettings;
         /// <summary>
-        /// Set by the caller once the window is closed, so a pending tick does not read the device
-        /// again.
+        /// Set by the caller once the window is closed (the timer stops when the window closes).
         /// </summary>
         public bool stop = false;
 
@@ -51,11 +50,6 @@ namespace PoKeys_v2
 
         private void tmrRefresh_Tick(object sender, EventArgs e)
         {
-            if (stop)
-            {
-                tmrRefresh.Enabled = false;
-                return;
-            }
             // Analog inputs are pins 41 to 47: values[0] is pin 41.
             int[] analogValues = new int[7];
             if (!myDevice.GetAllAnalogInputs(ref analogValues)) return;
@@ -84,8 +78,6 @@ namespace PoKeys_v2
 
         private void cmdClose_Click(object sender, EventArgs e)
         {
-            tmrRefresh.Enabled = false;
-            stop = true;
             this.Close();
         }
 

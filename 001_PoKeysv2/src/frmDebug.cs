@@ -29,25 +29,20 @@ namespace PoKeys_v2
 
         private void tmrRefresh_Tick(object sender, EventArgs e)
         {
-            byte[] value = new byte[56];
+            byte[] value = new byte[64];
             if (!MyDevice.GetDebugValueEx((byte)numIndex.Value, ref value))
             {
                 txtValues.Text = Program.UILang.GetText("Debug value could not be read");
                 return;
             }
 
-            // 16 bytes a line in hex, then the same bytes as 32-bit values.
+            // 16 bytes a line in hex
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < value.Length; i += 16)
             {
                 sb.Append(i.ToString("D2") + ":");
                 for (int j = i; j < Math.Min(i + 16, value.Length); j++) sb.Append(" " + value[j].ToString("X2"));
                 sb.Append("\r\n");
-            }
-            sb.Append("\r\n");
-            for (int i = 0; i + 4 <= value.Length; i += 4)
-            {
-                sb.Append("[" + (i / 4) + "] " + BitConverter.ToInt32(value, i) + "\r\n");
             }
             txtValues.Text = sb.ToString();
         }

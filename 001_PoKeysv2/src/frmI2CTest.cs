@@ -24,7 +24,7 @@ namespace PoKeys_v2
         /// <summary>
         /// Parses hex bytes separated by spaces or commas ("01 A0 ff").
         /// </summary>
-        static byte[] ParseHexBytes(string text)
+        internal static byte[] ParseHexBytes(string text)
         {
             string[] parts = text.Split(new char[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
             byte[] data = new byte[parts.Length];

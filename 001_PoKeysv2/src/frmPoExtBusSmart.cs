@@ -78,7 +78,7 @@ namespace PoKeys_v2
             if (openFileDialog1.ShowDialog(this) != DialogResult.OK) return;
             try
             {
-                entry.updatePkg = ObmeMexBootloaderInterface_v2_updater.LoadImage(openFileDialog1.FileName);
+                entry.updatePkg = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
             }
             catch (Exception ex)
             {

@@ -39,7 +39,6 @@ namespace PoKeys_v2
             this.gridSensors.RowHeadersVisible = false;
             this.gridSensors.Size = new System.Drawing.Size(440, 400);
             this.gridSensors.TabIndex = 0;
-            this.gridSensors.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSensors_CellDoubleClick);
             // 
             // colSensor
             // 

@@ -31,11 +31,8 @@ namespace PoKeys_v2
         /// </summary>
         public void ShowCancel(bool show)
         {
-            bPicking = show;
             btnCancel.Visible = show;
         }
-
-        bool bPicking = false;
 
         /// <summary>
         /// Sensor index 0-9 is an I2C sensor, 10-19 a 1-wire sensor and 20 and up an analog sensor.
@@ -74,10 +71,10 @@ namespace PoKeys_v2
                 // The ID is entered as up to 8 hex bytes separated by spaces.
                 try
                 {
-                    string[] parts = Convert.ToString(gridSensors.Rows[i].Cells[2].Value).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    byte[] parts = frmI2CTest.ParseHexBytes(Convert.ToString(gridSensors.Rows[i].Cells[2].Value));
                     if (parts.Length > 8) continue;
                     byte[] ID = new byte[8];
-                    for (int j = 0; j < parts.Length; j++) ID[j] = Convert.ToByte(parts[j], 16);
+                    parts.CopyTo(ID, 0);
                     MySettings.Sensors[i].sensorID = ID;
                 }
                 catch { }
@@ -96,12 +93,6 @@ namespace PoKeys_v2
         {
             clickedCancel = true;
             this.Close();
-        }
-
-        private void gridSensors_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            // When picking, a double click on a sensor name selects that sensor.
-            if (bPicking && e.RowIndex >= 0 && e.ColumnIndex == 0) btnOK_Click(null, null);
         }
     }
 }

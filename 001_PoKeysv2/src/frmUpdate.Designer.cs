@@ -95,7 +95,6 @@ namespace PoKeys_v2
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Firmware upgrade";
             this.Load += new System.EventHandler(this.frmUpdate_Load);
-            this.Shown += new System.EventHandler(this.frmUpdate_Shown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmUpdate_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();

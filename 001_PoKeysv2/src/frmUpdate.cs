@@ -59,16 +59,6 @@ namespace PoKeys_v2
             lblStatus.Text = Program.UILang.GetText("Status:");
         }
 
-        private void frmUpdate_Shown(object sender, EventArgs e)
-        {
-            // The AUTOUPGRADE switch runs the update without waiting for the user
-            if (Program.autoUpdateFirmware)
-            {
-                cmdStart_Click(null, null);
-                Close();
-            }
-        }
-
         private void cmdStart_Click(object sender, EventArgs e)
         {
             updateRunning = true;

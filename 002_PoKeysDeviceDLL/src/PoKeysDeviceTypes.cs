@@ -367,7 +367,7 @@ namespace PoKeysDevice_DLL
         PoKeys55v2 = 1,
         PoKeys56E = 20,
         PoKeys57U = 34,
-        PoKeys56U = 60
+        PoKeys56U = 10
     }
 
     /// <summary>

@@ -10,25 +10,14 @@ namespace BrightIdeasSoftware
     /// </summary>
     public interface ICluster
     {
-        object ClusterKey { get; set; }
-        int Count { get; set; }
-    }
-
-    public class Cluster : ICluster
-    {
-        public object ClusterKey { get; set; }
-        public int Count { get; set; }
-
-        public Cluster(object key)
-        {
-            ClusterKey = key;
-        }
+        object ClusterKey { get; }
+        int Count { get; }
     }
 
     /// <summary>
     /// Puts the model objects of a column into clusters and labels them.
     /// </summary>
-    public class ClusteringStrategy
+    public abstract class ClusteringStrategy
     {
         /// <summary>Label of a cluster whose key gives no text</summary>
         public const string EMPTY_LABEL = "[empty]";
@@ -39,18 +28,9 @@ namespace BrightIdeasSoftware
         /// <summary>Format of a label: {0} is the label, {1} the number of objects in the cluster</summary>
         public string DisplayLabelFormat { get; set; } = "{0} ({1})";
 
-        public virtual object GetClusterKey(object model)
-        {
-            return this.Column.GetValue(model);
-        }
+        public abstract object GetClusterKey(object model);
 
-        public virtual string GetClusterDisplayLabel(ICluster cluster)
-        {
-            string label = (cluster.ClusterKey == null) ? "" : cluster.ClusterKey.ToString();
-            if (String.IsNullOrEmpty(label))
-                label = EMPTY_LABEL;
-            return this.ApplyDisplayFormat(cluster, label);
-        }
+        public abstract string GetClusterDisplayLabel(ICluster cluster);
 
         protected virtual string ApplyDisplayFormat(ICluster cluster, string s)
         {

@@ -23,9 +23,7 @@ namespace BrightIdeasSoftware
         public enum CellEditActivateMode
         {
             None = 0,
-            SingleClick = 1,
-            DoubleClick = 2,
-            F2Only = 3
+            SingleClick = 1
         }
 
         /// <summary>All columns of the list (the shown ones are in Columns)</summary>
@@ -55,8 +53,7 @@ namespace BrightIdeasSoftware
         }
 
         /// <summary>
-        /// Shown values follow changes of the model objects: objects that notify (INotifyPropertyChanged)
-        /// refresh their row at once, the others are re-read every 250 ms.
+        /// Shown values follow changes of the model objects: the rows are re-read every 250 ms.
         /// </summary>
         public bool UseNotifyPropertyChanged
         {
@@ -70,11 +67,6 @@ namespace BrightIdeasSoftware
                     refreshTimer.Interval = 250;
                     refreshTimer.Tick += delegate { if (Visible && (cellEditor == null)) RefreshAllItems(); };
                     refreshTimer.Start();
-                }
-                else if (!value && (refreshTimer != null))
-                {
-                    refreshTimer.Dispose();
-                    refreshTimer = null;
                 }
             }
         }
@@ -91,7 +83,6 @@ namespace BrightIdeasSoftware
         public void SetObjects(IEnumerable collection)
         {
             FinishCellEdit(false);
-            Unsubscribe();
             objects = collection;
 
             bBuilding = true;
@@ -109,9 +100,6 @@ namespace BrightIdeasSoftware
                     if (UseAlternatingBackColors && (row % 2 == 1)) item.BackColor = AlternateRowBackColor;
                     Items.Add(item);
                     row++;
-
-                    INotifyPropertyChanged npc = model as INotifyPropertyChanged;
-                    if (useNotifyPropertyChanged && (npc != null)) npc.PropertyChanged += Model_PropertyChanged;
                 }
             }
             if (groupColumn != null) ApplyGroups();
@@ -165,15 +153,6 @@ namespace BrightIdeasSoftware
             ShowGroups = true;
         }
 
-        /// <summary>
-        /// Show the current values of the model object again.
-        /// </summary>
-        public void RefreshObject(object model)
-        {
-            foreach (ListViewItem item in Items)
-                if (item.Tag == model) FillItem(item);
-        }
-
         void RefreshAllItems()
         {
             foreach (ListViewItem item in Items) FillItem(item);
@@ -202,23 +181,6 @@ namespace BrightIdeasSoftware
             }
         }
 
-        void Model_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            if (!IsHandleCreated) return;
-            if (InvokeRequired) BeginInvoke(new Action(() => RefreshObject(sender)));
-            else RefreshObject(sender);
-        }
-
-        void Unsubscribe()
-        {
-            if (objects == null) return;
-            foreach (object model in objects)
-            {
-                INotifyPropertyChanged npc = model as INotifyPropertyChanged;
-                if (npc != null) npc.PropertyChanged -= Model_PropertyChanged;
-            }
-        }
-
         protected override void OnItemChecked(ItemCheckedEventArgs e)
         {
             // The check box writes the model's checked aspect
@@ -233,29 +195,6 @@ namespace BrightIdeasSoftware
         {
             base.OnMouseClick(e);
             if (CellEditActivation == CellEditActivateMode.SingleClick) StartCellEditAt(e.Location);
-        }
-
-        protected override void OnMouseDoubleClick(MouseEventArgs e)
-        {
-            base.OnMouseDoubleClick(e);
-            if (CellEditActivation == CellEditActivateMode.DoubleClick) StartCellEditAt(e.Location);
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            if ((e.KeyCode == Keys.F2) && (CellEditActivation != CellEditActivateMode.None) && (FocusedItem != null))
-            {
-                for (int i = 0; i < Columns.Count; i++)
-                {
-                    OLVColumn column = Columns[i] as OLVColumn;
-                    if ((column != null) && column.IsEditable && OLVColumn.CanPutAspect(FocusedItem.Tag, column.AspectName))
-                    {
-                        StartCellEdit(FocusedItem, i);
-                        break;
-                    }
-                }
-            }
         }
 
         void StartCellEditAt(Point location)
@@ -353,14 +292,10 @@ namespace BrightIdeasSoftware
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && (refreshTimer != null))
             {
-                Unsubscribe();
-                if (refreshTimer != null)
-                {
-                    refreshTimer.Dispose();
-                    refreshTimer = null;
-                }
+                refreshTimer.Dispose();
+                refreshTimer = null;
             }
             base.Dispose(disposing);
         }

@@ -11,7 +11,7 @@ namespace PoKeysDevice_DLL
 {
     public partial class PoKeysDevice
     {
-        byte exTriggeredEventLength, exDelayedStart, exScanDecimation, exFastEncEnabled, exFastEncOptions;
+        byte exTriggeredEventLength, exDelayedStart, exScanDecimation, exFastEncOptions;
         byte exInitOutputs, exPID, exPoCANenabled, exUSBconfiguration, exMcsEnabled;
         byte[] exInitOutputValues = new byte[7];
         byte[] exMiscUSB = new byte[56];
@@ -223,14 +223,14 @@ namespace PoKeysDevice_DLL
 
         public bool GetFastEncodersStatusWOptions(ref byte fastEncodersEnabled, ref byte fastEncodersOptions)
         {
-            fastEncodersEnabled = exFastEncEnabled;
+            fastEncodersEnabled = fastEncoders;
             fastEncodersOptions = exFastEncOptions;
             return true;
         }
 
         public bool SetFastEncodersStatusWOptions(byte fastEncodersEnabled, byte fastEncodersOptions)
         {
-            exFastEncEnabled = fastEncodersEnabled;
+            fastEncoders = fastEncodersEnabled;
             exFastEncOptions = fastEncodersOptions;
             return true;
         }
@@ -492,11 +492,10 @@ namespace PoKeysDevice_DLL
             return true;
         }
 
-        /// <summary>Keeps the reference; no axis moves.</summary>
+        /// <summary>No axis moves.</summary>
         public bool PEv2_Move(ref sPoKeysPEv2 PEv2stat)
         {
             PEv2stat = exFill(PEv2stat);
-            exAll(exPE.ReferencePositionSpeed, PEv2stat.ReferencePositionSpeed);
             return true;
         }
 

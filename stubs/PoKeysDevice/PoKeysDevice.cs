@@ -121,23 +121,16 @@ namespace PoKeysDevice_DLL
         private uint[] pwmDuty = new uint[N];
 
         // LCD
-        private byte lcdOption, lcdRows, lcdCols, lcdX, lcdY;
-        private byte[] lcdEntryMode = new byte[2];
-        private byte[] lcdOnOff = new byte[3];
-        private char[,] lcdScreen = new char[8, 64];
+        private byte lcdOption, lcdRows, lcdCols;
 
-        // LED matrix displays (one byte per row, one bit per column)
+        // LED matrix displays
         private bool led1Enabled, led2Enabled;
         private byte led1Rows, led1Cols, led2Rows, led2Cols;
-        private byte[] led1 = new byte[8];
-        private byte[] led2 = new byte[8];
 
         // PoExtBus
         private byte auxEnabled, auxOldPins;
 
         // Network, Modbus
-        private byte dhcp;
-        private byte[] ipAddress = new byte[4];
         private ushort modbusPort, modbusTimeout;
         private uint modbusRead, modbusWrite;
 
@@ -147,8 +140,7 @@ namespace PoKeysDevice_DLL
         private byte[] i2cRead = new byte[0];
         private byte[] oneWireRead = new byte[0];
 
-        // Firmware: approved blocks and the block being sent
-        private List<byte> firmware = new List<byte>();
+        // Firmware: the block being sent
         private List<byte> firmwareBlock = new List<byte>();
         // Set by StartBootLoader, cleared by BootloaderStartApplication (read by isDeviceBootloader)
         private bool bootloaderMode;
@@ -849,14 +841,12 @@ namespace PoKeysDevice_DLL
 
         public virtual bool StartNewFirmwareTransfer(byte version, byte eraseOptions, byte dataCRC)
         {
-            firmware.Clear();
             firmwareBlock.Clear();
             return true;
         }
 
         public virtual bool StopNewFirmwareTransfer(int len, byte dataCRC)
         {
-            firmware.AddRange(firmwareBlock);
             firmwareBlock.Clear();
             return true;
         }
@@ -878,7 +868,6 @@ namespace PoKeysDevice_DLL
             byte sum = 0;
             BootloaderGetBlockChecksum(ref sum);
             if (sum != checksum) return false;
-            firmware.AddRange(firmwareBlock);
             firmwareBlock.Clear();
             return true;
         }
@@ -890,7 +879,6 @@ namespace PoKeysDevice_DLL
 
         public virtual bool BootloaderClearFirmwareMemory(byte version, byte dataCRC)
         {
-            firmware.Clear();
             firmwareBlock.Clear();
             return true;
         }
@@ -1470,36 +1458,26 @@ namespace PoKeysDevice_DLL
 
         public virtual bool LCDClear()
         {
-            Array.Clear(lcdScreen, 0, lcdScreen.Length);
-            lcdX = lcdY = 0;
             return true;
         }
 
         public virtual bool LCDGotoXY(byte x, byte y)
         {
-            lcdX = x;
-            lcdY = y;
             return true;
         }
 
         public virtual bool LCDPrint(string LCDText)
         {
-            foreach (char c in LCDText ?? "") LCDPutc(c);
             return true;
         }
 
         public virtual bool LCDSetEntryMode(byte CursorMoveDirection, byte DisplayShift)
         {
-            lcdEntryMode[0] = CursorMoveDirection;
-            lcdEntryMode[1] = DisplayShift;
             return true;
         }
 
         public virtual bool LCDDisplayOnOffControl(byte DisplayOnOff, byte CursorOnOff, byte CursorBlinkingOnOff)
         {
-            lcdOnOff[0] = DisplayOnOff;
-            lcdOnOff[1] = CursorOnOff;
-            lcdOnOff[2] = CursorBlinkingOnOff;
             return true;
         }
 
@@ -1510,8 +1488,6 @@ namespace PoKeysDevice_DLL
 
         public virtual bool LCDPutc(char character)
         {
-            if (lcdY < lcdScreen.GetLength(0) && lcdX < lcdScreen.GetLength(1)) lcdScreen[lcdY, lcdX] = character;
-            if (lcdX < 255) lcdX++;
             return true;
         }
 
@@ -1539,46 +1515,33 @@ namespace PoKeysDevice_DLL
             return true;
         }
 
-        private static void SetPixel(byte[] display, byte row, byte column, bool value)
-        {
-            if (row >= display.Length || column >= 8) return;
-            if (value) display[row] |= (byte)(1 << column);
-            else display[row] &= (byte)~(1 << column);
-        }
-
         public virtual bool MatrixLED1Update(byte[] data)
         {
-            In(data, led1);
             return true;
         }
 
         public virtual bool MatrixLED1ClearAll(bool invert)
         {
-            for (int i = 0; i < led1.Length; i++) led1[i] = invert ? (byte)0xFF : (byte)0;
             return true;
         }
 
         public virtual bool MatrixLED1SetPixel(byte row, byte column, bool value)
         {
-            SetPixel(led1, row, column, value);
             return true;
         }
 
         public virtual bool MatrixLED2Update(byte[] data)
         {
-            In(data, led2);
             return true;
         }
 
         public virtual bool MatrixLED2ClearAll(bool invert)
         {
-            for (int i = 0; i < led2.Length; i++) led2[i] = invert ? (byte)0xFF : (byte)0;
             return true;
         }
 
         public virtual bool MatrixLED2SetPixel(byte row, byte column, bool value)
         {
-            SetPixel(led2, row, column, value);
             return true;
         }
 
@@ -1704,16 +1667,16 @@ namespace PoKeysDevice_DLL
 
         public virtual bool GetNetworkConfiguration(ref byte DHCPenabled, ref byte[] IPaddress, ref byte[] currentIPaddress)
         {
-            DHCPenabled = dhcp;
-            Out(ipAddress, ref IPaddress);
-            Out(ipAddress, ref currentIPaddress);
+            DHCPenabled = exNetDHCP;
+            Out(exNetIP, ref IPaddress);
+            Out(exNetCurIP, ref currentIPaddress);
             return true;
         }
 
         public virtual bool SetNetworkConfiguration(ref byte DHCPenabled, ref byte[] IPaddress)
         {
-            dhcp = DHCPenabled;
-            In(IPaddress, ipAddress);
+            exNetDHCP = DHCPenabled;
+            In(IPaddress, exNetIP);
             return true;
         }
 

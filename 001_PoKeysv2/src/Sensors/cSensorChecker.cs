@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.Threading;
 using PoKeysDevice_DLL;
 
 namespace PoKeys_v2.Sensors
@@ -41,28 +39,7 @@ namespace PoKeys_v2.Sensors
         /// </summary>
         protected bool ExecuteWriteAndRead(PoKeysDevice dev, byte I2Caddress, byte[] writeData, ref byte[] readData)
         {
-            byte status = 0;
-            if (!dev.I2CStartWrite(I2Caddress, (byte)writeData.Length, writeData)) return false;
-            if (!WaitStatus(() => { dev.I2CGetWriteStatus(ref status); return status; })) return false;
-
-            if (!dev.I2CStartRead(I2Caddress, (byte)readData.Length)) return false;
-            byte[] data = new byte[32];
-            if (!WaitStatus(() => { dev.I2CGetReadStatus(ref status, ref data); return status; })) return false;
-
-            for (int i = 0; i < readData.Length && i < data.Length; i++) readData[i] = data[i];
-            return true;
-        }
-
-        // Polls the status for up to 100 ms
-        bool WaitStatus(System.Func<byte> getStatus)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < 100)
-            {
-                if (getStatus() == 1) return true;
-                Thread.Sleep(2);
-            }
-            return false;
+            return PoKeys_v2.Peripherals.PoExtBusSmart.PoExtBusSmartBus.I2CExchange(dev, I2Caddress, writeData, ref readData, 100);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Threading;
 
 namespace PoKeys_v2.Peripherals.PoExtBusSmart
@@ -28,14 +27,6 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
             this.intf = intf;
             this.image = image;
             this.entry = entry;
-        }
-
-        /// <summary>
-        /// Read a firmware image (binary file) for entry.updatePkg.
-        /// </summary>
-        public static byte[] LoadImage(string fileName)
-        {
-            return File.ReadAllBytes(fileName);
         }
 
         /// <summary>

@@ -82,11 +82,7 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
 
                 ObmeMexBootloaderInterface_v2_CAN CAN_intf = new ObmeMexBootloaderInterface_v2_CAN(dev, false);
                 list.AddRange(CAN_intf.IdentifyDevices());
-                foreach (PoExtBusSmartDeviceEntry entry in CAN_intf.IdentifyDevices_LegacyPoRelay8())
-                {
-                    entry.busInterface = CAN_intf;
-                    list.Add(entry);
-                }
+                list.AddRange(CAN_intf.IdentifyDevices_LegacyPoRelay8());
             }
             finally
             {
