@@ -298,6 +298,10 @@ namespace PoKeys_v2.Tests
                 Assert.Equal(0xD8, w.Settings.DigitalInputCounterOptions[42]);
                 w.Click(option);
                 Assert.Equal(0xC0 | bits, w.Settings.DigitalInputCounterOptions[42]);
+                // The pull-up box keeps its bit through a resolution choice
+                w.Click("chk10kPullUp");
+                w.Click(option);
+                Assert.Equal(0xC4 | bits, w.Settings.DigitalInputCounterOptions[42]);
                 w.SelectPin(44);
                 w.SelectPin(43);
                 Assert.True(w.Get<RadioButton>(option).Checked);

@@ -709,11 +709,11 @@ namespace PoKeys_v2
                 {
                     if (sender == optsADres[i])
                     {
-                        // The mask clears bits 2 to 5, so choosing a resolution also clears the
-                        // bit 2 flag that chk10kPullUp_Click sets. The index goes into bits 4 and
+                        // The mask clears bits 3 to 5 and keeps the bit 2 flag that
+                        // chk10kPullUp_Click sets. The index goes into bits 4 and
                         // 5, and bit 3 is added for every choice but the first. For example, i = 2
-                        // gives 0x20 + 0x08 = 0x28 on top of the kept bits 6, 7, 0 and 1.
-                        byte state = (byte)(MySettings.DigitalInputCounterOptions[currentlySelected - 1] & 0b11000011);
+                        // gives 0x20 + 0x08 = 0x28 on top of the kept bits 6, 7, 0, 1 and 2.
+                        byte state = (byte)(MySettings.DigitalInputCounterOptions[currentlySelected - 1] & 0b11000111);
                         state += (byte)(i << 4);
                         if (i > 0)
                             state += 0b00001000;
