@@ -322,8 +322,12 @@ namespace PoKeys_v2.Tests
             try
             {
                 Assert.False(timer.Enabled);
-                Find<TextBox>(frm, "txtGCode").Text = "G1 X0.1\r\ng1 x0.1 y-0.05";
-                Find<Button>(frm, "cmdRun").PerformClick();
+                Find<TextBox>(frm, "txtGCode").Text = "G1 X0.1\r\ng1 x0.1  y-0.05";
+                using (var boxes = new MessageBoxCatcher())
+                {
+                    Find<Button>(frm, "cmdRun").PerformClick();
+                    Assert.Empty(boxes.Captions);
+                }
                 var status = new sPoKeysPEv2();
                 device.PEv2_GetStatus(ref status);
                 Assert.Equal(3, status.PulseEngineState);

@@ -14,6 +14,7 @@ using PoKeysDevice_DLL;
 using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 
 namespace PoKeys_v2
 {
@@ -649,10 +650,10 @@ namespace PoKeys_v2
 
             foreach (var line in lines)
             {
-                // Points are turned into commas before double.Parse, which reads with the current
-                // culture, so parsing expects a comma decimal separator. Words are split on single
-                // spaces.
-                string[] pars = line.Replace('.', ',').Split(' ');
+                // Commas are turned into points before double.Parse, which reads with the invariant
+                // culture, so either decimal separator is accepted. Words are split on spaces, and
+                // empty words are skipped.
+                string[] pars = line.Replace(',', '.').Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (pars.Length > 0)
                 {
                     switch (pars[0])
@@ -664,13 +665,13 @@ namespace PoKeys_v2
                                 switch (letter)
                                 {
                                     case "X":
-                                        curPos[0] = unit * double.Parse(pars[i].Substring(1));
+                                        curPos[0] = unit * double.Parse(pars[i].Substring(1), CultureInfo.InvariantCulture);
                                         break;
                                     case "Y":
-                                        curPos[1] = unit * double.Parse(pars[i].Substring(1));
+                                        curPos[1] = unit * double.Parse(pars[i].Substring(1), CultureInfo.InvariantCulture);
                                         break;
                                     case "Z":
-                                        curPos[2] = unit * double.Parse(pars[i].Substring(1));
+                                        curPos[2] = unit * double.Parse(pars[i].Substring(1), CultureInfo.InvariantCulture);
                                         break;
                                     case "F":
                                         break;
@@ -686,13 +687,13 @@ namespace PoKeys_v2
                                 switch (letter)
                                 {
                                     case "X":
-                                        curPos[0] = unit * double.Parse(pars[i].Substring(1));
+                                        curPos[0] = unit * double.Parse(pars[i].Substring(1), CultureInfo.InvariantCulture);
                                         break;
                                     case "Y":
-                                        curPos[1] = unit * double.Parse(pars[i].Substring(1));
+                                        curPos[1] = unit * double.Parse(pars[i].Substring(1), CultureInfo.InvariantCulture);
                                         break;
                                     case "Z":
-                                        curPos[2] = unit * double.Parse(pars[i].Substring(1));
+                                        curPos[2] = unit * double.Parse(pars[i].Substring(1), CultureInfo.InvariantCulture);
                                         break;
                                     case "F":
                                         break;

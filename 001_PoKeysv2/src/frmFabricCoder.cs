@@ -1,7 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Globalization;
-using System.Threading;
 using System.Windows.Forms;
 using PoKeysDevice_DLL;
 
@@ -71,28 +69,17 @@ namespace PoKeys_v2
                 engine.limits.maxDeceleration[axis] = (double)numDecc.Value;
             }
 
-            // ParseGCode reads numbers with a comma decimal separator in the current culture and
-            // splits words on single spaces, so lines are trimmed and parsed under such a culture.
             string[] lines = txtGCode.Lines;
             for (int i = 0; i < lines.Length; i++)
                 lines[i] = lines[i].Trim().ToUpper();
-            CultureInfo previous = Thread.CurrentThread.CurrentCulture;
-            CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
-            comma.NumberFormat.NumberDecimalSeparator = ",";
-            comma.NumberFormat.NumberGroupSeparator = "";
             try
             {
-                Thread.CurrentThread.CurrentCulture = comma;
                 engine.ParseGCode(string.Join("\n", lines));
             }
             catch (Exception ex)
             {
                 MessageBox.Show(Program.UILang.GetText("Error in G-code: ") + ex.Message);
                 return false;
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = previous;
             }
 
             engine.ProcessSegments();
