@@ -390,9 +390,9 @@ namespace PoKeys_v2.Pulse_engine
 
                 cmdConfigureRefresh.Enabled = (drivers.AddressI2C[i] != 0) ? true : false;
 
-                if (drivers.DriverMode[i] + 1 < cmbDriverMode.Items.Count)
+                if (drivers.DriverMode[i] < cmbDriverMode.Items.Count)
                 {
-                    cmbDriverMode.SelectedIndex = drivers.DriverMode[i] + 1;
+                    cmbDriverMode.SelectedIndex = drivers.DriverMode[i];
                 }
                 else
                 {
