@@ -184,7 +184,7 @@ namespace PoKeys_v2.Sensors
                 // example, gain 1.00 gives 330, and 0.999 gives 329 (329.67 truncated). Offset 0.5
                 // gives 50.
                 int intGain = (int)(100 * gain * 3.3);
-                int intOffset = (int)(offset * 100);
+                int intOffset = (int)Math.Round(offset * 100);
 
                 // Bytes 0-3 of sensorID hold the gain and bytes 4-7 hold the offset, in
                 // BitConverter's native byte order. The array must be at least 8 bytes long.
