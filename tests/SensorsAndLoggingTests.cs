@@ -154,16 +154,19 @@ namespace PoKeys_v2.Tests
             f.RefreshWindow();
             f.Show();
 
-            int listed = -1;
+            int listed = -1, ticked = -1;
             OnDialog<frmEasySensors_DS1WireWizard>(w =>
             {
                 Find<Button>(w, "button1").PerformClick();
                 listed = Find<ListView>(w, "lstDevices").Items.Count;
+                ticked = Find<ListView>(w, "lstDevices").CheckedItems.Count;
                 Find<Button>(w, "btnFinish").PerformClick();
             }, Fail);
             Find<Button>(f, "btnAdd1Wire").PerformClick();
             Assert.Null(failure);
             Assert.Equal(2, listed);
+            // Listed sensors are shown ticked, as Finish adds them
+            Assert.Equal(2, ticked);
 
             // Scanning again lists the configured sensors no more
             OnDialog<frmEasySensors_DS1WireWizard>(w =>

@@ -102,6 +102,7 @@ namespace PoKeys_v2.Sensors
                 }
                 catch
                 {
+                    s.bSelected = false;
                     continue;
                 }
 
@@ -114,6 +115,7 @@ namespace PoKeys_v2.Sensors
                 if (s.type != null) item.SubItems.Add(s.type.GetReading(s.descriptor.sensorReadingID).pName);
 
                 item.Tag = s;
+                item.Checked = s.bSelected;
                 
                 lstDevices.Items.Add(item); 
             }
@@ -140,7 +142,7 @@ namespace PoKeys_v2.Sensors
             if (lstDevices.SelectedItems.Count != 1)
             {
                 grSetup.Enabled = false;
-                cmbDeviceTypes.Items.Clear();
+                cmbDeviceTypes.SelectedIndex = -1;
                 cmbReading.Items.Clear();
                 cmbRefreshRate.Items.Clear();
                 return;
