@@ -106,7 +106,7 @@ namespace PoKeys_v2.Tests
             var device = new PoKeysDeviceDEMO(31);
             var pe = AxisOf(device, 1);
             pe.AxesConfig[1] = 5;        // enabled, internal planner, speed mode
-            pe.MaxSpeed[1] = 2.5f;       // per ms
+            pe.MaxSpeed[1] = 0.03f;      // per ms, not held exactly by the float
             pe.MaxAcceleration[1] = 0.02f;   // per ms², not held exactly by the float
             pe.MaxDecceleration[1] = 0.01f;
             device.PEv2_SetAxisConfiguration(ref pe);
@@ -115,7 +115,7 @@ namespace PoKeys_v2.Tests
             try
             {
                 ctrlAxisConfiguration y = AxisTab(f, 1);
-                Assert.Equal("2500", y.txtSpeed.Text);
+                Assert.Equal("30", y.txtSpeed.Text);
                 Assert.Equal("20000", y.txtAcc.Text);
                 Assert.Equal("10000", y.txtDec.Text);
                 Assert.Equal("Speed", Find<Label>(AxisRow(f, 1), "lblMode").Text);

@@ -1446,9 +1446,9 @@ namespace PoKeys_v2
             SetNumericValue(numHomingSpeed, this.PEconfig.HomingSpeed[ID], 10);
             SetNumericValue(numHomingReturnSpeed, this.PEconfig.HomingReturnSpeed[ID], 50);
             SetNumericValue(numBackoff, this.PEconfig.HomeBackOffConfig[ID], 0);
-            // MaxSpeed is stored per millisecond and shown in pulses/s. A stored 2.5 is shown as
-            // "2500". The int cast truncates any fraction.
-            txtSpeed.Text = ((int)(this.PEconfig.MaxSpeed[ID] * 1000.0)).ToString();
+            // MaxSpeed is stored per millisecond and shown in pulses/s, rounded, as the float
+            // does not hold it exactly. A stored 2.5 is shown as "2500".
+            txtSpeed.Text = ((int)Math.Round(this.PEconfig.MaxSpeed[ID] * 1000.0)).ToString();
             // Acceleration and deceleration are stored per millisecond squared and shown in
             // pulses/s^2, rounded, as the float does not hold them exactly. A stored 0.005 is shown as "5000".
             txtAcc.Text = ((int)Math.Round(this.PEconfig.MaxAcceleration[ID] * 1000000.0)).ToString();

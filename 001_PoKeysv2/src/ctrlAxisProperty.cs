@@ -42,12 +42,12 @@ namespace PoKeys_v2
       // would call RefreshConfiguration again from inside itself.
       changeFromLoad = true;
       lblAxisName.Text = axisNames[axisID];
-      // Shown as the stored value times 1000, cut to an integer, so 0.25 shows as 250 and 0.2509
-      // also shows as 250.
-      this.txtSpeed.Text = ((int)(PEv2stat.MaxSpeed[axisID] * 1000.0)).ToString();
+      // Shown as the stored value times 1000, rounded, so 0.25 shows as 250 and 0.2509
+      // shows as 251.
+      this.txtSpeed.Text = ((int)Math.Round(PEv2stat.MaxSpeed[axisID] * 1000.0)).ToString();
       // Scaled by one million, so 0.000002 shows as 2.
-      this.txtAcc.Text = ((int)(PEv2stat.MaxAcceleration[axisID] * 1000000.0)).ToString();
-      this.txtDecc.Text = ((int)(PEv2stat.MaxDecceleration[axisID] * 1000000.0)).ToString();
+      this.txtAcc.Text = ((int)Math.Round(PEv2stat.MaxAcceleration[axisID] * 1000000.0)).ToString();
+      this.txtDecc.Text = ((int)Math.Round(PEv2stat.MaxDecceleration[axisID] * 1000000.0)).ToString();
 
       chkLimM.Checked = (this.PEv2stat.AxesSwitchConfig[axisID] & 0x01) > 0;
       chkLimP.Checked = (this.PEv2stat.AxesSwitchConfig[axisID] & 0x02) > 0;
