@@ -119,7 +119,9 @@ namespace PoKeys_v2
 
 
 
-            picGraph.CreateGraphics().DrawImage(bmBack, new Point(0, 0));
+            using (Graphics gPic = picGraph.CreateGraphics()) gPic.DrawImage(bmBack, new Point(0, 0));
+            g.Dispose();
+            bmBack.Dispose();
         }
 
         private void picGraph_Click(object sender, EventArgs e)
