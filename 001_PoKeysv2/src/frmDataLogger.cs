@@ -125,6 +125,7 @@ namespace PoKeys_v2
             // fixed interval instead of restarting from now, so rows stay on a 0, 1000, 2000 ms
             // grid at a 1000 ms interval. After a stall, each later poll writes one row until the
             // schedule catches up.
+            lock (updateLock)
             if (bRecording && recordTimer.ElapsedMilliseconds >= recordedTime)
             {
                 recordedTime += logInterval;
@@ -453,7 +454,7 @@ namespace PoKeys_v2
             // Also called from FormClosing, where no recording may be active.
             if (!bRecording) return;
 
-            bRecording = false;
+            lock (updateLock) bRecording = false;
 
             while (bWritingLog) ;
 
