@@ -45,7 +45,7 @@ namespace PoKeys_v2
                     // UnauthorizedAccessException handler.
                     RegistryKey jkey = key.OpenSubKey(subkey, true);
 
-                    string value = jkey.GetValue("OEMName").ToString();
+                    string value = Convert.ToString(jkey.GetValue("OEMName"));
                     Console.WriteLine(subkey + " -> " + value);
 
                     cachedDeviceName dn = new cachedDeviceName();
