@@ -118,11 +118,11 @@ namespace PoKeys_v2
 
                     gsource.DrawString(Program.UILang.GetText("Digital input - inactive"), fnt, Brushes.Black, new PointF(8 + size * 11, size + 5));
                     gsource.FillRectangle(Brushes.White, new Rectangle(5 + 10 * size, size, size - 2, size - 2));
-                    gsource.DrawRectangle(new Pen(Brushes.Black), new Rectangle(5 + 10 * size, size, size - 2, size - 2));
+                    gsource.DrawRectangle(Pens.Black, new Rectangle(5 + 10 * size, size, size - 2, size - 2));
 
                     gsource.DrawString(Program.UILang.GetText("Digital input - active"), fnt, Brushes.Black, new PointF(8 + size * 11, 2 * size + 5));
                     gsource.FillRectangle(Brushes.LawnGreen, new Rectangle(5 + 10 * size, 2 * size, size - 2, size - 2));
-                    gsource.DrawRectangle(new Pen(Brushes.Black), new Rectangle(5 + 10 * size, 2 * size, size - 2, size - 2));
+                    gsource.DrawRectangle(Pens.Black, new Rectangle(5 + 10 * size, 2 * size, size - 2, size - 2));
 
 
                     gsource.DrawString(Program.UILang.GetText("Digital output - inactive"), fnt, Brushes.Black, new PointF(8 + size * 11, 3 * size + 5));
@@ -134,7 +134,7 @@ namespace PoKeys_v2
                     triangle[2] = new Point(triangle[0].X, triangle[0].Y - size / 4 - 2);
                     gsource.FillPolygon(Brushes.Black, triangle);
 
-                    gsource.DrawRectangle(new Pen(Brushes.Black), new Rectangle(5 + 10 * size, 3 * size, size - 2, size - 2));
+                    gsource.DrawRectangle(Pens.Black, new Rectangle(5 + 10 * size, 3 * size, size - 2, size - 2));
 
 
                     gsource.DrawString(Program.UILang.GetText("Digital output - active"), fnt, Brushes.Black, new PointF(8 + size * 11, 4 * size + 5));
@@ -145,18 +145,18 @@ namespace PoKeys_v2
                     triangle[2] = new Point(triangle[0].X, triangle[0].Y - size / 4 - 2);
                     gsource.FillPolygon(Brushes.Black, triangle);
 
-                    gsource.DrawRectangle(new Pen(Brushes.Black), new Rectangle(5 + 10 * size, 4 * size, size - 2, size - 2));
+                    gsource.DrawRectangle(Pens.Black, new Rectangle(5 + 10 * size, 4 * size, size - 2, size - 2));
 
                     gsource.DrawString(Program.UILang.GetText("Analog input"), fnt, Brushes.Black, new PointF(8 + size * 11, 5 * size + 5));
                     gsource.FillRectangle(Brushes.LightBlue, new Rectangle(5 + 10 * size, 5 * size, size - 2, size - 5));
                     gsource.FillRectangle(Brushes.Yellow, new Rectangle(5 + 10 * size, 6 * size - 5, size - 2, 5));
                     gsource.DrawLine(Pens.DarkGray, new Point(5 + 10 * size, 6 * size - 5), new Point(5 + 11 * size - 2, 6 * size - 5));
-                    gsource.DrawRectangle(new Pen(Brushes.Black), new Rectangle(5 + 10 * size, 5 * size, size - 2, size - 2));
+                    gsource.DrawRectangle(Pens.Black, new Rectangle(5 + 10 * size, 5 * size, size - 2, size - 2));
 
 
 
 
-                    gsource.DrawRectangle(new Pen(Brushes.DarkGray), new Rectangle(2 + 10 * size, 8, 170, 175));
+                    gsource.DrawRectangle(Pens.DarkGray, new Rectangle(2 + 10 * size, 8, 170, 175));
 
 
                     PoKeysDevice_DLL.ePinCap pinFunction;
@@ -239,7 +239,7 @@ namespace PoKeys_v2
 
                             // Pins are labelled from 1, while their indexes start at 0.
                             gsource.DrawString((pinNumber + 1).ToString(), smallFnt, Brushes.Black, new PointF(left + j1 * size, i1 * size + 20));
-                            gsource.DrawRectangle(new Pen(Brushes.Black), new Rectangle(left + j1 * size, i1 * size, size - 2, size - 2));
+                            gsource.DrawRectangle(Pens.Black, new Rectangle(left + j1 * size, i1 * size, size - 2, size - 2));
 
                         }
 
@@ -260,6 +260,9 @@ namespace PoKeys_v2
                     // This is painted straight onto the control rather than set as its image, so a
                     // repaint wipes it until the next tick redraws it.
                     g.DrawImage(bmpD, new Point(0, 0));
+                    gsource.Dispose();
+                    bmpD.Dispose();
+                    g.Dispose();
 
                 }
             }
