@@ -299,7 +299,11 @@ namespace PoKeys_v2
                     // keeps the count at or below 255, and Length then equals 255.
                     if (codePos >= 254)
                     {
-                        MessageBox.Show(Program.UILang.GetText("The macro you entered is to long! Only first 255 codes will be saved!"));
+                        if (index1 < text.Length)
+                            MessageBox.Show(Program.UILang.GetText("The macro you entered is to long! Only first 255 codes will be saved!"));
+                        txtMacroContent.ForeColor = Color.Black;
+                        ContentsOK = (true);
+                        button3.Enabled = true;
                         return;
                     }
                     codePos++;
@@ -530,6 +534,7 @@ namespace PoKeys_v2
             //3. Select the first one
             lstMacros.SelectedIndex = 0;
             RefreshSettings();
+            lastMacroIndex = lstMacros.SelectedIndex;
 
             //4. Fill combobox for special keys
             for (byte i = 0; i <= 101; i++)
@@ -560,6 +565,7 @@ namespace PoKeys_v2
                     button3.Select();
                     return;
                 }
+                if (lastMacroIndex >= 0) MySettings.Macros[lastMacroIndex].Updated = false;
             }
             RefreshSettings();
             lastMacroIndex = lstMacros.SelectedIndex;
@@ -663,6 +669,7 @@ namespace PoKeys_v2
 
             // Text in the combo box that names no key gives code 0, the same as {Null}.
             MySettings.Macros[mi].MacroCodes[pos] = FindKeyCodeFromText(cmbSpecialChars.Text);
+            MySettings.Macros[mi].MacroModifiers[pos] = 0;
             if (chkCtrl.Checked) MySettings.Macros[mi].MacroModifiers[pos] |= CtrlMask;
             if (chkShift.Checked) MySettings.Macros[mi].MacroModifiers[pos] |= ShiftMask;
             if (chkWin.Checked) MySettings.Macros[mi].MacroModifiers[pos] |= WinMask;
