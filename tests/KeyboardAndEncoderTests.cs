@@ -148,6 +148,9 @@ namespace PoKeys_v2.Tests
             Find<ComboBox>(f, "cmbMacros").SelectedIndex = 2;
             Find<NumericUpDown>(f, "numScanDecimation").Value = 4;
             Assert.Equal("[3] Paste", Find<ComboBox>(f, "cmbMacros").Text);
+            // The macro editor opened from the direct key B1 leaves its key code as it is
+            ClickKey(f, 1, 0);
+            Modal<frmMacros>(() => Find<Button>(f, "button2").PerformClick(), m => { });
             Close(f);
 
             settings.DownloadSettings(device);

@@ -125,6 +125,8 @@ namespace PoKeys_v2
             Graphics gr = this.picKeyboard.CreateGraphics();
             gr.DrawImage(b, new Point(0,0));
             b.Dispose();
+            g.Dispose();
+            gr.Dispose();
 
 
         }
@@ -958,6 +960,8 @@ namespace PoKeys_v2
         {
             if ((sel_x < 0) || (sel_y < 0)) return;
             int k = sel_y * 8 + sel_x;
+
+            if (MySettings.MatrixKeyboardSettings.macro_mapped[k] == false) return;
 
             MySettings.MatrixKeyboardSettings.keycodes[k] = (byte)cmbMacros.SelectedIndex;
 
