@@ -168,7 +168,8 @@ namespace PoKeys_v2
                 int maxHeight = (int)(iH * 25);
                 for (double j = iH; j < iH * 26; j++)
                 {
-                    g.DrawLine(new Pen(GetColor((int)((j - iH) * (MaxTemperature - MinTemperature) / maxHeight + MinTemperature), MinTemperature, MaxTemperature)), new Point(110, (int)j), new Point(150, (int)j));
+                    using (Pen pen = new Pen(GetColor((int)((j - iH) * (MaxTemperature - MinTemperature) / maxHeight + MinTemperature), MinTemperature, MaxTemperature)))
+                        g.DrawLine(pen, new Point(110, (int)j), new Point(150, (int)j));
                 }
 
 
@@ -182,11 +183,17 @@ namespace PoKeys_v2
                 if (listBox1.Items.Count > lbindex) listBox1.SelectedIndex = lbindex;
 
                 // The bitmap is painted onto the control's surface rather than set as its Image.
-                pictureBox1.CreateGraphics().DrawImage(bt, new Point(0, 0));
+                using (Graphics pg = pictureBox1.CreateGraphics())
+                    pg.DrawImage(bt, new Point(0, 0));
             }
             catch
             {
 
+            }
+            finally
+            {
+                g.Dispose();
+                bt.Dispose();
             }
         }
 
