@@ -433,15 +433,15 @@ namespace PoKeys_v2
         void RefreshGraph()
         {
             int ax = 7;
+            int posMax, posMin;
+            if (!Int32.TryParse(txtPos1.Text, out posMax) || !Int32.TryParse(txtPos2.Text, out posMin))
+                return;
             graphSample++;
 
-            int posMax = Int32.Parse(txtPos1.Text);
-            int posMin = Int32.Parse(txtPos2.Text);
-
             // Only axis index 7 is plotted. With posMin 0, posMax 1000000 and a 195-pixel-high
-            // box, position 1000000 lands at y=5 and position 0 lands at about y=190. Both text
-            // boxes must parse as integers, or Int32.Parse throws inside the timer tick.
-            int posY = 5 + (int)(posMin + (posMax - MySettings.PEv2stat.CurrentPosition[ax]) * (0.95 * picGraph.Height) / (posMax - posMin));
+            // box, position 1000000 lands at y=5 and position 0 lands at about y=190. A tick where
+            // either text box does not parse as an integer is skipped.
+            int posY = 5 + (int)((posMax - MySettings.PEv2stat.CurrentPosition[ax]) * (0.95 * picGraph.Height) / (posMax - posMin));
 
             // The divisor is kept at 1 or more so the next line never divides by zero.
             if (MySettings.PEv2Smart.config.maxDismatchValue[ax] < 1)
@@ -466,6 +466,7 @@ namespace PoKeys_v2
                 g.DrawLine(Pens.Black, graphPoints[i - 1], graphPoints[i]);
                 g.DrawLine(Pens.Blue, graphPoints2[i - 1], graphPoints2[i]);
             }
+            g.Dispose();
         }
 
         private void button3_Click_2( object sender, EventArgs e )
