@@ -306,6 +306,10 @@ namespace PoKeys_v2.Tests
                 w.SelectPin(43);
                 Assert.True(w.Get<RadioButton>(option).Checked);
                 Assert.True(w.Get<RadioButton>("optAnInp420mA").Checked);
+                // A pin without pages is picked while the focus is on a page's control
+                w.Form.Activate();
+                Assert.True(w.Get<RadioButton>(option).Focus());
+                w.SelectPin(42);
             }
         }
 

@@ -84,6 +84,9 @@ namespace PoKeys_v2
             // Adding or removing pages can move the selection, so the prior selection is restored
             // if that page is still present.
             System.Windows.Forms.TabPage previousSelected = tabPinOptionsControl.SelectedTab;
+            // Under Mono, removing the last page while a control on it has the focus throws, so the
+            // focus moves to the tab control first.
+            if (tabPinOptionsControl.Contains(ActiveControl)) ActiveControl = tabPinOptionsControl;
             RefreshTabPage(tabKeyMapping);
             RefreshTabPage(tabEncodersCounters);
             RefreshTabPage(tabAnalogInput);
