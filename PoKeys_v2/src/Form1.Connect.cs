@@ -18,7 +18,8 @@ namespace PoKeys_v2
             lblDevice.Text = Program.UILang.GetText("Not connected");
             textBox1.Text = Program.OEM.OEM_copyright;
             linkLabel1.Text = Program.OEM.OEM_www;
-            // The debug menu appears only when the application is started with "-debug".
+            // The debug menu appears only when the application is started with an argument
+            // containing "DEBUG".
             debugToolStripMenuItem.Visible = Program.showDebug;
             updateFirmwareToPoTLog27ToolStripMenuItem.Text = Program.UILang.GetText("Update firmware to ") + Program.OEM.OEMDeviceName27;
             bootIntoBootloaderToolStripMenuItem.Visible = !Program.OEM.bDisableFirmwareUpgrade;
@@ -114,7 +115,7 @@ namespace PoKeys_v2
                 cmbRepeatRate.Items.Add(rate);
             }
 
-            for (int encoder = 0; encoder < 25; encoder++)
+            for (int encoder = 0; encoder < (int)PoKeysDevice_DLL.MaximumEncoders.MAX_NUMBER_OF_ENCODERS; encoder++)
             {
                 MySettings.EncoderChannelA[encoder] = 255;
                 MySettings.EncoderChannelB[encoder] = 255;
@@ -174,39 +175,39 @@ namespace PoKeys_v2
                 ShowOption(communicationIntervalToolStripMenuItem, (ePoKeysDeviceSupport)55);
                 ShowOption(enablePCBootSupportToolStripMenuItem, (ePoKeysDeviceSupport)55);
                 ShowOption(wS2812TestToolStripMenuItem, (ePoKeysDeviceSupport)64);
-                ShowOption(binaryUDPToolStripMenuItem, (ePoKeysDeviceSupport)68);
+                ShowOption(binaryUDPToolStripMenuItem, ePoKeysDeviceSupport.BinaryUDP);
                 ShowOption(pPMDecoderToolStripMenuItem, (ePoKeysDeviceSupport)51);
-                ShowOption(mCSStatusAndControlToolStripMenuItem, (ePoKeysDeviceSupport)52);
+                ShowOption(mCSStatusAndControlToolStripMenuItem, ePoKeysDeviceSupport.MCSOutputs);
                 ShowOption(simplePulseGeneratorToolStripMenuItem, (ePoKeysDeviceSupport)53);
                 ShowOption(analogInputsAndOutputsToolStripMenuItem, (ePoKeysDeviceSupport)18);
-                ShowOption(joystickSettingsToolStripMenuItem, (ePoKeysDeviceSupport)4);
-                enableFastEncodersToolStripMenuItem.Visible = MyDevice.CheckSupport((ePoKeysDeviceSupport)7) || MyDevice.CheckSupport((ePoKeysDeviceSupport)27);
+                ShowOption(joystickSettingsToolStripMenuItem, ePoKeysDeviceSupport.Joystick);
+                enableFastEncodersToolStripMenuItem.Visible = MyDevice.CheckSupport(ePoKeysDeviceSupport.FastEncoders) || MyDevice.CheckSupport(ePoKeysDeviceSupport.UltraFastEncoderSettings);
                 ShowOption(digitalCountersValuesToolStripMenuItem, (ePoKeysDeviceSupport)3);
                 ShowOption(toolStripMenuItem14, (ePoKeysDeviceSupport)3);
-                ShowOption(encoderRAWValuesToolStripMenuItem, (ePoKeysDeviceSupport)6);
-                ShowOption(toolStripMenuItem13, (ePoKeysDeviceSupport)6);
-                ShowOption(toolStripMenuItem7, (ePoKeysDeviceSupport)8);
-                ShowOption(loadFullMacroContentsToolStripMenuItem, (ePoKeysDeviceSupport)8);
-                ShowOption(editMacrosToolStripMenuItem1, (ePoKeysDeviceSupport)8);
-                ShowOption(matrixKeyboardToolStripMenuItem, (ePoKeysDeviceSupport)9);
-                ShowOption(pWMOutputsToolStripMenuItem1, (ePoKeysDeviceSupport)12);
-                ShowOption(lCDTestToolStripMenuItem, (ePoKeysDeviceSupport)13);
-                ShowOption(lEDDisplaysToolStripMenuItem, (ePoKeysDeviceSupport)14);
-                ShowOption(failsafeSettingsToolStripMenuItem, (ePoKeysDeviceSupport)30);
-                ShowOption(delayedStartToolStripMenuItem, (ePoKeysDeviceSupport)48);
-                ShowOption(delayedStartToolStripMenuItem1, (ePoKeysDeviceSupport)48);
-                ShowOption(auxilaryOutputsToolStripMenuItem, (ePoKeysDeviceSupport)16);
-                ShowOption(sensorsToolStripMenuItem, (ePoKeysDeviceSupport)28);
-                ShowOption(easySensorsToolStripMenuItem, (ePoKeysDeviceSupport)42);
-                ShowOption(serverReportsConfiguraitonToolStripMenuItem, (ePoKeysDeviceSupport)32);
+                ShowOption(encoderRAWValuesToolStripMenuItem, ePoKeysDeviceSupport.EncoderMapping);
+                ShowOption(toolStripMenuItem13, ePoKeysDeviceSupport.EncoderMapping);
+                ShowOption(toolStripMenuItem7, ePoKeysDeviceSupport.Macros);
+                ShowOption(loadFullMacroContentsToolStripMenuItem, ePoKeysDeviceSupport.Macros);
+                ShowOption(editMacrosToolStripMenuItem1, ePoKeysDeviceSupport.Macros);
+                ShowOption(matrixKeyboardToolStripMenuItem, ePoKeysDeviceSupport.MatrixKeyboard);
+                ShowOption(pWMOutputsToolStripMenuItem1, ePoKeysDeviceSupport.PWM);
+                ShowOption(lCDTestToolStripMenuItem, ePoKeysDeviceSupport.LCDSupport);
+                ShowOption(lEDDisplaysToolStripMenuItem, ePoKeysDeviceSupport.LEDDisplaySupport);
+                ShowOption(failsafeSettingsToolStripMenuItem, ePoKeysDeviceSupport.AdvancedFailsafeSettings);
+                ShowOption(delayedStartToolStripMenuItem, ePoKeysDeviceSupport.DelayedStart);
+                ShowOption(delayedStartToolStripMenuItem1, ePoKeysDeviceSupport.DelayedStart);
+                ShowOption(auxilaryOutputsToolStripMenuItem, ePoKeysDeviceSupport.AuxilaryBus);
+                ShowOption(sensorsToolStripMenuItem, ePoKeysDeviceSupport.LCDWebServerCosm);
+                ShowOption(easySensorsToolStripMenuItem, ePoKeysDeviceSupport.EasySensors);
+                ShowOption(serverReportsConfiguraitonToolStripMenuItem, ePoKeysDeviceSupport.ReportServerSettings);
                 ShowOption(setDateAndTimeToolStripMenuItem, (ePoKeysDeviceSupport)49);
                 ShowOption(setDeviceSecurityToolStripMenuItem, (ePoKeysDeviceSupport)62);
                 ShowOption(changeNetworkAddressToolStripMenuItem, (ePoKeysDeviceSupport)62);
-                ShowOption(webInterfaceConfigurationToolStripMenuItem, (ePoKeysDeviceSupport)44);
-                ShowOption(modbusConfigurationToolStripMenuItem, (ePoKeysDeviceSupport)58);
-                ShowOption(initializeOutputsOnStartupToolStripMenuItem, (ePoKeysDeviceSupport)20);
-                ShowOption(starupBehaviourToolStripMenuItem, (ePoKeysDeviceSupport)20);
-                ShowOption(defineDefaultDigitalOutputsValuesToolStripMenuItem, (ePoKeysDeviceSupport)35);
+                ShowOption(webInterfaceConfigurationToolStripMenuItem, ePoKeysDeviceSupport.LCDWebServerReports);
+                ShowOption(modbusConfigurationToolStripMenuItem, ePoKeysDeviceSupport.Modbus);
+                ShowOption(initializeOutputsOnStartupToolStripMenuItem, ePoKeysDeviceSupport.StartOutputs);
+                ShowOption(starupBehaviourToolStripMenuItem, ePoKeysDeviceSupport.StartOutputs);
+                ShowOption(defineDefaultDigitalOutputsValuesToolStripMenuItem, ePoKeysDeviceSupport.StartOutputValues);
                 ShowOption(wireBusTestToolStripMenuItem, (ePoKeysDeviceSupport)22);
                 ShowOption(i2CBusTestToolStripMenuItem, (ePoKeysDeviceSupport)21);
                 ShowOption(poI2CBusSettingsToolStripMenuItem, (ePoKeysDeviceSupport)21);
@@ -214,10 +215,10 @@ namespace PoKeys_v2
                 ShowOption(poExtBusProToolStripMenuItem, (ePoKeysDeviceSupport)17);
                 ShowOption(updateFirmwareToPoTLog27ToolStripMenuItem, (ePoKeysDeviceSupport)26);
                 ShowOption(enterActivationCodeToolStripMenuItem, (ePoKeysDeviceSupport)23);
-                ShowOption(pulseEngineToolStripMenuItem, (ePoKeysDeviceSupport)39);
+                ShowOption(pulseEngineToolStripMenuItem, ePoKeysDeviceSupport.PULSEENGINE_V2);
                 ShowOption(changeDeviceNameToolStripMenuItem, (ePoKeysDeviceSupport)25);
-                ShowOption(menuUSBinterface, (ePoKeysDeviceSupport)61);
-                ShowOption(selectUSBInterfacesToolStripMenuItem, (ePoKeysDeviceSupport)37);
+                ShowOption(menuUSBinterface, ePoKeysDeviceSupport.FastUSB);
+                ShowOption(selectUSBInterfacesToolStripMenuItem, ePoKeysDeviceSupport.USBConfiguration);
                 ShowOption(sensorFailsafeSettingsToolStripMenuItem, (ePoKeysDeviceSupport)38);
                 ShowOption(changeDevicePIDToolStripMenuItem, (ePoKeysDeviceSupport)33);
                 ShowOption(displayDeviceLoadStatusToolStripMenuItem, (ePoKeysDeviceSupport)24);
@@ -243,7 +244,7 @@ namespace PoKeys_v2
 
                 MacroNamesRead = false;
                 cmbMacros.Items.Clear();
-                if (MyDevice.CheckSupport((ePoKeysDeviceSupport)8))
+                if (MyDevice.CheckSupport(ePoKeysDeviceSupport.Macros))
                 {
                     // Always adds 64 entries, one per slot, so the combo index equals the macro
                     // index. Active slot 0 named "Start" shows as "[1] Start".
@@ -279,7 +280,7 @@ namespace PoKeys_v2
                 poExtBusProToolStripMenuItem.Enabled = !MySettings.ConfigurationLocked;
                 changeDeviceNameToolStripMenuItem.Enabled = !MySettings.ConfigurationLocked;
                 // A locked configuration also hides the failsafe item on boards that support it.
-                failsafeSettingsToolStripMenuItem.Visible = MyDevice.CheckSupport((ePoKeysDeviceSupport)30) && !MySettings.ConfigurationLocked;
+                failsafeSettingsToolStripMenuItem.Visible = MyDevice.CheckSupport(ePoKeysDeviceSupport.AdvancedFailsafeSettings) && !MySettings.ConfigurationLocked;
                 changeDevicePIDToolStripMenuItem.Enabled = !MySettings.ConfigurationLocked;
                 defineDefaultDigitalOutputsValuesToolStripMenuItem.Enabled = !MySettings.ConfigurationLocked;
 
@@ -311,7 +312,7 @@ namespace PoKeys_v2
             this.Text = Program.OEM.OEMDeviceName + Program.UILang.GetText(" configuration v") + "4.7.15f (device: " + serial + " " + firmwareVersion + ")";
 
             int deviceType = MyDevice.GetDeviceType();
-            if (deviceType == 10)
+            if (deviceType == PoKeysDevice_DLL.PoKeysDevice.PoKeysDeviceType.PoKeys56U)
             {
                 int major = 0;
                 int minor = 0;
@@ -352,7 +353,7 @@ namespace PoKeys_v2
             RefreshButtons();
 
             // The backup runs on a separate thread. It is skipped for locked configurations and
-            // when "-skip_backup" is given.
+            // when an argument containing "noBackup" is given.
             if (!MySettings.ConfigurationLocked && !Program.bSkipBackup)
             {
                 saveBackupSettingsThread = new Thread(new ThreadStart(BackupSettingsTask));
@@ -421,7 +422,7 @@ namespace PoKeys_v2
             {
                 // When bit 32 of the pin function is set, the key goes to the triggered keyboard's
                 // down code instead of the encoder or plain pin key code.
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 32) > 0)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0)
                 {
                     ConfigurationChanged = true;
                     MySettings.TriggeredKeyboard.downKeyCode[currentlySelected - 1] = TranslateIndexToKeyCode(cmbKeyCode.SelectedIndex);
@@ -460,12 +461,12 @@ namespace PoKeys_v2
                 int pin = currentlySelected - 1;
                 if (chkAlt.Checked)
                 {
-                    // Bit 4 of the modifiers is Alt. 251 is 255 - 4, which clears only that bit.
-                    MySettings.PinKeyModifiers[pin] |= 4;
+                    // Bit 4 of the modifiers is Alt. 255 - AltMask clears only that bit.
+                    MySettings.PinKeyModifiers[pin] |= AltMask;
                 }
                 else
                 {
-                    MySettings.PinKeyModifiers[pin] &= 251;
+                    MySettings.PinKeyModifiers[pin] &= 255 - AltMask;
                 }
                 RefreshButtons();
             }
@@ -479,12 +480,12 @@ namespace PoKeys_v2
                 int pin = currentlySelected - 1;
                 if (chkWin.Checked)
                 {
-                    // Bit 8 of the modifiers is Win. 247 is 255 - 8, which clears only that bit.
-                    MySettings.PinKeyModifiers[pin] |= 8;
+                    // Bit 8 of the modifiers is Win. 255 - WinMask clears only that bit.
+                    MySettings.PinKeyModifiers[pin] |= WinMask;
                 }
                 else
                 {
-                    MySettings.PinKeyModifiers[pin] &= 247;
+                    MySettings.PinKeyModifiers[pin] &= 255 - WinMask;
                 }
                 RefreshButtons();
             }
@@ -672,7 +673,7 @@ namespace PoKeys_v2
                 // GetPinCapabilities takes the 0-based row. Pins that report capability 1 cannot
                 // be selected.
                 ePinCap capabilities = MyDevice.GetPinCapabilities(row);
-                if (connected && capabilities == (ePinCap)1)
+                if (connected && capabilities == ePinCap.NotAvailable)
                 {
                     return;
                 }

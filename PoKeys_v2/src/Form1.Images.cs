@@ -233,32 +233,32 @@ namespace PoKeys_v2
         {
             // The translated index must be a valid index into cmbKeyCode.Items, or the lookup
             // throws.
-            int x = TranslateKeyCodeToIndex(keycode);
+            int keyIndex = TranslateKeyCodeToIndex(keycode);
             string strkeycode;
-            strkeycode = (string)cmbKeyCode.Items[x];
+            strkeycode = (string)cmbKeyCode.Items[keyIndex];
 
             int posx = 78;
             // Badge rows sit 2 px below the text baseline (n*20+5 against n*20+3), so the 11 px
             // icons line up with the 9 pt text.
-            if ((modifiers & 0x02) > 0)
+            if ((modifiers & ShiftMask) > 0)
             {
                 Image imgmod = Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("PoKeys_v2.Resources.shift.bmp"));
                 g.DrawImage(imgmod, new Rectangle(posx, n * 20 + 5, 11, 11));
                 posx += 13;
             }
-            if ((modifiers & 0x01) > 0)
+            if ((modifiers & CtrlMask) > 0)
             {
                 Image imgmod = Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("PoKeys_v2.Resources.ctrl.bmp"));
                 g.DrawImage(imgmod, new Rectangle(posx, n * 20 + 5, 23, 11));
                 posx += 25;
             }
-            if ((modifiers & 0x04) > 0)
+            if ((modifiers & AltMask) > 0)
             {
                 Image imgmod = Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("PoKeys_v2.Resources.alt.bmp"));
                 g.DrawImage(imgmod, new Rectangle(posx, n * 20 + 5, 17, 11));
                 posx += 19;
             }
-            if ((modifiers & 0x40) > 0)
+            if ((modifiers & AltGrMask) > 0)
             {
                 Image imgmod = Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("PoKeys_v2.Resources.agr.bmp"));
                 g.DrawImage(imgmod, new Rectangle(posx, n * 20 + 5, 17, 11));
@@ -273,32 +273,32 @@ namespace PoKeys_v2
         /// </summary>
         private void PaintAssociatedKeysRight(int n, byte keycode, byte modifiers, Graphics g, Color backcolor)
         {
-            int x = TranslateKeyCodeToIndex(keycode);
+            int keyIndex = TranslateKeyCodeToIndex(keycode);
             string strkeycode;
-            strkeycode = (string)cmbKeyCode.Items[x];
+            strkeycode = (string)cmbKeyCode.Items[keyIndex];
 
             // The text position follows the badges actually drawn, so a key with no modifiers
             // starts at x=0.
             int posx = 0;
-            if ((modifiers & 0x02) > 0)
+            if ((modifiers & ShiftMask) > 0)
             {
                 Image imgmod = Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("PoKeys_v2.Resources.shift.bmp"));
                 g.DrawImage(imgmod, new Rectangle(posx, (54 - n) * 20 + 5, 11, 11));
                 posx += 13;
             }
-            if ((modifiers & 0x01) > 0)
+            if ((modifiers & CtrlMask) > 0)
             {
                 Image imgmod = Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("PoKeys_v2.Resources.ctrl.bmp"));
                 g.DrawImage(imgmod, new Rectangle(posx, (54 - n) * 20 + 5, 23, 11));
                 posx += 25;
             }
-            if ((modifiers & 0x04) > 0)
+            if ((modifiers & AltMask) > 0)
             {
                 Image imgmod = Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("PoKeys_v2.Resources.alt.bmp"));
                 g.DrawImage(imgmod, new Rectangle(posx, (54 - n) * 20 + 5, 17, 11));
                 posx += 19;
             }
-            if ((modifiers & 0x40) > 0)
+            if ((modifiers & AltGrMask) > 0)
             {
                 Image imgmod = Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("PoKeys_v2.Resources.agr.bmp"));
                 g.DrawImage(imgmod, new Rectangle(posx, (54 - n) * 20 + 5, 17, 11));

@@ -29,13 +29,13 @@ namespace PoKeys_v2
                 // Bit 0x20 of the pin function selects the triggered keyboard tables. The up-key
                 // modifiers exist only there, so in other modes nothing is stored and only the
                 // buttons are redrawn.
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 0x20) > 0)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0)
                 {
                     ConfigurationChanged = true;
                     if (chkWinUp.Checked)
-                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] |= Convert.ToByte("00001000", 2);
+                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] |= WinMask;
                     else
-                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] &= Convert.ToByte("11110111", 2);
+                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] &= 255 - WinMask;
                 }
                 RefreshButtons();
             }
@@ -88,9 +88,9 @@ namespace PoKeys_v2
                     // The mapping code records whether the macro repeats: 9 when it repeats, 5
                     // when it does not.
                     if (!chkMacroRepeat.Checked)
-                        MySettings.PinKeyMapping[currentlySelected - 1] = 5;
+                        MySettings.PinKeyMapping[currentlySelected - 1] = (byte)pinKeyCodeModifiers.macroEnabled;
                     else
-                        MySettings.PinKeyMapping[currentlySelected - 1] = 9;
+                        MySettings.PinKeyMapping[currentlySelected - 1] = (byte)pinKeyCodeModifiers.prdhTimerEnabled;
                     MySettings.PinKeyCode[currentlySelected - 1] = (byte)cmbMacros.SelectedIndex;
                 }
                 RefreshSettings();
@@ -171,13 +171,13 @@ namespace PoKeys_v2
             {
                 // In triggered mode AltGr (0x40) applies to the down-key modifier. Otherwise it
                 // goes to the encoder direction or to the pin, depending on the encoder box.
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 0x20) > 0)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0)
                 {
                     ConfigurationChanged = true;
                     if (chkAltGr.Checked)
-                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] |= Convert.ToByte("01000000", 2);
+                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] |= AltGrMask;
                     else
-                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] &= Convert.ToByte("10111111", 2);
+                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] &= 255 - AltGrMask;
                 }
                 else
                 {
@@ -189,25 +189,25 @@ namespace PoKeys_v2
                         if (optChannelA.Checked)
                         {
                             if (chkAltGr.Checked)
-                                MySettings.EncoderKeyModifierDirA[enc - 1] |= Convert.ToByte("01000000", 2);
+                                MySettings.EncoderKeyModifierDirA[enc - 1] |= AltGrMask;
                             else
-                                MySettings.EncoderKeyModifierDirA[enc - 1] &= Convert.ToByte("10111111", 2);
+                                MySettings.EncoderKeyModifierDirA[enc - 1] &= 255 - AltGrMask;
                         }
                         else
                         {
                             if (chkAltGr.Checked)
-                                MySettings.EncoderKeyModifierDirB[enc - 1] |= Convert.ToByte("01000000", 2);
+                                MySettings.EncoderKeyModifierDirB[enc - 1] |= AltGrMask;
                             else
-                                MySettings.EncoderKeyModifierDirB[enc - 1] &= Convert.ToByte("10111111", 2);
+                                MySettings.EncoderKeyModifierDirB[enc - 1] &= 255 - AltGrMask;
                         }
                     }
                     else
                     {
                         int pinSelectionIndex = currentlySelected - 1;
                         if (chkAltGr.Checked)
-                            MySettings.PinKeyModifiers[pinSelectionIndex] |= Convert.ToByte("01000000", 2);
+                            MySettings.PinKeyModifiers[pinSelectionIndex] |= AltGrMask;
                         else
-                            MySettings.PinKeyModifiers[pinSelectionIndex] &= Convert.ToByte("10111111", 2);
+                            MySettings.PinKeyModifiers[pinSelectionIndex] &= 255 - AltGrMask;
                     }
                 }
 
@@ -219,13 +219,13 @@ namespace PoKeys_v2
         {
             if (!changeFromRefreshSettings && currentlySelected > 0)
             {
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 0x20) > 0)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0)
                 {
                     ConfigurationChanged = true;
                     if (chkAltGrUp.Checked)
-                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] |= Convert.ToByte("01000000", 2);
+                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] |= AltGrMask;
                     else
-                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] &= Convert.ToByte("10111111", 2);
+                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] &= 255 - AltGrMask;
                 }
                 RefreshButtons();
             }

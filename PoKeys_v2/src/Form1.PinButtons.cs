@@ -768,7 +768,7 @@ namespace PoKeys_v2
                                 keyModifiers = MySettings.EncoderKeyModifierDirB[number];
                             }
                         }
-                        else if ((MySettings.PinKeyMapping[pin] & 0x6F) == 0x03)
+                        else if ((MySettings.PinKeyMapping[pin] & (byte)pinKeyCodeModifiers.all) == 0x03)
                         {
                             keyCode = MySettings.PinKeyCode[pin];
                             keyModifiers = MySettings.PinKeyModifiers[pin];
@@ -1045,16 +1045,16 @@ namespace PoKeys_v2
                     if (!connected) selectedImage = noneR;
 
                     // The right frame is 153 pixels wide, narrower than the left panel's 160.
-                    gr.DrawRectangle(new Pen(this.BackColor, 2), 1, (int)(54 - pin) * 20 + 1, 153, 18);
+                    gr.DrawRectangle(new Pen(this.BackColor, 2), 1, (54 - pin) * 20 + 1, 153, 18);
                     // On this side, inversion recolors the form's background color to black
                     // instead of calling InvertImage.
                     if (inverted) selectedImage = ReplaceColorInImage(selectedImage, this.BackColor, Color.Black);
-                    gr.DrawImage(selectedImage, new Rectangle(100, (int)(54 - pin) * 20 + 1, 49, 17));
+                    gr.DrawImage(selectedImage, new Rectangle(100, (54 - pin) * 20 + 1, 49, 17));
 
                     #region pin labels
                     if ((MySettings.PinFunctions[pin] & (byte)pinFunctionsEnum.allFunctions) == (byte)pinFunctionsEnum.pinFunctionDigitalInput)
                     {
-                        gr.FillRectangle(new SolidBrush(panLeft.BackColor), new Rectangle(0, (int)(54 - pin) * 20 + 1, 70, 17));
+                        gr.FillRectangle(new SolidBrush(panLeft.BackColor), new Rectangle(0, (54 - pin) * 20 + 1, 70, 17));
                         bool hasKeyMapping = false;
                         bool hasMacroMapping = false;
                         byte keyCode = 0;
@@ -1079,7 +1079,7 @@ namespace PoKeys_v2
                                 keyModifiers = MySettings.EncoderKeyModifierDirB[number];
                             }
                         }
-                        else if ((MySettings.PinKeyMapping[pin] & 0x6F) == 0x03) //pin has key mapping enabled
+                        else if ((MySettings.PinKeyMapping[pin] & (byte)pinKeyCodeModifiers.all) == 0x03) //pin has key mapping enabled
                         {
                             keyCode = MySettings.PinKeyCode[pin];
                             keyModifiers = MySettings.PinKeyModifiers[pin];
@@ -1098,52 +1098,52 @@ namespace PoKeys_v2
                         }
                         else if (hasMacroMapping)
                         {
-                            gr.DrawImage(tipke, new Rectangle(0, (int)(54 - pin) * 20 + 1, 22, 17));
+                            gr.DrawImage(tipke, new Rectangle(0, (54 - pin) * 20 + 1, 22, 17));
                             if (MacroNamesRead)
                             {
-                                gr.DrawString(MySettings.Macros[keyCode].Name, new Font("Tahoma", 9), Brushes.Black, new Point(25, (int)(54 - pin) * 20 + 2));
+                                gr.DrawString(MySettings.Macros[keyCode].Name, new Font("Tahoma", 9), Brushes.Black, new Point(25, (54 - pin) * 20 + 2));
                             }
                             else
                             {
-                                gr.DrawString(Program.UILang.GetText("Macro ") + (keyCode + 1), new Font("Tahoma", 9), Brushes.Black, new Point(25, (int)(54 - pin) * 20 + 2));
+                                gr.DrawString(Program.UILang.GetText("Macro ") + (keyCode + 1), new Font("Tahoma", 9), Brushes.Black, new Point(25, (54 - pin) * 20 + 2));
                             }
                         }
                         else
                         {
-                            gr.DrawImage(none, new Rectangle(20, (int)(54 - pin) * 20 + 1, 49, 17));
+                            gr.DrawImage(none, new Rectangle(20, (54 - pin) * 20 + 1, 49, 17));
                         }
                     }
                     else if ((MySettings.PinFunctions[pin] & (byte)pinFunctionsEnum.allFunctions) == (byte)pinFunctionsEnum.pinFunctionSpecial)
                     {
                         // JoystickAxisMapping stores pin plus one per axis, so 0 matches no pin.
                         // Example: a value of 30 puts that axis on pin 29.
-                        int JoystickPin = -1;
+                        int joystickAxis = -1;
                         // The order of these names must match the axis order of
                         // JoystickAxisMapping: Rx, Ry, X, Y, Z, Throttle.
                         string[] JoystickAxis = new string[] { Program.UILang.GetText("Rx"), Program.UILang.GetText("Ry"), Program.UILang.GetText("X"), Program.UILang.GetText("Y"), Program.UILang.GetText("Z"), Program.UILang.GetText("Throttle") };
                         for (int i = 0; i < 6; i++)
                         {
                             // If several axes map to this pin, the last one in the loop is shown.
-                            if (MySettings.JoystickAxisMapping[i] - 1 == pin) JoystickPin = i;
+                            if (MySettings.JoystickAxisMapping[i] - 1 == pin) joystickAxis = i;
                         }
-                        if (JoystickPin >= 0)
+                        if (joystickAxis >= 0)
                         {
 
-                            gr.FillRectangle(new SolidBrush(panLeft.BackColor), new Rectangle(0, (int)(54 - pin) * 20 + 1, 70, 17));
-                            gr.DrawImage(imgJoystick, new Rectangle(0, (int)(54 - pin) * 20 + 1, 16, 17));
-                            gr.DrawString(JoystickAxis[JoystickPin], new Font("Tahoma", 9), Brushes.Black, new Point(25, (int)(54 - pin) * 20 + 3));
+                            gr.FillRectangle(new SolidBrush(panLeft.BackColor), new Rectangle(0, (54 - pin) * 20 + 1, 70, 17));
+                            gr.DrawImage(imgJoystick, new Rectangle(0, (54 - pin) * 20 + 1, 16, 17));
+                            gr.DrawString(JoystickAxis[joystickAxis], new Font("Tahoma", 9), Brushes.Black, new Point(25, (54 - pin) * 20 + 3));
                         }
                         else
                         {
-                            gr.FillRectangle(new SolidBrush(panLeft.BackColor), new Rectangle(0, (int)(54 - pin) * 20 + 1, 70, 17));
-                            gr.DrawImage(none, new Rectangle(20, (int)(54 - pin) * 20 + 1, 49, 17));
-                            gr.FillRectangle(new SolidBrush(panLeft.BackColor), new Rectangle(0, (int)(54 - pin) * 20 + 1, 16, 17));
+                            gr.FillRectangle(new SolidBrush(panLeft.BackColor), new Rectangle(0, (54 - pin) * 20 + 1, 70, 17));
+                            gr.DrawImage(none, new Rectangle(20, (54 - pin) * 20 + 1, 49, 17));
+                            gr.FillRectangle(new SolidBrush(panLeft.BackColor), new Rectangle(0, (54 - pin) * 20 + 1, 16, 17));
                         }
                     }
                     else
                     {
-                        gr.FillRectangle(new SolidBrush(panLeft.BackColor), new Rectangle(0, (int)(54 - pin) * 20 + 1, 16, 17));
-                        gr.DrawImage(none, new Rectangle(20, (int)(54 - pin) * 20 + 1, 49, 17));
+                        gr.FillRectangle(new SolidBrush(panLeft.BackColor), new Rectangle(0, (54 - pin) * 20 + 1, 16, 17));
+                        gr.DrawImage(none, new Rectangle(20, (54 - pin) * 20 + 1, 49, 17));
                     }
                     #endregion
 
@@ -1151,11 +1151,11 @@ namespace PoKeys_v2
                     // left.
                     if (currentlySelected == pin + 1)
                     {
-                        gr.DrawRectangle(new Pen(Brushes.Blue, 2), 1, (int)(54 - pin) * 20 + 1, 153, 18);
+                        gr.DrawRectangle(new Pen(Brushes.Blue, 2), 1, (54 - pin) * 20 + 1, 153, 18);
                     }
                     else if (mouseOverIndex == pin + 1)
                     {
-                        gr.DrawRectangle(new Pen(Brushes.Gray, 1), 0, (int)(54 - pin) * 20 + 1, 154, 18);
+                        gr.DrawRectangle(new Pen(Brushes.Gray, 1), 0, (54 - pin) * 20 + 1, 154, 18);
                     }
                 }
             }
@@ -1178,7 +1178,7 @@ namespace PoKeys_v2
             {
                 MySettings.HasEncoderInput[i] = 0;
             }
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < (int)PoKeysDevice_DLL.MaximumEncoders.MAX_NUMBER_OF_ENCODERS; i++)
             {
                 if ((MySettings.EncoderOptions[i] & (byte)PoKeysDevice_DLL.EncoderOption.EncoderEnabled) > 0)
                 {

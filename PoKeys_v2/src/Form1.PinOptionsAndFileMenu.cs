@@ -33,25 +33,25 @@ namespace PoKeys_v2
                         MySettings.PinKeyMapping[currentlySelected - 1] = 0;
                         // currentlySelected is 1-based (0 means no pin), while every per-pin array
                         // is 0-based.
-                        byte tmpPinMap = (byte)(currentlySelected - 1);
+                        byte pinIndex = (byte)(currentlySelected - 1);
                         // The low six bits hold the pin's base function. Value 2 is a matrix
                         // column, 4 is a row, and 3 returns without touching the matrix or
                         // refreshing.
-                        switch (MySettings.PinFunctions[tmpPinMap] & 0x3F)
+                        switch (MySettings.PinFunctions[pinIndex] & (byte)pinFunctionsEnum.allFunctions)
                         {
-                            case 2: //columns
+                            case (byte)pinFunctionsEnum.pinFunctionDigitalInput: //columns
 
                                 // 255 marks a free column or row slot, the same value the New
                                 // command writes. The slot picked in cmbMatrix is used first, but
                                 // only if it is free.
                                 if (cmbMatrix.SelectedIndex >= 0 && MySettings.MatrixKeyboardSettings.col_pins[cmbMatrix.SelectedIndex] == 255)
                                 {
-                                    MySettings.MatrixKeyboardSettings.col_pins[cmbMatrix.SelectedIndex] = tmpPinMap;
+                                    MySettings.MatrixKeyboardSettings.col_pins[cmbMatrix.SelectedIndex] = pinIndex;
                                     // A pin may sit in only one of the 8 column slots, so any
                                     // older slot holding the same pin is released.
                                     for (int i = 0; i < 8; i++)
                                     {
-                                        if ((i != cmbMatrix.SelectedIndex) && (MySettings.MatrixKeyboardSettings.col_pins[i] == tmpPinMap)) MySettings.MatrixKeyboardSettings.col_pins[i] = 255;
+                                        if ((i != cmbMatrix.SelectedIndex) && (MySettings.MatrixKeyboardSettings.col_pins[i] == pinIndex)) MySettings.MatrixKeyboardSettings.col_pins[i] = 255;
                                     }
                                     RefreshSettings();
                                     RefreshGraphicButtons();
@@ -66,10 +66,10 @@ namespace PoKeys_v2
                                 {
                                     if (MySettings.MatrixKeyboardSettings.col_pins[i] == 255)
                                     {
-                                        MySettings.MatrixKeyboardSettings.col_pins[i] = tmpPinMap;
+                                        MySettings.MatrixKeyboardSettings.col_pins[i] = pinIndex;
                                         for (int j = 0; j < 8; j++)
                                         {
-                                            if ((j != i) && (MySettings.MatrixKeyboardSettings.col_pins[j] == tmpPinMap))
+                                            if ((j != i) && (MySettings.MatrixKeyboardSettings.col_pins[j] == pinIndex))
                                             {
                                                 MySettings.MatrixKeyboardSettings.col_pins[j] = 255;
                                             }
@@ -93,13 +93,13 @@ namespace PoKeys_v2
                             case 3:
                                 return;
 
-                            case 4:    //rows
+                            case (byte)pinFunctionsEnum.pinFunctionDigitalOutput:    //rows
 
                                 // Rows follow the column rule. The picked row slot is used if
                                 // free, otherwise the first free one among the active rows.
                                 if (cmbMatrix.SelectedIndex >= 0 && MySettings.MatrixKeyboardSettings.row_pins[cmbMatrix.SelectedIndex] == 255)
                                 {
-                                    MySettings.MatrixKeyboardSettings.row_pins[cmbMatrix.SelectedIndex] = tmpPinMap;
+                                    MySettings.MatrixKeyboardSettings.row_pins[cmbMatrix.SelectedIndex] = pinIndex;
                                     RefreshSettings();
                                     RefreshGraphicButtons();
                                     return;
@@ -109,7 +109,7 @@ namespace PoKeys_v2
                                 {
                                     if (MySettings.MatrixKeyboardSettings.row_pins[i] == 255)
                                     {
-                                        MySettings.MatrixKeyboardSettings.row_pins[i] = tmpPinMap;
+                                        MySettings.MatrixKeyboardSettings.row_pins[i] = pinIndex;
                                         RefreshSettings();
                                         RefreshGraphicButtons();
                                         return;
@@ -125,15 +125,15 @@ namespace PoKeys_v2
                     }
                     else
                     {
-                        byte tmpPinMap = (byte)(currentlySelected - 1);
-                        switch (MySettings.PinFunctions[tmpPinMap] & 0x3F)
+                        byte pinIndex = (byte)(currentlySelected - 1);
+                        switch (MySettings.PinFunctions[pinIndex] & (byte)pinFunctionsEnum.allFunctions)
                         {
-                            case 2: //columns
+                            case (byte)pinFunctionsEnum.pinFunctionDigitalInput: //columns
                                 // When unticked, only the first slot that holds this pin is
                                 // released. It is put back to 255.
                                 for (int i = 0; i < MySettings.MatrixKeyboardSettings.cols; i++)
                                 {
-                                    if (MySettings.MatrixKeyboardSettings.col_pins[i] == tmpPinMap)
+                                    if (MySettings.MatrixKeyboardSettings.col_pins[i] == pinIndex)
                                     {
                                         MySettings.MatrixKeyboardSettings.col_pins[i] = 255;
                                         RefreshSettings();
@@ -148,10 +148,10 @@ namespace PoKeys_v2
                             case 3:
                                 return;
 
-                            case 4:    //rows
+                            case (byte)pinFunctionsEnum.pinFunctionDigitalOutput:    //rows
                                 for (int i = 0; i < MySettings.MatrixKeyboardSettings.rows; i++)
                                 {
-                                    if (MySettings.MatrixKeyboardSettings.row_pins[i] == tmpPinMap)
+                                    if (MySettings.MatrixKeyboardSettings.row_pins[i] == pinIndex)
                                     {
                                         MySettings.MatrixKeyboardSettings.row_pins[i] = 255;
                                         RefreshSettings();
@@ -235,7 +235,7 @@ namespace PoKeys_v2
 
                             // Bit 0 of EncoderOptions enables the encoder. Bit 1 selects 4x
                             // sampling and bit 2 selects 2x.
-                            MySettings.EncoderOptions[enc] |= (byte)(1 << 0);
+                            MySettings.EncoderOptions[enc] |= (byte)PoKeysDevice_DLL.EncoderOption.EncoderEnabled;
                             if (optChannelB.Checked)
                             {
                                 MySettings.EncoderChannelB[enc] = (byte)(currentlySelected - 1);
@@ -257,7 +257,7 @@ namespace PoKeys_v2
                             // Unticking removes this pin from the channels of all 25 encoders, not
                             // only the selected one. After that, all options of the selected
                             // encoder are cleared.
-                            for (int i = 0; i < 25; i++)
+                            for (int i = 0; i < (int)PoKeysDevice_DLL.MaximumEncoders.MAX_NUMBER_OF_ENCODERS; i++)
                             {
                                 if (MySettings.EncoderChannelA[i] == (currentlySelected - 1))
                                     MySettings.EncoderChannelA[i] = 255;
@@ -494,7 +494,7 @@ namespace PoKeys_v2
             for (int i = 0; i < 6; i++)
                 MySettings.JoystickAxisMapping[i] = 0;
 
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < (int)PoKeysDevice_DLL.MaximumEncoders.MAX_NUMBER_OF_ENCODERS; i++)
             {
                 MySettings.EncoderOptions[i] = 0;
                 MySettings.EncoderChannelA[i] = 255;
@@ -739,7 +739,7 @@ namespace PoKeys_v2
                 ConfigurationChanged = true;
                 // 160 is 0x80 | 0x20. Only the low seven bits are compared with 32, so a pin
                 // already set to 32 or 160 keeps its value and only other functions are replaced.
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 0x7F) != 32)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & 0x7F) != (byte)pinFunctionsEnum.pinFunctionTriggeredInput)
                 {
                     MySettings.PinFunctions[currentlySelected - 1] = 160;
                 }
@@ -765,7 +765,7 @@ namespace PoKeys_v2
                 // Bit 0x20 of PinFunctions marks a triggered input. The up key code is stored only
                 // for such pins, but RefreshSettings still runs, so the combo box falls back to
                 // the stored value.
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 0x20) > 0)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0)
                 {
                     ConfigurationChanged = true;
                     MySettings.TriggeredKeyboard.upKeyCode[currentlySelected - 1] = TranslateIndexToKeyCode(cmbKeyCodeUp.SelectedIndex);
@@ -856,16 +856,16 @@ namespace PoKeys_v2
             // Alt is bit 2. They only change pins whose triggered bit 0x20 is set.
             if ((!changeFromRefreshSettings) && (currentlySelected > 0))
             {
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 0x20) > 0)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0)
                 {
                     ConfigurationChanged = true;
                     if (chkCtrlUp.Checked)
                     {
-                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] |= (byte)(1 << 0);
+                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] |= CtrlMask;
                     }
                     else
                     {
-                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] &= unchecked((byte)~(1 << 0));
+                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] &= 255 - CtrlMask;
                     }
                 }
                 RefreshButtons();
@@ -876,16 +876,16 @@ namespace PoKeys_v2
         {
             if ((!changeFromRefreshSettings) && (currentlySelected > 0))
             {
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 0x20) > 0)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0)
                 {
                     ConfigurationChanged = true;
                     if (chkAltUp.Checked)
                     {
-                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] |= (byte)(1 << 2);
+                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] |= AltMask;
                     }
                     else
                     {
-                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] &= unchecked((byte)~(1 << 2));
+                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] &= 255 - AltMask;
                     }
                 }
                 RefreshButtons();
@@ -896,16 +896,16 @@ namespace PoKeys_v2
         {
             if ((!changeFromRefreshSettings) && (currentlySelected > 0))
             {
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 0x20) > 0)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0)
                 {
                     ConfigurationChanged = true;
                     if (chkShiftUp.Checked)
                     {
-                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] |= (byte)(1 << 1);
+                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] |= ShiftMask;
                     }
                     else
                     {
-                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] &= unchecked((byte)~(1 << 1));
+                        MySettings.TriggeredKeyboard.upKeyModifier[currentlySelected - 1] &= 255 - ShiftMask;
                     }
                 }
                 RefreshButtons();

@@ -157,20 +157,20 @@ namespace PoKeys_v2
         {
             // Modifier bits: Ctrl=1, Shift=2, Alt=4, Win=8, AltGr=64. For example, 5 checks Ctrl
             // and Alt.
-            chkAlt.Checked = (modifiers & 4) > 0;
-            chkAltGr.Checked = (modifiers & 64) > 0;
-            chkCtrl.Checked = (modifiers & 1) > 0;
-            chkShift.Checked = (modifiers & 2) > 0;
-            chkWin.Checked = (modifiers & 8) > 0;
+            chkAlt.Checked = (modifiers & AltMask) > 0;
+            chkAltGr.Checked = (modifiers & AltGrMask) > 0;
+            chkCtrl.Checked = (modifiers & CtrlMask) > 0;
+            chkShift.Checked = (modifiers & ShiftMask) > 0;
+            chkWin.Checked = (modifiers & WinMask) > 0;
         }
 
         private void RefreshUI_KBModifiersUp(byte modifiers)
         {
-            chkAltUp.Checked = (modifiers & 4) > 0;
-            chkAltGrUp.Checked = (modifiers & 64) > 0;
-            chkCtrlUp.Checked = (modifiers & 1) > 0;
-            chkShiftUp.Checked = (modifiers & 2) > 0;
-            chkWinUp.Checked = (modifiers & 8) > 0;
+            chkAltUp.Checked = (modifiers & AltMask) > 0;
+            chkAltGrUp.Checked = (modifiers & AltGrMask) > 0;
+            chkCtrlUp.Checked = (modifiers & CtrlMask) > 0;
+            chkShiftUp.Checked = (modifiers & ShiftMask) > 0;
+            chkWinUp.Checked = (modifiers & WinMask) > 0;
         }
 
 

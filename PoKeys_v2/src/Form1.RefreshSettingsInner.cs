@@ -107,9 +107,9 @@ namespace PoKeys_v2
 
             // Encoder that uses this pin
             int encoder = -1;
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < (int)PoKeysDevice_DLL.MaximumEncoders.MAX_NUMBER_OF_ENCODERS; i++)
             {
-                if ((MySettings.EncoderOptions[i] & 1) > 0 && (MySettings.EncoderChannelA[i] == pin || MySettings.EncoderChannelB[i] == pin))
+                if ((MySettings.EncoderOptions[i] & (byte)PoKeysDevice_DLL.EncoderOption.EncoderEnabled) > 0 && (MySettings.EncoderChannelA[i] == pin || MySettings.EncoderChannelB[i] == pin))
                 {
                     encoder = i;
                     break;
@@ -129,7 +129,7 @@ namespace PoKeys_v2
                 chk2xSampling.Checked = false;
                 // Ticking Encoder puts the pin on the selected encoder's free channel: B when A is in use
                 int selected = (int)iEncoderSelection.Value - 1;
-                optChannelB.Checked = (MySettings.EncoderOptions[selected] & 1) > 0 && MySettings.EncoderChannelA[selected] != 255;
+                optChannelB.Checked = (MySettings.EncoderOptions[selected] & (byte)PoKeysDevice_DLL.EncoderOption.EncoderEnabled) > 0 && MySettings.EncoderChannelA[selected] != 255;
                 optChannelA.Checked = !optChannelB.Checked;
             }
             chkEncoder.Checked = encoder >= 0;
@@ -188,7 +188,7 @@ namespace PoKeys_v2
             }
             else
             {
-                bool direct = (mapping & 0x6F) == 0x03;
+                bool direct = (mapping & (byte)pinKeyCodeModifiers.all) == 0x03;
                 bool macro = (mapping & (byte)pinKeyCodeModifiers.all) == (byte)pinKeyCodeModifiers.macroEnabled
                           || (mapping & (byte)pinKeyCodeModifiers.all) == (byte)pinKeyCodeModifiers.prdhTimerEnabled;
                 RefreshUI_KBSetup(direct, macro, direct);

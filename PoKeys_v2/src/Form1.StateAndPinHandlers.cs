@@ -73,7 +73,7 @@ namespace PoKeys_v2
                     connectDialog.clickedConnect = false;
                     selectedDevice = connectDialog.selectedDevice;
 
-                    bool tmp = false;
+                    bool linkOpened = false;
 
                     if (DEMO_MODE)
                     {
@@ -84,18 +84,18 @@ namespace PoKeys_v2
 
                     if (selectedDevice.deviceType == PoKeysDevice_DLL.ePoKeysDeviceConnectionType.USB)
                     {
-                        tmp = MyDevice.ConnectToDevice(Handle, selectedDevice.deviceIndex);
+                        linkOpened = MyDevice.ConnectToDevice(Handle, selectedDevice.deviceIndex);
                     }
                     else
                     {
                         MyDevice.iUseUDP = Program.useUDP ? 1 : 0;
-                        tmp = MyDevice.ConnectToNetworkDevice(selectedDevice.GetDeviceNetworkAddress());
+                        linkOpened = MyDevice.ConnectToNetworkDevice(selectedDevice.GetDeviceNetworkAddress());
                     }
                     
                     // This message only informs the user. The flow still goes on to
                     // ConnectToDevice below, and that result decides whether the connection is
                     // kept.
-                    if (!tmp)
+                    if (!linkOpened)
                     {
                         MessageBox.Show(Program.UILang.GetText("Connection was aborted. Please try again."), Program.UILang.GetText("Aborted connection"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -337,7 +337,7 @@ namespace PoKeys_v2
             if (!changeFromRefreshSettings && currentlySelected > 0)
             {
                 ConfigurationChanged = true;
-                MySettings.PinFunctions[currentlySelected - 1] = 0;
+                MySettings.PinFunctions[currentlySelected - 1] = (byte)pinFunctionsEnum.pinFunctionInactive;
                 RefreshSettings();
             }
         }
@@ -350,7 +350,7 @@ namespace PoKeys_v2
             if (!changeFromRefreshSettings && currentlySelected > 0)
             {
                 ConfigurationChanged = true;
-                MySettings.PinFunctions[currentlySelected - 1] = 8;
+                MySettings.PinFunctions[currentlySelected - 1] = (byte)pinFunctionsEnum.pinFunctionAnalogInput;
                 RefreshSettings();
             }
         }
@@ -363,7 +363,7 @@ namespace PoKeys_v2
             if (!changeFromRefreshSettings && currentlySelected > 0)
             {
                 ConfigurationChanged = true;
-                MySettings.PinFunctions[currentlySelected - 1] = 16;
+                MySettings.PinFunctions[currentlySelected - 1] = (byte)pinFunctionsEnum.pinFunctionAnalogOutput;
                 RefreshSettings();
             }
         }
@@ -377,7 +377,7 @@ namespace PoKeys_v2
             {
                 ConfigurationChanged = true;
 
-                MySettings.PinFunctions[currentlySelected - 1] = 2;
+                MySettings.PinFunctions[currentlySelected - 1] = (byte)pinFunctionsEnum.pinFunctionDigitalInput;
                 RefreshSettings();
 
                 // The pull-up hint for pins 48 and 49 appears on digital input only for PoKeys55
@@ -408,7 +408,7 @@ namespace PoKeys_v2
             {
                 ConfigurationChanged = true;
 
-                MySettings.PinFunctions[currentlySelected - 1] = 4;
+                MySettings.PinFunctions[currentlySelected - 1] = (byte)pinFunctionsEnum.pinFunctionDigitalOutput;
                 RefreshSettings();
 
                 if ((currentlySelected == 49) || (currentlySelected == 48))
@@ -516,7 +516,7 @@ namespace PoKeys_v2
                 {
                     // Outside encoder mode, direct mapping sets bit 128 of the pin function and
                     // mapping code 3, and keeps the function's other bits.
-                    MySettings.PinFunctions[currentlySelected - 1] |= 128;
+                    MySettings.PinFunctions[currentlySelected - 1] |= (byte)pinKeyCodeModifiers.keyModDigIInverted;
                     MySettings.PinKeyMapping[currentlySelected - 1] = 3;
                 }
                 RefreshSettings();
@@ -545,7 +545,7 @@ namespace PoKeys_v2
                 {
                     // Removing the key mapping makes the pin a plain digital input with bit 128
                     // cleared.
-                    MySettings.PinFunctions[currentlySelected - 1] = 2;
+                    MySettings.PinFunctions[currentlySelected - 1] = (byte)pinFunctionsEnum.pinFunctionDigitalInput;
                     MySettings.PinKeyMapping[currentlySelected - 1] = 0;
                 }
                 RefreshSettings();
@@ -579,9 +579,9 @@ namespace PoKeys_v2
                 {
                     // Macro mapping on a pin uses digital input with bit 128, mapping code 5, and
                     // turns invert on.
-                    MySettings.PinFunctions[currentlySelected - 1] = 2;
-                    MySettings.PinKeyMapping[currentlySelected - 1] = 5;
-                    MySettings.PinFunctions[currentlySelected - 1] |= 128;
+                    MySettings.PinFunctions[currentlySelected - 1] = (byte)pinFunctionsEnum.pinFunctionDigitalInput;
+                    MySettings.PinKeyMapping[currentlySelected - 1] = (byte)pinKeyCodeModifiers.macroEnabled;
+                    MySettings.PinFunctions[currentlySelected - 1] |= (byte)pinKeyCodeModifiers.keyModDigIInverted;
                     chkInvert.Checked = true;
                 }
                 RefreshSettings();
@@ -651,17 +651,17 @@ namespace PoKeys_v2
                 // Modifier bits are 1 Ctrl, 2 Shift, 4 Alt, 8 Win. With function bit 32 set, they
                 // go to the triggered keyboard's down-key modifier. Otherwise they go to the
                 // encoder channel's modifiers, or to the pin's own modifiers.
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 32) > 0) //it is a special type keyboard mapping
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0) //it is a special type keyboard mapping
                 {
                     ConfigurationChanged = true;
                     if (chkCtrl.Checked)
                     {
-                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] |= 1;
+                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] |= CtrlMask;
                     }
                     else
                     {
-                        // 254 clears only the Ctrl bit and keeps the other modifiers.
-                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] &= 254;
+                        // 255 - CtrlMask clears only the Ctrl bit and keeps the other modifiers.
+                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] &= 255 - CtrlMask;
                     }
                 }
                 else  //it is used like regular pin
@@ -673,16 +673,16 @@ namespace PoKeys_v2
                         if (optChannelA.Checked)
                         {
                             if (chkCtrl.Checked)
-                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] |= 1;
+                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] |= CtrlMask;
                             else
-                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] &= 255 - 1;
+                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] &= 255 - CtrlMask;
                         }
                         else
                         {
                             if (chkCtrl.Checked)
-                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] |= 1;
+                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] |= CtrlMask;
                             else
-                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] &= 255 - 1;
+                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] &= 255 - CtrlMask;
                         }
                     }
                     else
@@ -691,11 +691,11 @@ namespace PoKeys_v2
 
                         if (chkCtrl.Checked)
                         {
-                            MySettings.PinKeyModifiers[pin] |= 1;
+                            MySettings.PinKeyModifiers[pin] |= CtrlMask;
                         }
                         else
                         {
-                            MySettings.PinKeyModifiers[pin] &= 254;
+                            MySettings.PinKeyModifiers[pin] &= 255 - CtrlMask;
                         }
                     }
                 }
@@ -709,16 +709,16 @@ namespace PoKeys_v2
         {            
             if (!changeFromRefreshSettings && currentlySelected > 0)
             {                
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 32) > 0)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0)
                 {
                     ConfigurationChanged = true;
                     if (chkAlt.Checked)
                     {
-                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] |= 4;
+                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] |= AltMask;
                     }
                     else
                     {
-                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] &= 251;
+                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] &= 255 - AltMask;
                     }
                 }
                 else  //it is used like regular pin
@@ -730,16 +730,16 @@ namespace PoKeys_v2
                         if (optChannelA.Checked)
                         {
                             if (chkAlt.Checked)
-                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] |= 4;
+                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] |= AltMask;
                             else
-                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] &= 255 - 4;
+                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] &= 255 - AltMask;
                         }
                         else
                         {
                             if (chkAlt.Checked)
-                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] |= 4;
+                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] |= AltMask;
                             else
-                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] &= 255 - 4;
+                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] &= 255 - AltMask;
                         }
                     }
                     else
@@ -748,11 +748,11 @@ namespace PoKeys_v2
 
                         if (chkAlt.Checked)
                         {
-                            MySettings.PinKeyModifiers[pin] |= 4;
+                            MySettings.PinKeyModifiers[pin] |= AltMask;
                         }
                         else
                         {
-                            MySettings.PinKeyModifiers[pin] &= 251;
+                            MySettings.PinKeyModifiers[pin] &= 255 - AltMask;
                         }
                     }
                 }
@@ -765,16 +765,16 @@ namespace PoKeys_v2
         {
             if (!changeFromRefreshSettings && currentlySelected > 0)
             {
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 32) > 0)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0)
                 {
                     ConfigurationChanged = true;
                     if (chkShift.Checked)
                     {
-                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] |=  2;
+                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] |= ShiftMask;
                     }
                     else
                     {
-                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] &= 253;
+                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] &= 255 - ShiftMask;
                     }
                 }
                 else
@@ -786,16 +786,16 @@ namespace PoKeys_v2
                         if (optChannelA.Checked)
                         {
                             if (chkShift.Checked)
-                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] |= 2;
+                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] |= ShiftMask;
                             else
-                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] &= 255 - 2;
+                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] &= 255 - ShiftMask;
                         }
                         else
                         {
                             if (chkShift.Checked)
-                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] |= 2;
+                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] |= ShiftMask;
                             else
-                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] &= 255 - 2;
+                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] &= 255 - ShiftMask;
                         }
                     }
                     else
@@ -804,11 +804,11 @@ namespace PoKeys_v2
 
                         if (chkShift.Checked)
                         {
-                            MySettings.PinKeyModifiers[pin] |= 2;
+                            MySettings.PinKeyModifiers[pin] |= ShiftMask;
                         }
                         else
                         {
-                            MySettings.PinKeyModifiers[pin] &= 253;
+                            MySettings.PinKeyModifiers[pin] &= 255 - ShiftMask;
                         }
                     }
                 }
@@ -821,16 +821,16 @@ namespace PoKeys_v2
         {
             if (!changeFromRefreshSettings && currentlySelected > 0)
             {
-                if ((MySettings.PinFunctions[currentlySelected - 1] & 32) > 0)
+                if ((MySettings.PinFunctions[currentlySelected - 1] & (byte)pinFunctionsEnum.pinFunctionTriggeredInput) > 0)
                 {
                     ConfigurationChanged = true;
                     if (chkWin.Checked)
                     {
-                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] |= 8;
+                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] |= WinMask;
                     }
                     else
                     {
-                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] &= 247;
+                        MySettings.TriggeredKeyboard.downKeyModifier[currentlySelected - 1] &= 255 - WinMask;
                     }
                 }
                 else  //it is used like regular pin
@@ -842,16 +842,16 @@ namespace PoKeys_v2
                         if (optChannelA.Checked)
                         {
                             if (chkWin.Checked)
-                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] |= 8;
+                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] |= WinMask;
                             else
-                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] &= 255 - 8;
+                                MySettings.EncoderKeyModifierDirA[(encoder - 1)] &= 255 - WinMask;
                         }
                         else
                         {
                             if (chkWin.Checked)
-                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] |= 8;
+                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] |= WinMask;
                             else
-                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] &= 255 - 8;
+                                MySettings.EncoderKeyModifierDirB[(encoder - 1)] &= 255 - WinMask;
                         }
                     }
                     else
@@ -860,11 +860,11 @@ namespace PoKeys_v2
 
                         if (chkWin.Checked)
                         {
-                            MySettings.PinKeyModifiers[pin] |= 8;
+                            MySettings.PinKeyModifiers[pin] |= WinMask;
                         }
                         else
                         {
-                            MySettings.PinKeyModifiers[pin] &= 247;
+                            MySettings.PinKeyModifiers[pin] &= 255 - WinMask;
                         }
                     }
                 }
@@ -978,8 +978,8 @@ namespace PoKeys_v2
 
                     // Mapping code 5 runs the macro once per trigger. Code 9 repeats it while the
                     // box is checked.
-                    if(!chkMacroRepeat.Checked) MySettings.PinKeyMapping[currentlySelected - 1] = 5;  //retriggerable macro
-                    else MySettings.PinKeyMapping[currentlySelected - 1] = 9;  //repeating macro
+                    if(!chkMacroRepeat.Checked) MySettings.PinKeyMapping[currentlySelected - 1] = (byte)pinKeyCodeModifiers.macroEnabled;  //retriggerable macro
+                    else MySettings.PinKeyMapping[currentlySelected - 1] = (byte)pinKeyCodeModifiers.prdhTimerEnabled;  //repeating macro
                         
                     MySettings.PinKeyCode[currentlySelected - 1] = (byte)(cmbMacros.SelectedIndex);
                 }
@@ -1019,21 +1019,21 @@ namespace PoKeys_v2
         {
             // The combo index is the matrix row or column slot, not a pin number. It is -1 when
             // nothing is selected.
-            int pin = cmbMatrix.SelectedIndex;
+            int slot = cmbMatrix.SelectedIndex;
 
-            if (pin < 0) return;
+            if (slot < 0) return;
 
             if (currentlySelected > 0)
             {
                 if (chkMatrixKeyboard.Checked)
                 {
-                    byte i = (byte)(currentlySelected - 1);
+                    byte pinIndex = (byte)(currentlySelected - 1);
 
                     // The low six bits decide the role: a digital input (2) becomes a column and a
                     // digital output (4) becomes a row. Other functions are ignored.
-                    switch (MySettings.PinFunctions[i] & 63)
+                    switch (MySettings.PinFunctions[pinIndex] & (byte)pinFunctionsEnum.allFunctions)
                     {
-                        case 2:
+                        case (byte)pinFunctionsEnum.pinFunctionDigitalInput:
                         {
                             //check if already set
                             for (int m = 0; m < MySettings.MatrixKeyboardSettings.cols; m++)
@@ -1042,13 +1042,13 @@ namespace PoKeys_v2
                                 // in another slot, it swaps with the pin in the chosen slot. For
                                 // example, col_pins [5, 9] with pin 9 chosen for slot 0 becomes
                                 // [9, 5]. The early return skips the bit 128 change below.
-                                if(MySettings.MatrixKeyboardSettings.col_pins[m] == i)
+                                if(MySettings.MatrixKeyboardSettings.col_pins[m] == pinIndex)
                                 {
-                                    if(m != pin)
+                                    if(m != slot)
                                     {
                                         //swap with 
-                                        MySettings.MatrixKeyboardSettings.col_pins[m] = MySettings.MatrixKeyboardSettings.col_pins[pin];
-                                        MySettings.MatrixKeyboardSettings.col_pins[pin] = i;
+                                        MySettings.MatrixKeyboardSettings.col_pins[m] = MySettings.MatrixKeyboardSettings.col_pins[slot];
+                                        MySettings.MatrixKeyboardSettings.col_pins[slot] = pinIndex;
                                         
                                         RefreshGraphicButtons();
                                         return;
@@ -1057,27 +1057,27 @@ namespace PoKeys_v2
                             }
 
 
-                            MySettings.MatrixKeyboardSettings.col_pins[pin] = i;
+                            MySettings.MatrixKeyboardSettings.col_pins[slot] = pinIndex;
                             // Clears bit 128 of the pin's function and keeps the function code
                             // itself.
-                            MySettings.PinFunctions[i] &= 127;
+                            MySettings.PinFunctions[pinIndex] &= 127;
                             RefreshGraphicButtons();
                         }
                         break;
-                        case 4:
+                        case (byte)pinFunctionsEnum.pinFunctionDigitalOutput:
                         {
                             //check if already set
                             for (int m = 0; m < MySettings.MatrixKeyboardSettings.rows; m++)
                             {
                                 // Same swap rule as for columns, searching only the first rows
                                 // slots.
-                                if (MySettings.MatrixKeyboardSettings.row_pins[m] == i)
+                                if (MySettings.MatrixKeyboardSettings.row_pins[m] == pinIndex)
                                 {
-                                    if (m != pin)
+                                    if (m != slot)
                                     {
                                         //swap with 
-                                        MySettings.MatrixKeyboardSettings.row_pins[m] = MySettings.MatrixKeyboardSettings.row_pins[pin];
-                                        MySettings.MatrixKeyboardSettings.row_pins[pin] = i;
+                                        MySettings.MatrixKeyboardSettings.row_pins[m] = MySettings.MatrixKeyboardSettings.row_pins[slot];
+                                        MySettings.MatrixKeyboardSettings.row_pins[slot] = pinIndex;
                                         
                                         RefreshGraphicButtons();
                                         return;
@@ -1085,8 +1085,8 @@ namespace PoKeys_v2
                                 }
                             }
 
-                            MySettings.MatrixKeyboardSettings.row_pins[pin] = i;
-                            MySettings.PinFunctions[i] &= 127;
+                            MySettings.MatrixKeyboardSettings.row_pins[slot] = pinIndex;
+                            MySettings.PinFunctions[pinIndex] &= 127;
                             RefreshGraphicButtons();
                         }
                         break;

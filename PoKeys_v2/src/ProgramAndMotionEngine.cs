@@ -345,16 +345,16 @@ namespace PoKeys_v2
             double[] currentPosition = (double[])startPosition.Clone();
             double[] velocity = new double[3];
             ticksPosition = new int[3];
-            // Time step per slot. Each pass moves the driving axis by velocity * v and changes its
-            // velocity by at most acceleration * v.
-            double v = 0.001;
+            // Time step per slot. Each pass moves the driving axis by velocity * timeStep and changes
+            // its velocity by at most acceleration * timeStep.
+            double timeStep = 0.001;
 
             // Positions are converted to steps at this fixed rate, so a move of 0.5 on one axis
             // comes to 1600 ticks.
             int ticksPerMM = 3200;
 
-            bool finished = true;
-            while (finished)
+            bool moving = true;
+            while (moving)
             {
                 cTimeSlot newSlot = new cTimeSlot();
                 newSlot.ticks = new int[3];
@@ -372,32 +372,32 @@ namespace PoKeys_v2
                 // Braking distance is velocity² / (2 * deceleration) plus one step of travel, so
                 // braking starts a slot early rather than late.
                 if (profDecc[maxAxisidx] > 0)
-                    distToStop = velocity[maxAxisidx] * velocity[maxAxisidx] / 2 / profDecc[maxAxisidx] + v * Math.Abs(velocity[maxAxisidx]);
+                    distToStop = velocity[maxAxisidx] * velocity[maxAxisidx] / 2 / profDecc[maxAxisidx] + timeStep * Math.Abs(velocity[maxAxisidx]);
 
                 // A velocity pointing away from the target is pushed back toward it at the
                 // deceleration rate before any other rule applies.
                 if (sig * velocity[maxAxisidx] < 0)
-                    velocity[maxAxisidx] += sig * profDecc[maxAxisidx] * v;
+                    velocity[maxAxisidx] += sig * profDecc[maxAxisidx] * timeStep;
                 else
                 if (Math.Abs(diffPos) <= distToStop)
                 {
-                    velocity[maxAxisidx] -= sig * profDecc[maxAxisidx] * v;
+                    velocity[maxAxisidx] -= sig * profDecc[maxAxisidx] * timeStep;
                     // Braking never takes the velocity below one step's change, so the axis keeps
                     // creeping toward the end instead of stalling short of it.
-                    if (Math.Abs(velocity[maxAxisidx]) < profDecc[maxAxisidx] * v)
-                        velocity[maxAxisidx] = sig * profDecc[maxAxisidx] * v;
+                    if (Math.Abs(velocity[maxAxisidx]) < profDecc[maxAxisidx] * timeStep)
+                        velocity[maxAxisidx] = sig * profDecc[maxAxisidx] * timeStep;
                 }
                 else
                 {
                     if (Math.Abs(velocity[maxAxisidx]) < Math.Abs(profFeed[maxAxisidx]))
-                        velocity[maxAxisidx] += sig * profAcc[maxAxisidx] * v;
+                        velocity[maxAxisidx] += sig * profAcc[maxAxisidx] * timeStep;
                     if (velocity[maxAxisidx] > Math.Abs(profFeed[maxAxisidx]))
                         velocity[maxAxisidx] = Math.Abs(profFeed[maxAxisidx]);
                     if (velocity[maxAxisidx] < -Math.Abs(profFeed[maxAxisidx]))
                         velocity[maxAxisidx] = -Math.Abs(profFeed[maxAxisidx]);
                 }
 
-                currentPosition[maxAxisidx] = currentPosition[maxAxisidx] + velocity[maxAxisidx] * v;
+                currentPosition[maxAxisidx] = currentPosition[maxAxisidx] + velocity[maxAxisidx] * timeStep;
 
                 // calculate ticks
                 int currT = (int)((currentPosition[maxAxisidx] - startPosition[maxAxisidx]) * ticksPerMM - ticksPosition[maxAxisidx]);
@@ -413,20 +413,20 @@ namespace PoKeys_v2
                 // so the last slot may overshoot slightly. Exact arrival on all three axes also
                 // ends it.
                 if (currentPosition[maxAxisidx] > endPosition[maxAxisidx] && endPosition[maxAxisidx] >= startPosition[maxAxisidx])
-                    finished = false;
+                    moving = false;
                 if (currentPosition[maxAxisidx] < endPosition[maxAxisidx] && endPosition[maxAxisidx] < startPosition[maxAxisidx])
-                    finished = false;
+                    moving = false;
 
                 newSlot.ticks[maxAxisidx] = currT;
 
                 // Fraction of the move done so far, measured on the driving axis. Its span is
                 // never zero here, because a zero span gives a time of 0 and maxTime is above 0.
-                double dToGo = (currentPosition[maxAxisidx] - startPosition[maxAxisidx]) / (endPosition[maxAxisidx] - startPosition[maxAxisidx]);
+                double fractionDone = (currentPosition[maxAxisidx] - startPosition[maxAxisidx]) / (endPosition[maxAxisidx] - startPosition[maxAxisidx]);
                 for (int axis = 0; axis < 3; axis++)
                 {
                     if (axis != maxAxisidx)
                     {
-                        currentPosition[axis] = startPosition[axis] + (endPosition[axis] - startPosition[axis]) * dToGo;
+                        currentPosition[axis] = startPosition[axis] + (endPosition[axis] - startPosition[axis]) * fractionDone;
 
                         currT = (int)((currentPosition[axis] - startPosition[axis]) * ticksPerMM - ticksPosition[axis]);
                         if (currT > 127) currT = 127;
@@ -440,7 +440,7 @@ namespace PoKeys_v2
 
                 if (currentPosition[0] == endPosition[0] && currentPosition[1] == endPosition[1] && currentPosition[2] == endPosition[2])
                 {
-                    finished = false;
+                    moving = false;
                 }
                 timeSlots.Add(newSlot);
 
@@ -597,9 +597,7 @@ namespace PoKeys_v2
             for (int i = 0; i < segments.Count; i++)
             {
                 Console.WriteLine("Segment " + i);
-                cSegment currSegment = segments[i];
-
-                currSegment.ProcessSegment();
+                segments[i].ProcessSegment();
 
                 if (i + 1 < segments.Count)
                 {
@@ -881,7 +879,7 @@ namespace PoKeys_v2
 
         public bool isReady()
         {
-            if (this.deviceType == 0)
+            if (this.deviceType == ePoKeysDeviceConnectionType.USB)
             { // USB device
                 return true;
             }
@@ -1048,23 +1046,23 @@ namespace PoKeys_v2
             // which runs last, matches the shared images.
             switch (this.deviceData.HWtype)
             {
-                case 10:
-                    this.deviceData.HWtype = 10;
+                case (int)eDeviceTypes.PK57U:
+                    this.deviceData.HWtype = (int)eDeviceTypes.PK57U;
                     break;
-                case 15:
-                    this.deviceData.HWtype = 10;
+                case (int)eDeviceTypes.PK57U_v1_1:
+                    this.deviceData.HWtype = (int)eDeviceTypes.PK57U;
                     break;
-                case 11:
-                    this.deviceData.HWtype = 11;
+                case (int)eDeviceTypes.PK57E:
+                    this.deviceData.HWtype = (int)eDeviceTypes.PK57E;
                     break;
-                case 16:
-                    this.deviceData.HWtype = 11;
+                case (int)eDeviceTypes.PK57E_v1_1:
+                    this.deviceData.HWtype = (int)eDeviceTypes.PK57E;
                     break;
             }
 
             Int32 family = DLLobject.GetDeviceFamily();
-            if ((this.deviceData.HWtype == 10) && (family == 68)) deviceID += " (on 57U)";
-            if ((this.deviceData.HWtype == 11) && (family == 68)) deviceID += " (on 57E)";
+            if ((this.deviceData.HWtype == (int)eDeviceTypes.PK57U) && (family == 68)) deviceID += " (on 57U)";
+            if ((this.deviceData.HWtype == (int)eDeviceTypes.PK57E) && (family == 68)) deviceID += " (on 57E)";
 
             if (DLLobject.CheckSupport((ePoKeysDeviceSupport)69))
             {
@@ -1116,8 +1114,7 @@ namespace PoKeys_v2
             // second colon is rejected.
             if (IP.Contains(':'))
             {
-                string address = IP;
-                string[] parts = address.Split(':');
+                string[] parts = IP.Split(':');
                 if (parts.Length != 2) return false;
 
                 if (!IsValidIPAddr(parts[0])) return false;
