@@ -161,15 +161,13 @@ namespace PoKeys_v2
         /// </summary>
         private void UpdateStatus(string text)
         {
-            int total;
             double percent;
 
             lineCounter++;
-            total = lineCounter;
 
             if (updateStatus != null)
             {
-                percent = (double)(total - lineNrStart) / (double)(lineNrEnd - lineNrStart);
+                percent = (double)(lineCounter - lineNrStart) / (double)(lineNrEnd - lineNrStart);
                 updateStatus(text, percent);
             }
         }
@@ -209,7 +207,7 @@ namespace PoKeys_v2
                 // The write side tests only the bit with value 2, unlike the read side, which
                 // requires the masked function to equal 2. Pins without that bit send zeros for
                 // mapping, key code and modifier.
-                if ((PinFunctions[i] & 2) == 2)
+                if ((PinFunctions[i] & (byte)ePoKeysPinFunction.DigitalInput) == (byte)ePoKeysPinFunction.DigitalInput)
                 {
                     AllPinMappings[i] = PinKeyMapping[i];
                     AllKeyCodes[i] = PinKeyCode[i];
@@ -319,7 +317,7 @@ namespace PoKeys_v2
                 // clears EncoderOptions in this object, so the change stays after the write.
                 for (int x = 0; x < 25; x++)
                 {
-                    if ((EncoderOptions[x] & 0x01) > 0)
+                    if ((EncoderOptions[x] & (byte)EncoderOption.EncoderEnabled) > 0)
                     {
                         encEnabled = true;
                         // Channel numbers above 54 skip the pin check and leave the encoder
@@ -327,7 +325,7 @@ namespace PoKeys_v2
                         // for the encoder to stay on.
                         if ((EncoderChannelA[x] >= 0) && (EncoderChannelA[x] <= 54))
                         {
-                            if ((PinFunctions[EncoderChannelA[x]] & 2) == 0)
+                            if ((PinFunctions[EncoderChannelA[x]] & (byte)ePoKeysPinFunction.DigitalInput) == 0)
                             {
                                 encEnabled = false;
                             }
@@ -335,7 +333,7 @@ namespace PoKeys_v2
                             
                         if ((EncoderChannelB[x] >= 0) && (EncoderChannelB[x] <= 54))
                         {
-                            if ((PinFunctions[EncoderChannelB[x]] & 2) == 0)
+                            if ((PinFunctions[EncoderChannelB[x]] & (byte)ePoKeysPinFunction.DigitalInput) == 0)
                             {
                                 encEnabled = false;
                             }
@@ -369,7 +367,7 @@ namespace PoKeys_v2
             // are handled normally.
             if (MyDevice.PoILGetState(ref ILstatus))
             {
-                if (MyDevice.GetDeviceType() == 10)
+                if (MyDevice.GetDeviceType() == (int)DeviceTypes.PoKeys56U)
                 {
                     if (ILstatus.MasterEnableStatus != 0) ExtDev = true;
                 }
@@ -408,24 +406,24 @@ namespace PoKeys_v2
                 UpdateStatus("Writing matrix keyboard settings...");
                 //fix for auto expansion bug
                 var set = MatrixKeyboardSettings;
-                bool intCol = false;
+                bool firstUnusedPinFound = false;
                 for (int fixIndex = 0; fixIndex < 16; fixIndex++)
                 {
-                    if (!intCol)
+                    if (!firstUnusedPinFound)
                     {
-                        if (set.row_pins[fixIndex] == 0) intCol = true;
+                        if (set.row_pins[fixIndex] == 0) firstUnusedPinFound = true;
                     }
                     else
                     {
                         if (set.row_pins[fixIndex] == 0) set.row_pins[fixIndex] = 255;
                     }
                 }
-                intCol = false;
+                firstUnusedPinFound = false;
                 for (int fixIndex = 0; fixIndex < 8; fixIndex++)
                 {
-                    if (!intCol)
+                    if (!firstUnusedPinFound)
                     {
-                        if (set.col_pins[fixIndex] == 0) intCol = true;
+                        if (set.col_pins[fixIndex] == 0) firstUnusedPinFound = true;
                     }
                     else
                     {
@@ -804,7 +802,7 @@ namespace PoKeys_v2
                 // Only pins whose function is exactly 2 take new key data; other pins keep
                 // whatever key mapping, code and modifier they held before.
                 int tmpFunction = ((int)tmpPinFunction) & 0x3F; //strip the inverted bit
-                if (tmpFunction == 2)
+                if (tmpFunction == (int)ePoKeysPinFunction.DigitalInput)
                 {
                     PinKeyMapping[i] = allDefinedPinMappings[i];
                     PinKeyCode[i] = allPinKeyOns[i];
@@ -906,31 +904,20 @@ namespace PoKeys_v2
                 for (int i = 0; i < 25; i++)
                 {
                     UpdateStatus("Loading encoder settings " + (i + 1).ToString() + "/25");
-                    byte tmpEncoderOptions = 0x00; //policy for encoder settings: don't download the key codes for non-existing encoders
-                    byte tmpEncoderChannelPinMappingA = 0x00;
-                    byte tmpEncoderChannelPinMappingB = 0x00;
-                    tmpEncoderOptions = allEncoderOptions[i];
-                    tmpEncoderChannelPinMappingA = allEncoderChannelPinMappingA[i];
-                    tmpEncoderChannelPinMappingB = allEncoderChannelPinMappingB[i];
-                    this.EncoderOptions[i] = tmpEncoderOptions;
-                    this.EncoderChannelA[i] = tmpEncoderChannelPinMappingA;
-                    this.EncoderChannelB[i] = tmpEncoderChannelPinMappingB;
+                    //policy for encoder settings: don't download the key codes for non-existing encoders
+                    this.EncoderOptions[i] = allEncoderOptions[i];
+                    this.EncoderChannelA[i] = allEncoderChannelPinMappingA[i];
+                    this.EncoderChannelB[i] = allEncoderChannelPinMappingB[i];
 
                     // Key codes are copied only for encoders with bit 0 set. Disabled encoders
                     // keep the key codes this object already had.
-                    if ((tmpEncoderOptions & 0x01) > 0)
+                    if ((this.EncoderOptions[i] & (byte)EncoderOption.EncoderEnabled) > 0)
                     {
-                        byte tmpEncoderKeyMapping = 0x00;
-                        byte tmpEncoderKeyMapping2 = 0x00;
-                        tmpEncoderKeyMapping = allEncoderKeyMappingsDirA_KeyCode[i];
-                        tmpEncoderKeyMapping2 = allEncoderKeyMappingsDirA_KeyModifier[i];
-                        this.EncoderKeyCodeDirA[i] = tmpEncoderKeyMapping;
-                        this.EncoderKeyModifierDirA[i] = tmpEncoderKeyMapping2;
+                        this.EncoderKeyCodeDirA[i] = allEncoderKeyMappingsDirA_KeyCode[i];
+                        this.EncoderKeyModifierDirA[i] = allEncoderKeyMappingsDirA_KeyModifier[i];
 
-                        tmpEncoderKeyMapping = allEncoderKeyMappingsDirB_KeyCode[i];
-                        tmpEncoderKeyMapping2 = allEncoderKeyMappingsDirB_KeyModifier[i];
-                        this.EncoderKeyCodeDirB[i] = tmpEncoderKeyMapping;
-                        this.EncoderKeyModifierDirB[i] = tmpEncoderKeyMapping2;
+                        this.EncoderKeyCodeDirB[i] = allEncoderKeyMappingsDirB_KeyCode[i];
+                        this.EncoderKeyModifierDirB[i] = allEncoderKeyMappingsDirB_KeyModifier[i];
                     }
                 }
 
@@ -957,7 +944,7 @@ namespace PoKeys_v2
             PoKeysDevice_DLL.sPoILStatus ILstatus2 = new PoKeysDevice_DLL.sPoILStatus();
             if (MyDevice.PoILGetState(ref ILstatus2))
             {
-                if (MyDevice.GetDeviceType() == 10)
+                if (MyDevice.GetDeviceType() == (int)DeviceTypes.PoKeys56U)
                 {
                     if (ILstatus2.MasterEnableStatus != 0) ExtDev = true;
                 }
@@ -1072,13 +1059,13 @@ namespace PoKeys_v2
             if (MyDevice.CheckSupport(ePoKeysDeviceSupport.frmRelay))
             {
                 UpdateStatus("Reading connection signal settings");
-                byte tmp0 = 0;
-                if (!MyDevice.GetConnectionSignalData(ref tmp0)) return false;
+                byte connectionSignalBits = 0;
+                if (!MyDevice.GetConnectionSignalData(ref connectionSignalBits)) return false;
                 for (int i = 0; i < 8; i++)
                 {
                     // This unpacks the byte with the same bit order used when writing. Example: 5
                     // sets entries 0 and 2.
-                    ConnectionStatusData[i] = ((tmp0 & ((byte)(1 << i))) > 0);
+                    ConnectionStatusData[i] = ((connectionSignalBits & ((byte)(1 << i))) > 0);
                 }
             }
 

@@ -107,7 +107,7 @@ namespace PoKeys_v2
         {
             int timeout = 300;
             bool found = false;
-            int t = 10;
+            int connectAttempts = 10;
 
             statusLabel.Text = Program.UILang.GetText("Status: Starting bootloader...");
             statusLabel.Refresh();
@@ -178,20 +178,20 @@ namespace PoKeys_v2
             Application.DoEvents();
 
             System.Threading.Thread.Sleep(2000);
-            // Up to 10 connection attempts, 5 s apart. A successful attempt sets t to 1. If all
-            // attempts fail, the post-decrement leaves t at -1, so the check below only catches
-            // the failure case.
-            while (t-- > 0)
+            // Up to 10 connection attempts, 5 s apart. A successful attempt sets connectAttempts to
+            // 1. If all attempts fail, the post-decrement leaves connectAttempts at -1, so the check
+            // below only catches the failure case.
+            while (connectAttempts-- > 0)
             {
                 if (MyDevice.ConnectToNetworkDevice(IPaddress))
                 {
-                    t = 1;
+                    connectAttempts = 1;
                     break;
                 }
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(5000);
             }
-            if (t <= 0)
+            if (connectAttempts <= 0)
             {
                 MessageBox.Show(Program.UILang.GetText("Upgrade error: Device did not accept connection in bootloader mode"), Program.UILang.GetText("Upgrade error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 

@@ -159,7 +159,7 @@ namespace PoKeys_v2
                     {
                         // The bootloader is matched by the serial number of the chosen device. Its
                         // address is kept in IPaddress for the reconnect during transfer.
-                        if ((uint)serNums[i] == deviceEntry.deviceData.SerialNumber)
+                        if (serNums[i] == deviceEntry.deviceData.SerialNumber)
                         {
                             MyDevice.StopEthernetDiscovery();
                             IPaddress = IP[i];
@@ -268,7 +268,7 @@ namespace PoKeys_v2
         {
             // Only meaningful after LoadUpdateFile. Example: updateVersion 0x35 and
             // updateVersionMinor 0x12 give "v4.5.18".
-            return "v" + ((int)(updateVersion / 16) + 1).ToString() + "." + ((int)(updateVersion % 16)).ToString() + "." + updateVersionMinor.ToString();
+            return "v" + ((updateVersion / 16) + 1).ToString() + "." + (updateVersion % 16).ToString() + "." + updateVersionMinor.ToString();
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace PoKeys_v2
             int dataPos = 0;
             int dataCntr = 0;
             int errorCount = 5;
-            int backupPos = 0;
+            int backupDataCntr = 0;
             int backupDataPos = 0;
             byte[] part = new byte[56];
 
@@ -441,7 +441,7 @@ namespace PoKeys_v2
                             // Rewind to the start of the current block. i = -1 makes the loop's
                             // i++ resend from part 0, and the checksum is recomputed from scratch.
                             MyDevice.BootloaderRestartBlock();
-                            dataCntr = backupPos;
+                            dataCntr = backupDataCntr;
                             Checksum = 0;
                             i = -1;
                             dataPos = backupDataPos;
@@ -457,7 +457,7 @@ namespace PoKeys_v2
                 }
 
                 // done sending 224 byte
-                backupPos = dataCntr;
+                backupDataCntr = dataCntr;
                 // Restart point for retries. It is saved only once all five parts of the block
                 // have been sent.
                 backupDataPos = dataPos;

@@ -110,11 +110,7 @@ namespace PoKeys_v2
                 while (timeout-- > 0)
                 {
 
-                    bool found = false; ;
-
-                    found = SearchAndConnectUSBBootloader();
-
-                    if (found)
+                    if (SearchAndConnectUSBBootloader())
                     {
                         // Finding the bootloader while timeout is still above 500, within roughly
                         // the first hundred polls, returns at once. A later first appearance is

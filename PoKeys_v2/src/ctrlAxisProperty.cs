@@ -35,9 +35,6 @@ namespace PoKeys_v2
     /// </summary>
     public void RefreshConfiguration()
     {
-      UInt16 pulseEngineType = this.PEv2stat.PulseGeneratorType;
-
-
       // Without this flag, every assignment below would fire its handler, and the switch handlers
       // would call RefreshConfiguration again from inside itself.
       changeFromLoad = true;

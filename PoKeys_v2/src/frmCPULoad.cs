@@ -106,14 +106,14 @@ namespace PoKeys_v2
                 }
             }
             // Cap the label position at 90 so the text stays inside the graph.
-            int cc = LoadHistoryMax[0];
-            if (cc > 90)
+            int maxLoadLabelLevel = LoadHistoryMax[0];
+            if (maxLoadLabelLevel > 90)
             {
-                cc = 90;
+                maxLoadLabelLevel = 90;
             }
             if (Program.bShowFullLoad)
             {
-                g.DrawString(LoadHistoryMax[0].ToString() + " %", Font, Brushes.Red, new PointF(picGraph.Width - 30, picGraph.Height - ((cc) * picGraph.Height) / MaxY - 13));
+                g.DrawString(LoadHistoryMax[0].ToString() + " %", Font, Brushes.Red, new PointF(picGraph.Width - 30, picGraph.Height - ((maxLoadLabelLevel) * picGraph.Height) / MaxY - 13));
             }
             g.DrawString(LoadHistory[0].ToString() + " %", Font, Brushes.GreenYellow, new PointF(picGraph.Width - 30, (picGraph.Height) - ((LoadHistory[0]) * (picGraph.Height)) / MaxY - 13));
 

@@ -284,7 +284,7 @@ namespace PoKeys_v2
                 // An encoder is listed if bit 0 of its options is set, if fast encoders are on and
                 // it is among the first three, or if it is the 26th and ultra-fast encoder options
                 // are set.
-                if (((option & 0x01) > 0) || (((fastEncodersConfig & 0x0f) > 0) && (i < 3)) || ((ufeOpt2 > 0) && (i == 25)))
+                if (((option & (byte)PoKeysDevice_DLL.EncoderOption.EncoderEnabled) > 0) || (((fastEncodersConfig & 0x0f) > 0) && (i < 3)) || ((ufeOpt2 > 0) && (i == 25)))
                 {
                     cDatalogItem item = new cDatalogItem("Encoders", i + 1, "Encoder", 10);
                     items.Add(item);

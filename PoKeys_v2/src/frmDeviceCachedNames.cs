@@ -31,9 +31,6 @@ namespace PoKeys_v2
         {
             try
             {
-                RegistryKey myKey = Registry.CurrentUser;
-                
-
                 RegistryKey key = Registry.CurrentUser.OpenSubKey(@"System\CurrentControlSet\Control\MediaProperties\PrivateProperties\Joystick\OEM\");
                 // A missing OEM key yields an empty list. Only subkeys whose names contain
                 // VID_1DC3&PID_100 in any case are kept (some registries give the names in lower case).
@@ -98,7 +95,6 @@ namespace PoKeys_v2
 
             try
             {
-                RegistryKey myKey = Registry.CurrentUser;
                 RegistryKey key = Registry.CurrentUser.OpenSubKey(@"System\CurrentControlSet\Control\MediaProperties\PrivateProperties\Joystick\OEM\", true);
 
                 foreach (cachedDeviceName item in objs)
