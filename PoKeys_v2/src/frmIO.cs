@@ -178,7 +178,7 @@ namespace PoKeys_v2
                             // The bar is drawn only if the pin is set as an analog input and the
                             // device reports analog capability (bit 8) for it. Otherwise it shows
                             // as a digital cell.
-                            if ((pinFunction == PoKeysDevice_DLL.ePinCap.pinFunctionAnalogInput) && (((int)myDevice.GetPinCapabilities(pinNumber) & 8) == 8))
+                            if ((pinFunction == PoKeysDevice_DLL.ePinCap.pinFunctionAnalogInput) && (((int)myDevice.GetPinCapabilities(pinNumber) & (int)PoKeysDevice_DLL.ePinCap.analogInput) == (int)PoKeysDevice_DLL.ePinCap.analogInput))
                             {
                                 int height;
 
@@ -299,9 +299,9 @@ namespace PoKeys_v2
             {
                 outputStates[i] = false;
 
-                if (((mySettings.PinFunctions[i] & 4) > 0) && (chkOutputControl.Checked == true))
+                if (((mySettings.PinFunctions[i] & (int)pinFunctionsEnum.pinFunctionDigitalOutput) > 0) && (chkOutputControl.Checked == true))
                 {
-                    myDevice.SetPinData((byte)i, (byte)mySettings.PinFunctions[i]);
+                    myDevice.SetPinData((byte)i, mySettings.PinFunctions[i]);
                     myDevice.SetOutput((byte)i, false);
                 }
             }
@@ -330,7 +330,7 @@ namespace PoKeys_v2
             pin = y *8 + x;
 
             // Clicks only act on pins whose function has the digital output bit (4) set.
-            if ((mySettings.PinFunctions[pin] & 4) != 4) return;
+            if ((mySettings.PinFunctions[pin] & (int)pinFunctionsEnum.pinFunctionDigitalOutput) != (int)pinFunctionsEnum.pinFunctionDigitalOutput) return;
             
             // Buttons other than left and right leave the stored state as it is, but it is still
             // sent to the device.

@@ -227,14 +227,14 @@ namespace PoKeys_v2
         {
             ContentsOK = false;
             string text = txtMacroContent.Text;
-            int index1 = 0;
+            int fragmentStart = 0;
             byte codePos = 0;
 
             bool[] ModifierActive = new bool[5];
             string fragment;
             byte code;
             int mi = lstMacros.SelectedIndex;
-            bool inserted = false;
+            bool shiftFromLowercase = false;
 
             lstMacroContent.Items.Clear();
 
@@ -250,10 +250,10 @@ namespace PoKeys_v2
 
             for (int i = 0; i < text.Length; i++)
             {
-                // The text is scanned by growing a fragment from index1 one character at a time
+                // The text is scanned by growing a fragment from fragmentStart one character at a time
                 // until it names a key, so the shortest matching name wins. For example, "{Enter}"
                 // matches only at its closing brace, because "{", "{E" and so on match nothing.
-                fragment = text.Substring(index1, i - index1 + 1);
+                fragment = text.Substring(fragmentStart, i - fragmentStart + 1);
                 code = FindKeyCodeFromText(fragment);
                 if (code == 0)
                 {
@@ -262,7 +262,7 @@ namespace PoKeys_v2
                     // as 4 with ShiftMask. Key names in braces are mixed case, so the retry only
                     // helps single letters.
                     code = FindKeyCodeFromText(fragment.ToLower());
-                    if (code > 0) inserted = true;
+                    if (code > 0) shiftFromLowercase = true;
                 }
                 // A multiline TextBox line break arrives as the two-character fragment "\r\n",
                 // which becomes the Enter code 40.
@@ -272,11 +272,11 @@ namespace PoKeys_v2
                 if ((code > 0) || (fragment == "{Null}"))
                 {
                     if (fragment == "{Null}") code = 0;
-                    index1 = i + 1;
+                    fragmentStart = i + 1;
 
                     string mods = "";
                     if (ModifierActive[0]) mods += "Ctrl+";
-                    if ((ModifierActive[1]) || (inserted)) mods += "Shift+";
+                    if ((ModifierActive[1]) || (shiftFromLowercase)) mods += "Shift+";
                     if (ModifierActive[2]) mods += "Alt+";
                     if (ModifierActive[3]) mods += "Win+";
                     if (ModifierActive[4]) mods += "AltGr+";
@@ -286,7 +286,7 @@ namespace PoKeys_v2
                     MySettings.Macros[mi].MacroCodes[codePos] = code;
                     MySettings.Macros[mi].MacroModifiers[codePos] = 0;
                     if (ModifierActive[0]) MySettings.Macros[mi].MacroModifiers[codePos] |= CtrlMask;
-                    if ((ModifierActive[1]) || (inserted)) MySettings.Macros[mi].MacroModifiers[codePos] |= ShiftMask;
+                    if ((ModifierActive[1]) || (shiftFromLowercase)) MySettings.Macros[mi].MacroModifiers[codePos] |= ShiftMask;
                     if (ModifierActive[2]) MySettings.Macros[mi].MacroModifiers[codePos] |= AltMask;
                     if (ModifierActive[3]) MySettings.Macros[mi].MacroModifiers[codePos] |= WinMask;
                     if (ModifierActive[4]) MySettings.Macros[mi].MacroModifiers[codePos] |= AltGrMask;
@@ -299,7 +299,7 @@ namespace PoKeys_v2
                     // keeps the count at or below 255, and Length then equals 255.
                     if (codePos >= 254)
                     {
-                        if (index1 < text.Length)
+                        if (fragmentStart < text.Length)
                             MessageBox.Show(Program.UILang.GetText("The macro you entered is to long! Only first 255 codes will be saved!"));
                         txtMacroContent.ForeColor = Color.Black;
                         ContentsOK = (true);
@@ -311,50 +311,50 @@ namespace PoKeys_v2
 
                 // Shift from the lowercase retry applies to that one key only, not to the keys
                 // after it.
-                inserted = false;
+                shiftFromLowercase = false;
                 // Modifier tags change state for the following keys and are consumed without
                 // storing a code. Any other fragment keeps growing on the next character.
                 switch (fragment)
                 {
                     case "{Ctrl}":
                         ModifierActive[0] = true;
-                        index1 = i + 1;
+                        fragmentStart = i + 1;
                         continue;
                     case "{/Ctrl}":
                         ModifierActive[0] = false;
-                        index1 = i + 1;
+                        fragmentStart = i + 1;
                         continue;
                     case "{Shift}":
                         ModifierActive[1] = true;
-                        index1 = i + 1;
+                        fragmentStart = i + 1;
                         continue;
                     case "{/Shift}":
                         ModifierActive[1] = false;
-                        index1 = i + 1;
+                        fragmentStart = i + 1;
                         continue;
                     case "{Alt}":
                         ModifierActive[2] = true;
-                        index1 = i + 1;
+                        fragmentStart = i + 1;
                         continue;
                     case "{/Alt}":
                         ModifierActive[2] = false;
-                        index1 = i + 1;
+                        fragmentStart = i + 1;
                         continue;
                     case "{Win}":
                         ModifierActive[3] = true;
-                        index1 = i + 1;
+                        fragmentStart = i + 1;
                         continue;
                     case "{/Win}":
                         ModifierActive[3] = false;
-                        index1 = i + 1;
+                        fragmentStart = i + 1;
                         continue;
                     case "{AltGr}":
                         ModifierActive[4] = true;
-                        index1 = i + 1;
+                        fragmentStart = i + 1;
                         continue;
                     case "{/AltGr}":
                         ModifierActive[4] = false;
-                        index1 = i + 1;
+                        fragmentStart = i + 1;
                         continue;
                     default:
                         continue;
@@ -364,7 +364,7 @@ namespace PoKeys_v2
             // If text is left over that never matched, the content turns red and Write is
             // disabled. Once a fragment fails to match, all text after it joins that fragment, so
             // the whole tail is rejected.
-            if (index1 != text.Length)
+            if (fragmentStart != text.Length)
             {
                 //Error!
                 txtMacroContent.ForeColor = Color.Red;
@@ -434,18 +434,18 @@ namespace PoKeys_v2
             txtMacroContent_TextChanged(null, null);
 
             //Free space
-            int spe = 0;
-            MyDevice.MacroGetFreeSpace(ref spe);
+            int freeSpace = 0;
+            MyDevice.MacroGetFreeSpace(ref freeSpace);
             progressFreeSpace.Maximum = 3584;
             // A free space value outside 0 to 3584 is reported as an error and the bar keeps its
             // old value.
-            if (spe >= 0 && spe <= 3584)
+            if (freeSpace >= 0 && freeSpace <= 3584)
             {
-                progressFreeSpace.Value = spe;
+                progressFreeSpace.Value = freeSpace;
             }
             else
             {
-                MessageBox.Show(Program.UILang.GetText("Error while determining macro freespace. Space returned: ") + spe.ToString("X") + Program.UILang.GetText("\nPlease clear the configuration."),
+                MessageBox.Show(Program.UILang.GetText("Error while determining macro freespace. Space returned: ") + freeSpace.ToString("X") + Program.UILang.GetText("\nPlease clear the configuration."),
                     Program.UILang.GetText("Freespace error"),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -496,7 +496,7 @@ namespace PoKeys_v2
             //1. Check PoIL
             PoKeysDevice_DLL.sPoILStatus PoILStatus = new PoKeysDevice_DLL.sPoILStatus();
             // PoIL is only warned about. Loading goes on either way.
-            if (MyDevice.PoILGetState(ref PoILStatus) && (MyDevice.GetDeviceType()==10) && (PoILStatus.MasterEnableStatus != 0))
+            if (MyDevice.PoILGetState(ref PoILStatus) && (MyDevice.GetDeviceType() == (int)PoKeysDevice_DLL.DeviceTypes.PoKeys56U) && (PoILStatus.MasterEnableStatus != 0))
             {
                 MessageBox.Show(Program.UILang.GetText("Macro functionality can not be used at the same time as PoIL core. Please disable PoIL core before continuing!"));
             }

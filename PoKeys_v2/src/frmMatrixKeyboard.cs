@@ -369,25 +369,25 @@ namespace PoKeys_v2
             GraphicsPath gp = new GraphicsPath();
             Rectangle r = new Rectangle(x, y, col_width, row_height + 10);
             gp.AddRectangle(r);
-            PathGradientBrush bbb = new PathGradientBrush(gp);
+            PathGradientBrush gradientBrush = new PathGradientBrush(gp);
 
-            bbb.CenterPoint = new Point(x + col_width / 2, y + row_height / 2);
+            gradientBrush.CenterPoint = new Point(x + col_width / 2, y + row_height / 2);
 
             Brush mybrush;
             Color mycol;
             if (mode == 1)
             {
                 // cursor
-                bbb.CenterColor = Color.FromArgb(200, 200, 200);
-                bbb.SurroundColors = new Color[] { Color.FromArgb(50, 50, 50) };
+                gradientBrush.CenterColor = Color.FromArgb(200, 200, 200);
+                gradientBrush.SurroundColors = new Color[] { Color.FromArgb(50, 50, 50) };
                 mybrush = Brushes.LightGray;
                 mycol = Color.LightGray;
             }
             else if (mode == 2)
             {
                 // selected
-                bbb.CenterColor = Color.FromArgb(255, 255, 255);
-                bbb.SurroundColors = new Color[] { Color.FromArgb(50, 50, 200) };
+                gradientBrush.CenterColor = Color.FromArgb(255, 255, 255);
+                gradientBrush.SurroundColors = new Color[] { Color.FromArgb(50, 50, 200) };
 
                 mybrush = Brushes.LightSkyBlue;
                 mycol = Color.LightSkyBlue;
@@ -395,8 +395,8 @@ namespace PoKeys_v2
             else
             {
                 // normal
-                bbb.CenterColor = Color.FromArgb(255, 255, 255);
-                bbb.SurroundColors = new Color[] { Color.FromArgb(120, 120, 120) };
+                gradientBrush.CenterColor = Color.FromArgb(255, 255, 255);
+                gradientBrush.SurroundColors = new Color[] { Color.FromArgb(120, 120, 120) };
 
                 mybrush = Brushes.White;
                 mycol = Color.White;
@@ -407,7 +407,7 @@ namespace PoKeys_v2
                 mycol = Color.LightSalmon;
             }
 
-            g.FillPath((Brush)bbb, CreateRoundedRectangle(x+1,y+1,col_width-2,row_height-2,row_height/5));
+            g.FillPath(gradientBrush, CreateRoundedRectangle(x+1,y+1,col_width-2,row_height-2,row_height/5));
 
             GraphicsPath gps = CreateRoundedRectangle(x + 3 + 2, y + 3, col_width - 10, row_height - 10, (row_height - 10) / 5);
             g.FillPath(mybrush, gps);
@@ -468,47 +468,47 @@ namespace PoKeys_v2
                     if (m.keymodifiers[kk] > 0)
                     {
                         sy = y + row_height / 2 - 5;
-                        int sz = 0;
-                        int mss_y = y + (row_height / 2 - 5-6) / 2;
+                        int iconsWidth = 0;
+                        int iconY = y + (row_height / 2 - 5-6) / 2;
                         // Each icon width plus 1 pixel on both sides, used only to centre the row.
-                        // Drawing advances by width + 2. Example: Shift and Ctrl give sz = 13 + 25
-                        // = 38, so mss_x = x + (40 - 38) / 2 = x + 1.
-                        if ((m.keymodifiers[kk] & ShiftMask) > 0) sz += 1 + 11 + 1;
-                        if ((m.keymodifiers[kk] & CtrlMask) > 0) sz += 1 + 23 + 1;
+                        // Drawing advances by width + 2. Example: Shift and Ctrl give iconsWidth = 13 + 25
+                        // = 38, so iconX = x + (40 - 38) / 2 = x + 1.
+                        if ((m.keymodifiers[kk] & ShiftMask) > 0) iconsWidth += 1 + 11 + 1;
+                        if ((m.keymodifiers[kk] & CtrlMask) > 0) iconsWidth += 1 + 23 + 1;
                         // Alt and AltGr share the single alt icon.
-                        if ((m.keymodifiers[kk] & (AltMask+AltGrMask)) > 0) sz += 1 + 17 + 1;
+                        if ((m.keymodifiers[kk] & (AltMask+AltGrMask)) > 0) iconsWidth += 1 + 17 + 1;
 
                         // With modifiers but no key code, the icons move to the vertical centre
                         // and no text is drawn.
                         if (m.keycodes[kk] == 0)
                         {
-                            mss_y = y + (row_height - 5-6) / 2;
+                            iconY = y + (row_height - 5-6) / 2;
                             keyname = "";
                         }
 
-                        int mss_x = x + (col_width - sz) / 2;
+                        int iconX = x + (col_width - iconsWidth) / 2;
 
                         // The top-left pixel of the shift icon is taken as the background colour
                         // of all three icons. It is recoloured to the key's fill (mycol), so the
                         // icons blend into cursor, selected or pressed keys.
-                        Color thot = ((Bitmap)shift).GetPixel(0, 0);
+                        Color iconBackground = ((Bitmap)shift).GetPixel(0, 0);
                         if ((m.keymodifiers[kk] & ShiftMask) > 0)
                         {
-                            Image ss = ReplaceColorInImage(shift, thot, mycol);
-                            g.DrawImage(ss, new Rectangle(mss_x, mss_y, 11, 11));
-                            mss_x += 11 + 2;
+                            Image ss = ReplaceColorInImage(shift, iconBackground, mycol);
+                            g.DrawImage(ss, new Rectangle(iconX, iconY, 11, 11));
+                            iconX += 11 + 2;
                         }
                         if ((m.keymodifiers[kk] & CtrlMask) > 0)
                         {
-                            Image cc = ReplaceColorInImage(ctrl, thot, mycol);
-                            g.DrawImage(cc, new Rectangle(mss_x, mss_y, 23, 11));
-                            mss_x += 23 + 2;
+                            Image cc = ReplaceColorInImage(ctrl, iconBackground, mycol);
+                            g.DrawImage(cc, new Rectangle(iconX, iconY, 23, 11));
+                            iconX += 23 + 2;
                         }
                         if ((m.keymodifiers[kk] & (AltMask+AltGrMask)) > 0)
                         {
-                            Image cc = ReplaceColorInImage(alt, thot, mycol);
-                            g.DrawImage(cc, new Rectangle(mss_x, mss_y, 17, 11));
-                            mss_x += 17 + 2;
+                            Image cc = ReplaceColorInImage(alt, iconBackground, mycol);
+                            g.DrawImage(cc, new Rectangle(iconX, iconY, 17, 11));
+                            iconX += 17 + 2;
                         }
                     }
                 }
@@ -1145,13 +1145,13 @@ namespace PoKeys_v2
                 return;
             }
 
-            int defval = 10000;
+            int baseScanRate = 10000;
 
             // Integer division, rows in the divisor. Example: decimation 0 and 4 rows gives 10000
             // / 1 / 4 = 2500 scans per second. Decimation 4 with 4 rows gives 10000 / 5 / 4 = 500.
-            int msv = defval / (MySettings.MatrixKeyboardSettings.ScanDecimation + 1) / MySettings.MatrixKeyboardSettings.rows;
+            int scansPerSecond = baseScanRate / (MySettings.MatrixKeyboardSettings.ScanDecimation + 1) / MySettings.MatrixKeyboardSettings.rows;
 
-            lblScanSpeed.Text = "-> " + msv + " /s";
+            lblScanSpeed.Text = "-> " + scansPerSecond + " /s";
         }
     }
 }

@@ -24,35 +24,35 @@ namespace PoKeys_v2
         Color GetColor(int temperature, int MinTemperature, int MaxTemperature)
         {
             double pd;
-            int sensorRange = (MaxTemperature - MinTemperature) / 4;
+            int bandWidth = (MaxTemperature - MinTemperature) / 4;
 
             if (temperature < MinTemperature) return Color.White;
 
-            if (temperature < MinTemperature + sensorRange)
+            if (temperature < MinTemperature + bandWidth)
             {
-                pd = 200.0 * (temperature - MinTemperature) / sensorRange;
+                pd = 200.0 * (temperature - MinTemperature) / bandWidth;
                 // Clamping pd to 0..200 keeps every channel within 0..255 for Color.FromArgb.
                 if (pd > 200) pd = 200;
                 if (pd < 0) pd = 0;
                 return Color.FromArgb((int)(255 - pd), (int)(255 - pd), 255);
             }
-            if (temperature < MinTemperature + 2 * sensorRange)
+            if (temperature < MinTemperature + 2 * bandWidth)
             {
-                pd = 200.0 * (temperature - MinTemperature - sensorRange) / sensorRange;
+                pd = 200.0 * (temperature - MinTemperature - bandWidth) / bandWidth;
                 if (pd > 200) pd = 200;
                 if (pd < 0) pd = 0;
                 return Color.FromArgb(0, (int)(55 + pd), (int)(255 - pd));
             }
-            if (temperature < MinTemperature + 3 * sensorRange)
+            if (temperature < MinTemperature + 3 * bandWidth)
             {
-                pd = 200.0 * (temperature - MinTemperature - 2 * sensorRange) / sensorRange;
+                pd = 200.0 * (temperature - MinTemperature - 2 * bandWidth) / bandWidth;
                 if (pd > 200) pd = 200;
                 if (pd < 0) pd = 0;
                 return Color.FromArgb((int)(55 + pd), 255, 0);
             }
             if (temperature < MaxTemperature)
             {
-                pd = 200.0 * (temperature - MinTemperature - 3 * sensorRange) / sensorRange;
+                pd = 200.0 * (temperature - MinTemperature - 3 * bandWidth) / bandWidth;
                 if (pd > 200) pd = 200;
                 if (pd < 0) pd = 0;
                 return Color.FromArgb(255, (int)(255 - pd), 0);
@@ -99,8 +99,8 @@ namespace PoKeys_v2
                         if ((potlog.sensors1Wire[i].sensorID[0] == 0x10) || (potlog.sensors1Wire[i].sensorID[0] == 0x28))
                         {
                             int temp = potlog.sensors1Wire[i].sensorValue;
-                            if (temp > MaxTemperature) MaxTemperature = (int)temp;
-                            if (temp < MinTemperature) MinTemperature = (int)temp;
+                            if (temp > MaxTemperature) MaxTemperature = temp;
+                            if (temp < MinTemperature) MinTemperature = temp;
                         }
                     }
 
@@ -124,28 +124,28 @@ namespace PoKeys_v2
                 listBox1.Items.Clear();
 
                 // Row height in pixels; 27 rows take 364.5 px of the 368 px picture box.
-                double iH = 13.5;
+                double rowHeight = 13.5;
 
                 Font fnt = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular);
                 for (int i = 0; i < 27; i++)
                 {
-                    byte sensorID = potlog.sensors1Wire[i].sensorID[0];
+                    byte familyCode = potlog.sensors1Wire[i].sensorID[0];
 
                     double sensorValue = potlog.sensors1Wire[i].sensorValue / 100.0;
 
                     bool drawResult = false;
 
-                    string sensorRange = "";
-                    if (sensorID == 0x10)
+                    string readingText = "";
+                    if (familyCode == 0x10)
                     {
-                        sensorRange = sensorValue + " °C";
-                        listBox1.Items.Add(Program.UILang.GetText("Pin ") + (i + 1) + ":\t " + sensorRange + "\t[DS1820]");
+                        readingText = sensorValue + " °C";
+                        listBox1.Items.Add(Program.UILang.GetText("Pin ") + (i + 1) + ":\t " + readingText + "\t[DS1820]");
                         drawResult = true;
                     }
-                    else if (sensorID == 0x28)
+                    else if (familyCode == 0x28)
                     {
-                        sensorRange = sensorValue + " °C";
-                        listBox1.Items.Add(Program.UILang.GetText("Pin ") + (i + 1) + ":\t " + sensorRange + "\t[DS18B20]");
+                        readingText = sensorValue + " °C";
+                        listBox1.Items.Add(Program.UILang.GetText("Pin ") + (i + 1) + ":\t " + readingText + "\t[DS18B20]");
                         drawResult = true;
                     }
                     else
@@ -154,21 +154,21 @@ namespace PoKeys_v2
                     }
                     if (drawResult)
                     {
-                        g.FillRectangle(new SolidBrush(GetColor(potlog.sensors1Wire[i].sensorValue, MinTemperature, MaxTemperature)), new Rectangle(0, (int)(i * iH), 100, (int)(iH - 1)));
-                        g.DrawString((i + 1) + ":\t" + sensorRange, fnt, Brushes.Black, new PointF(10, (float)(i * iH - 1)));
+                        g.FillRectangle(new SolidBrush(GetColor(potlog.sensors1Wire[i].sensorValue, MinTemperature, MaxTemperature)), new Rectangle(0, (int)(i * rowHeight), 100, (int)(rowHeight - 1)));
+                        g.DrawString((i + 1) + ":\t" + readingText, fnt, Brushes.Black, new PointF(10, (float)(i * rowHeight - 1)));
                     }
                     else
                     {
-                        g.FillRectangle(new SolidBrush(this.BackColor), new Rectangle(0, (int)(i * iH), 100, (int)(iH - 2)));
+                        g.FillRectangle(new SolidBrush(this.BackColor), new Rectangle(0, (int)(i * rowHeight), 100, (int)(rowHeight - 2)));
                     }
                 }
 
                 // The scale covers 25 rows starting one row down. Each pixel line maps linearly
                 // from Min at the top to Max at the bottom, so halfway down gives (Min+Max)/2.
-                int maxHeight = (int)(iH * 25);
-                for (double j = iH; j < iH * 26; j++)
+                int maxHeight = (int)(rowHeight * 25);
+                for (double j = rowHeight; j < rowHeight * 26; j++)
                 {
-                    using (Pen pen = new Pen(GetColor((int)((j - iH) * (MaxTemperature - MinTemperature) / maxHeight + MinTemperature), MinTemperature, MaxTemperature)))
+                    using (Pen pen = new Pen(GetColor((int)((j - rowHeight) * (MaxTemperature - MinTemperature) / maxHeight + MinTemperature), MinTemperature, MaxTemperature)))
                         g.DrawLine(pen, new Point(110, (int)j), new Point(150, (int)j));
                 }
 
@@ -176,7 +176,7 @@ namespace PoKeys_v2
                 Font fntm = new System.Drawing.Font("Tahoma", 7, FontStyle.Regular);
                 // Labels sit just above and just below the scale.
                 g.DrawString((MinTemperature / 100.0).ToString("0.00") + " °C", fntm, Brushes.Black, new PointF(105, -1));
-                g.DrawString((MaxTemperature / 100.0).ToString("0.00") + " °C", fntm, Brushes.Black, new PointF(105, (float)(iH * 26 + 1)));
+                g.DrawString((MaxTemperature / 100.0).ToString("0.00") + " °C", fntm, Brushes.Black, new PointF(105, (float)(rowHeight * 26 + 1)));
 
 
                 // lbindex is -1 when nothing was selected, which restores no selection.

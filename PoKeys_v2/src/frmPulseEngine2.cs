@@ -35,8 +35,8 @@ namespace PoKeys_v2
         /// These two lists are parallel: entry i of each is the same sample. The black line is the
         /// position and the blue line is the mismatch.
         /// </summary>
-        List<Point> graphPoints = new List<Point>();
-        List<Point> graphPoints2 = new List<Point>();
+        List<Point> positionPoints = new List<Point>();
+        List<Point> mismatchPoints = new List<Point>();
 
         public frmPulseEngine2()
         {
@@ -453,8 +453,8 @@ namespace PoKeys_v2
 
             // X is the sample count, one pixel per 50 ms tick, so after about 414 samples the
             // trace runs off the right edge until Reset clears it.
-            graphPoints.Add(new Point(graphSample, posY));
-            graphPoints2.Add(new Point(graphSample, dispY));
+            positionPoints.Add(new Point(graphSample, posY));
+            mismatchPoints.Add(new Point(graphSample, dispY));
 
             Graphics g;
             g = picGraph.CreateGraphics();
@@ -463,8 +463,8 @@ namespace PoKeys_v2
             // segment, so redraw cost grows with graphSample.
             for (int i = 1; i < graphSample; i++)
             {
-                g.DrawLine(Pens.Black, graphPoints[i - 1], graphPoints[i]);
-                g.DrawLine(Pens.Blue, graphPoints2[i - 1], graphPoints2[i]);
+                g.DrawLine(Pens.Black, positionPoints[i - 1], positionPoints[i]);
+                g.DrawLine(Pens.Blue, mismatchPoints[i - 1], mismatchPoints[i]);
             }
             g.Dispose();
         }
@@ -472,8 +472,8 @@ namespace PoKeys_v2
         private void button3_Click_2( object sender, EventArgs e )
         {
             graphSample = 0;
-            graphPoints.Clear();
-            graphPoints2.Clear();
+            positionPoints.Clear();
+            mismatchPoints.Clear();
         }
 
         /// <summary>
@@ -1448,7 +1448,7 @@ namespace PoKeys_v2
             MySettings.PEv2stat.ProbeInputPolarity = (byte)(chkProbeInvert.Checked ? 1 : 0);
             // The same scroll value is used as a fraction here: 25 % becomes a ProbeSpeed of 0.25.
             MySettings.PEv2stat.ProbeSpeed = hScrollJogSpeed.Value/100.0f;
-            int speed = 0;
+            int maxPosition = 0;
             for (int i = 0; i < 8; i++)
             {
                 // Bit i of the start mask is axis i. The mask is cleared above, so unticked axes
@@ -1458,16 +1458,16 @@ namespace PoKeys_v2
 
                 try
                 {
-                    speed = Int32.Parse(axest[i].txtRef2.Text);
+                    maxPosition = Int32.Parse(axest[i].txtRef2.Text);
                 }
                 catch
                 {
-                    speed = 0;
+                    maxPosition = 0;
                 }
-                axest[i].txtRef2.Text = speed.ToString();
+                axest[i].txtRef2.Text = maxPosition.ToString();
                 // The probe limit per axis comes from the second reference box, with the same
                 // parse-or-0 rule as Move.
-                MySettings.PEv2stat.ProbeMaxPosition[i] = speed;
+                MySettings.PEv2stat.ProbeMaxPosition[i] = maxPosition;
             }            
             MyDevice.PEv2_StartProbing(ref MySettings.PEv2stat);
         }

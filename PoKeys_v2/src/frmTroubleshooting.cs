@@ -40,9 +40,9 @@ namespace PoKeys_v2
         {
             if (device.GetCurrentDeviceConnectionType() == ePoKeysDeviceConnectionType.USB)
             {
-                byte iID = 0;
-                device.GetDevicePID(ref iID);
-                ReportStatus(prefix + "Connection: USB [PID=" + iID.ToString() + "]", true);
+                byte pid = 0;
+                device.GetDevicePID(ref pid);
+                ReportStatus(prefix + "Connection: USB [PID=" + pid.ToString() + "]", true);
             }
             else
             {
@@ -127,9 +127,9 @@ namespace PoKeys_v2
             string sSpeed = "";
             // slevel is passed to ReportStatus as the colour index: 1 green, 2 orange, 3 red.
             int slevel = 0; //1-ok, 2-warn, 3-err
-            if ((((double)time_elapsed)) < 1.0)
+            if (time_elapsed < 1.0)
             { sSpeed = "very good (< 1.0 ms)"; slevel = 1; }
-            else if ((((double)time_elapsed)) < 2.5)
+            else if (time_elapsed < 2.5)
             { sSpeed = "average (< 2.5 ms)"; slevel = 2; }
             else { sSpeed = "slow (> 2.5 ms"; slevel = 3; }
 
@@ -226,31 +226,31 @@ namespace PoKeys_v2
             var = Math.Sqrt(var);
             ReportStatus(" " + sent + " commands in " + sw.ElapsedMilliseconds + " ms [min: " + time_min.ToString("0.0") + " / average: " + (((double)sw.ElapsedMilliseconds / (double)sent).ToString("0.00")) + " (std_dev = " + var.ToString("0.00") + ") / max: " + time_max.ToString("0.0") + "] - device dT " + ticksLast);
 
-            string t_t = "";
+            string histogramLine = "";
             // Bar scale: 100 '#' means 100 % of samples, so 2,500 of 10,000 samples draws 25 '#'.
             int maxval = 100;
             for (i = 0; i < 50; i++)
             {
                 if (i < 49)
-                    t_t = (i * 0.1).ToString("0.0") + " - " + ((i + 1) * 0.1).ToString("0.0");
+                    histogramLine = (i * 0.1).ToString("0.0") + " - " + ((i + 1) * 0.1).ToString("0.0");
                 else
-                    t_t = (i * 0.1).ToString("0.0") + " - ...";
+                    histogramLine = (i * 0.1).ToString("0.0") + " - ...";
 
-                t_t += ": " + Convert.ToString(histogram[i]).PadLeft(6, ' ') + " (" + ((100.0 * (double)histogram[i] / (double)sent).ToString("0.0")).PadLeft(4, ' ') + "%) ";
+                histogramLine += ": " + Convert.ToString(histogram[i]).PadLeft(6, ' ') + " (" + ((100.0 * (double)histogram[i] / (double)sent).ToString("0.0")).PadLeft(4, ' ') + "%) ";
                 // A non-empty bin whose share rounds down to zero '#' gets a single '|' so that it
                 // stays visible.
                 if (maxval * histogram[i] / sent == 0)
                 {
                     if (histogram[i] == 0)
-                        t_t += "";
+                        histogramLine += "";
                     else
-                        t_t += "|";
+                        histogramLine += "|";
                 }
                 else
                 {
-                    t_t += "".PadLeft(maxval * histogram[i] / sent, '#');
+                    histogramLine += "".PadLeft(maxval * histogram[i] / sent, '#');
                 }
-                ReportStatus(t_t);
+                ReportStatus(histogramLine);
             }
         }
 

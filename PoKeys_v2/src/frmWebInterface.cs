@@ -165,7 +165,7 @@ namespace PoKeys_v2
 
         private string byteArrayToString(byte[] original)
         {
-            string test= "";
+            string text = "";
 
             if (original == null) return "";
 
@@ -174,11 +174,11 @@ namespace PoKeys_v2
             for (int i = 0; i < 8; i++)
             {
                 if (original[i] <= 0 || original[i] == 0xFF) break;
-                test = test+(char)original[i];
+                text = text+(char)original[i];
             }
-            test = test.Trim();
+            text = text.Trim();
 
-            return test;
+            return text;
         }
 
         private byte[] stringToByteArray(string original)
@@ -273,9 +273,9 @@ namespace PoKeys_v2
 
                 // Decodes the same layout that the OK handler writes. A format field of 3 has no
                 // combo entry, so it falls back to index 0.
-                cmbDataSource.SelectedIndex = ((MySettings.ReportsServerSettings.bRequestType & (int)0x10) > 0) ? 1 : 0;
-                if (((MySettings.ReportsServerSettings.bRequestType >> 2) & (int)0x03) != 3)
-                    cmbDataFormat.SelectedIndex = (MySettings.ReportsServerSettings.bRequestType >> 2) & (int)0x03;
+                cmbDataSource.SelectedIndex = ((MySettings.ReportsServerSettings.bRequestType & 0x10) > 0) ? 1 : 0;
+                if (((MySettings.ReportsServerSettings.bRequestType >> 2) & 0x03) != 3)
+                    cmbDataFormat.SelectedIndex = (MySettings.ReportsServerSettings.bRequestType >> 2) & 0x03;
                 else cmbDataFormat.SelectedIndex = 0;
 
                 // A missing IP array is replaced with four zero bytes so the IP can be formatted.
@@ -312,7 +312,7 @@ namespace PoKeys_v2
                 if ((MySettings.ReportsServerSettings.bRequestType & 0x01) > 0) this.optRAW.Checked = true;
                 else
                 {
-                    switch ((MySettings.ReportsServerSettings.bRequestType >> 5) & (int)0x07)
+                    switch ((MySettings.ReportsServerSettings.bRequestType >> 5) & 0x07)
                     {
                         case 0:
                             this.optCosm.Checked = true;
@@ -868,9 +868,9 @@ namespace PoKeys_v2
 
                     // The first '/' splits host from path, so a destination with no path at all is
                     // refused. For example, "srv.local/in" gives Host "srv.local" and path "/in".
-                    int topatch = host.IndexOf('/');
+                    int pathStart = host.IndexOf('/');
 
-                    if (topatch == -1)
+                    if (pathStart == -1)
                     {
                         MessageBox.Show(Program.UILang.GetText("Missing / character in POST destination field"));
                         return;
@@ -878,8 +878,8 @@ namespace PoKeys_v2
 
                     // Header lines end in a bare '\n', and the final empty line ends the request
                     // header. The loader relies on exactly this text to split the fields back out.
-                    header = "POST " + host.Substring(topatch) + " HTTP/1.1\n";
-                    header += "Host: " + host.Substring(0, topatch) + "\n";
+                    header = "POST " + host.Substring(pathStart) + " HTTP/1.1\n";
+                    header += "Host: " + host.Substring(0, pathStart) + "\n";
                     header += "User-Agent: PoKeys56E\n";
                     header += "Content-Type: " + this.txtReportContentPOST.Text + "\n";
                     header += "\n";
@@ -900,16 +900,16 @@ namespace PoKeys_v2
                         return;
                     }
 
-                    int topatch = host.IndexOf('/');
+                    int pathStart = host.IndexOf('/');
 
-                    if (topatch == -1)
+                    if (pathStart == -1)
                     {
                         MessageBox.Show(Program.UILang.GetText("Missing / character in PUT destination field"));
                         return;
                     }
 
-                    header = "PUT " + host.Substring(topatch) + " HTTP/1.1\n";
-                    header += "Host: " + host.Substring(0, topatch) + "\n";
+                    header = "PUT " + host.Substring(pathStart) + " HTTP/1.1\n";
+                    header += "Host: " + host.Substring(0, pathStart) + "\n";
                     header += "User-Agent: PoKeys56E\n";
                     header += "Content-Type: " + this.txtReportContentPUT.Text + "\n";
                     header += "\n";
@@ -1231,9 +1231,9 @@ namespace PoKeys_v2
                 int s = r - 1;
                 // Swaps the whole item structure, so caption, type, source and access rights all
                 // move together.
-                PoKeysDevice_DLL.sPoKeysDashboardItem sp = MySettings.dashboardItems[s];
+                PoKeysDevice_DLL.sPoKeysDashboardItem swap = MySettings.dashboardItems[s];
                 MySettings.dashboardItems[s] = MySettings.dashboardItems[r];
-                MySettings.dashboardItems[r] = sp;
+                MySettings.dashboardItems[r] = swap;
                 RefreshWindow();
                 // RefreshWindow rebuilds the list and loses the selection, so the moved item is
                 // selected again to keep it in the editor.
@@ -1248,9 +1248,9 @@ namespace PoKeys_v2
             if (r < lstDashboard.Items.Count-1)
             {
                 int s = r + 1;
-                PoKeysDevice_DLL.sPoKeysDashboardItem sp = MySettings.dashboardItems[s];
+                PoKeysDevice_DLL.sPoKeysDashboardItem swap = MySettings.dashboardItems[s];
                 MySettings.dashboardItems[s] = MySettings.dashboardItems[r];
-                MySettings.dashboardItems[r] = sp;
+                MySettings.dashboardItems[r] = swap;
                 RefreshWindow();
                 lstDashboard.SelectedIndex = s;
             }
@@ -1375,9 +1375,8 @@ namespace PoKeys_v2
         private void button3_Click_2(object sender, EventArgs e)
         {
             MyDevice.GetCosmSettings(ref this.MySettings.CosmSettings);
-            byte b = this.MySettings.CosmSettings.bCosmLastResult;
             // Codes not listed leave the previous result text in the label.
-            switch (b)
+            switch (this.MySettings.CosmSettings.bCosmLastResult)
             {
                 case 0: this.lblCosmResult.Text = "Unknown"; break;
                 case 1: this.lblCosmResult.Text = "OK"; break;
