@@ -150,8 +150,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             {
                 for (int i = 0; i < MySettings.webUsers.Length; i++)
                 {
-                    String s = "";
-                    var item = new ListViewItem(s);
+                    var item = new ListViewItem("");
                     item.SubItems.Add("");
                     lstUsers.Items.Add(item);
                 }
@@ -493,7 +492,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             {
                 dispTypePara = cmbDisplayType.Items[0] as cDisplayTypeParameter1;
                 cmbDisplayType.SelectedIndex = 0;
-                MySettings.DashboardItemsEx[(int)lstItems.SelectedItems[0].Tag].DisplayType = (byte)dispTypePara.parentType.ID;
+                MySettings.DashboardItemsEx[(int)lstItems.SelectedItems[0].Tag].DisplayType = dispTypePara.parentType.ID;
                 MySettings.DashboardItemsEx[(int)lstItems.SelectedItems[0].Tag].DisplayParam1 = dispTypePara.value;
             }
 
@@ -589,9 +588,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             MySettings.DashboardItemsEx[newId].AccessRights = 255;
             MySettings.DashboardItemsEx[newId].Label = new byte[13];
 
-            String s = "Untitled";
-            byte[] ba = System.Text.Encoding.ASCII.GetBytes(s);
-            ba.CopyTo(MySettings.DashboardItemsEx[newId].Label, 0);
+            System.Text.Encoding.ASCII.GetBytes("Untitled").CopyTo(MySettings.DashboardItemsEx[newId].Label, 0);
 
             MySettings.DashboardItemsEx[newId].Source = 1;
 
@@ -686,7 +683,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             ListViewItem listItem = lstItems.SelectedItems[0];
             int id = (int)listItem.Tag;
             var dispTypePara = cmbDisplayType.SelectedItem as cDisplayTypeParameter1;
-            MySettings.DashboardItemsEx[id].DisplayType = (byte)dispTypePara.parentType.ID;
+            MySettings.DashboardItemsEx[id].DisplayType = dispTypePara.parentType.ID;
             MySettings.DashboardItemsEx[id].DisplayParam1 = dispTypePara.value;
             listItem.SubItems[3].Text = getDisplayTypeString(MySettings.DashboardItemsEx[id]);
             RefreshSelectedItem();

@@ -440,9 +440,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
         {
             System.Text.ASCIIEncoding u = new System.Text.ASCIIEncoding();
 
-            String s = u.GetString(MySettings.ReportsServerSettings.bRequestHeader, 0, 247);
-
-            return s;
+            return u.GetString(MySettings.ReportsServerSettings.bRequestHeader, 0, 247);
         }
 
         /// <summary>

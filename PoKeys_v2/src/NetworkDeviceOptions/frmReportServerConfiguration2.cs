@@ -102,8 +102,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             txtReportServerPort.Text = MySettings.ReportsServerSettings.iPortNumber.ToString();
             numRateReport.Value = MySettings.ReportsServerSettings.iUpdateRate;
             if (MySettings.ReportsServerSettings.bRequestHeader == null) MySettings.ReportsServerSettings.bRequestHeader = new byte[250];
-            String header = GetHeaderString();
-            txtHeader.Text = header;
+            txtHeader.Text = GetHeaderString();
             // Bits 0 to 1 hold the request type, and only type 2 is edited here. Presets set it to
             // 2 before calling this method, so they do not trigger the prompt.
             if((MySettings.ReportsServerSettings.bRequestType & 3) != 2)

@@ -43,13 +43,12 @@ namespace PoKeys_v2.Sensors
 
             // Every ID gives bus type SIMPLESENSOR with type byte 0x80, matching
             // GetEasySensorDescriptor. Unknown IDs get the name "SimpleSensor" and no readings.
-            cSensorType tmpSensor = new cSensorType(
+            return new cSensorType(
                 name,
                 eSensorBusTypes.SIMPLESENSOR,
                 0x80,
                 sensorReadings,
                 null);
-            return tmpSensor;
         }
 
         public void InitSelfFromID()
@@ -117,8 +116,7 @@ namespace PoKeys_v2.Sensors
                 {
                     //we have name
                     var tmpLen = (tmpValue.valueType >> 2) & 0xF;
-                    ASCIIEncoding tmpobj = new ASCIIEncoding();
-                    this.name = tmpobj.GetString(deviceResponse, i + 2, tmpLen);
+                    this.name = new ASCIIEncoding().GetString(deviceResponse, i + 2, tmpLen);
                     i += tmpLen + 2;
                     break;
                 }

@@ -19,7 +19,7 @@ namespace PoKeys_v2.Sensors
         /// Maps the 1-Wire family code (first ROM byte) to a sensor type ID: 0x10→24, 0x28→25,
         /// 0x3A→26. It must match the switch in button1_Click.
         /// </summary>
-        Dictionary<byte, byte> defaultAddresses;
+        Dictionary<byte, byte> familyCodeToTypeID;
 
         bool bRetardChanges = false;
 
@@ -32,10 +32,10 @@ namespace PoKeys_v2.Sensors
             MySettings = settings;
             this.SensorTypes = SensorTypes;
 
-            defaultAddresses = new Dictionary<byte, byte>();
-            defaultAddresses.Add(0x10, 0x18);
-            defaultAddresses.Add(0x28, 0x19);
-            defaultAddresses.Add(0x3A, 0x1A);
+            familyCodeToTypeID = new Dictionary<byte, byte>();
+            familyCodeToTypeID.Add(0x10, 0x18);
+            familyCodeToTypeID.Add(0x28, 0x19);
+            familyCodeToTypeID.Add(0x3A, 0x1A);
 
 
             for (int i = 0; i < SensorTypes.Count; i++)
@@ -94,7 +94,7 @@ namespace PoKeys_v2.Sensors
                     // sensorID[0] holds the pin, so the first byte shown is the family code
                     // recovered from the type. A type with no entry shows "00". A sensor with no
                     // type throws here and is left out of the list.
-                    ID = defaultAddresses.FirstOrDefault(x => x.Value == s.type.pTypeID).Key.ToString("X").PadLeft(2,'0');
+                    ID = familyCodeToTypeID.FirstOrDefault(x => x.Value == s.type.pTypeID).Key.ToString("X").PadLeft(2,'0');
                     for (int i = 1; i < 8; i++)
                     {
                         ID = ID + " " + s.descriptor.sensorID[i].ToString("X").PadLeft(2, '0');

@@ -96,9 +96,9 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
                         // wait at once.
                         if (msg2.data[0] == msg.data[0])
                         {
-                            if ((msg2.data[0] == 0xF0) || (msg2.data[1] == msg2.data[1]))
+                            if ((msg2.data[0] == CMD_IDENTIFY) || (msg2.data[1] == msg2.data[1]))
                                 dataRx.Add(msg2.data);
-                            if (msg2.data[0] != 0xF0)
+                            if (msg2.data[0] != CMD_IDENTIFY)
                                 return dataRx;
                         }
                     }
@@ -136,9 +136,9 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
                             // only if the second byte also matches, but the wait ends either way.
                             if (msg1.data[0] == CANmessage.data[0])
                             {
-                                if ((msg1.data[0] == 0xF0) || (msg1.data[1] == CANmessage.data[1]))
+                                if ((msg1.data[0] == CMD_IDENTIFY) || (msg1.data[1] == CANmessage.data[1]))
                                     dataRx.Add(msg1.data);
-                                if (msg1.data[0] != 0xF0)
+                                if (msg1.data[0] != CMD_IDENTIFY)
                                     return dataRx;
                             }
                         }
@@ -172,11 +172,11 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
 
             // Broadcasts RQ and collects replies for 50 ms. An accepted reply is 8 bytes: command,
             // type, two version bytes, then the device ID in bytes 4 to 7.
-            List<byte[]> paramValues = SendRequest(new byte[] { (byte)ePoCAN_command.RQ }, 50, 264);
-            if (paramValues == null)
+            List<byte[]> answers = SendRequest(new byte[] { (byte)ePoCAN_command.RQ }, 50, 264);
+            if (answers == null)
                 return outputList;
 
-            foreach (byte[] resp in paramValues)
+            foreach (byte[] resp in answers)
             {
                 if ((resp.Length == 8) && (resp[0] == (byte)ePoCAN_command.RQ))
                 {

@@ -56,7 +56,7 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
 
         public bool CAN_SendIdentify()
         {
-            return CAN_Send(new CANMessage(0x108, 0, 0, new byte[] { 0x10 }));
+            return CAN_Send(new CANMessage(0x108, 0, 0, new byte[] { (byte)ePoCAN_command.RQ }));
         }
         /// <summary>
         /// This reply carries no deviceHWType1; only CAN_GetAdditionalDeviceData fills it.
@@ -65,7 +65,7 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
         {
             if (msg.id != 0x108) return false;
             if (msg.len != 8) return false;
-            if (msg.data[0] != 0x10) return false;
+            if (msg.data[0] != (byte)ePoCAN_command.RQ) return false;
 
             deviceHWType2 = msg.data[1];
             applicationVersion1 = msg.data[2];
@@ -188,7 +188,7 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
         public bool CAN_Configuration_Read(UInt32 deviceID, Int32 paramID, out Int32 paramValue)
         {
             byte[] dataToSend = new byte[6];
-            dataToSend[0] = 0x11;
+            dataToSend[0] = (byte)ePoCAN_command.CONFIG_RQ;
             BitConverter.GetBytes(deviceID).CopyTo(dataToSend, 1);
             dataToSend[5] = (byte)paramID;
             paramValue = 0;
@@ -196,7 +196,7 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
             CANMessage response;
             if (!CAN_SendRequest(new CANMessage(0x108, 0, 0, dataToSend), out response)) return false;
 
-            if ((response.id != 0x108) || (response.len != 8) || (response.data[0] != 0x11) || (response.data[5] != paramID)) return false;
+            if ((response.id != 0x108) || (response.len != 8) || (response.data[0] != (byte)ePoCAN_command.CONFIG_RQ) || (response.data[5] != paramID)) return false;
             if (BitConverter.ToUInt32(response.data, 1) != deviceID) return false;
 
             // The CAN path returns only 16 bits, taken from reply bytes 6-7.
@@ -211,7 +211,7 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
         public bool CAN_Configuration_Write(UInt32 deviceID, Int32 paramID, Int32 paramValue)
         {
             byte[] dataToSend = new byte[8];
-            dataToSend[0] = 0x12;
+            dataToSend[0] = (byte)ePoCAN_command.CONFIG_SET;
             BitConverter.GetBytes(deviceID).CopyTo(dataToSend, 1);
             dataToSend[5] = (byte)paramID;
             BitConverter.GetBytes((UInt16)paramValue).CopyTo(dataToSend, 6);
@@ -222,7 +222,7 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
         public bool CAN_Configuration_Save()
         {
             byte[] dataToSend = new byte[3];
-            dataToSend[0] = 0x13;
+            dataToSend[0] = (byte)ePoCAN_command.CONFIG_SAVE;
             dataToSend[1] = 0xA5;
             dataToSend[2] = 0xB8;
 
@@ -232,7 +232,7 @@ namespace PoKeys_v2.Peripherals.PoExtBusSmart
         public bool CAN_Outputs_Set(UInt32 deviceID, byte outputsStatus)
         {
             byte[] dataToSend = new byte[6];
-            dataToSend[0] = 0x20;
+            dataToSend[0] = (byte)ePoCAN_command.OUTPUT;
             BitConverter.GetBytes(deviceID).CopyTo(dataToSend, 1);
             dataToSend[5] = outputsStatus;
             return CAN_Send(new CANMessage(0x108, 0, 0, dataToSend));
