@@ -342,8 +342,8 @@ namespace PoKeys_v2.Tests
             var read = SendAndReadBack(settings, device);
             Assert.Equal(1502, read.Modbus.ModbusPort);
             Assert.Equal(30, read.Modbus.ModbusTimeout);
-            Assert.Equal(1u, read.Modbus.ReadAccess);
-            Assert.Equal(256u, read.Modbus.WriteAccess);
+            Assert.Equal((uint)eModbusAccess.access_IO, read.Modbus.ReadAccess);
+            Assert.Equal((uint)eModbusAccess.access_Encoders, read.Modbus.WriteAccess);
         }
 
         [Fact]

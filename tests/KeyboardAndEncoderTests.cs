@@ -116,8 +116,6 @@ namespace PoKeys_v2.Tests
             finally { p.SetValue(def, old); }
         }
 
-        // ---- every window on the program's demo device ----
-
         // ---- matrix keyboard ----
 
         [Fact]

@@ -424,8 +424,8 @@ namespace PoKeys_v2.Tests
         {
             var device = new PeripheralsDevice();
             var settings = new Settings();
-            settings.PinFunctions[9] = 4;     // pin 10: digital output (row 1, column 1)
-            settings.PinFunctions[2] = 2;     // pin 3: digital input
+            settings.PinFunctions[9] = (byte)ePoKeysPinFunction.DigitalOutput;     // pin 10: digital output (row 1, column 1)
+            settings.PinFunctions[2] = (byte)ePoKeysPinFunction.DigitalInput;     // pin 3: digital input
             device.SetOutput(9, true);
             var f = Open(new frmIO { myDevice = device, mySettings = settings });
             var pic = Find<PictureBox>(f, "pictureBox1");

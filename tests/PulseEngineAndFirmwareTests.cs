@@ -80,12 +80,12 @@ namespace PoKeys_v2.Tests
         /// <summary>Opens the pulse engine window the way Form1's Pulse engine item does.</summary>
         static frmPulseEngine2 OpenPulseEngine(PoKeysDevice device, Settings settings)
         {
-            var x = new frmPulseEngine2();
-            x.MyDevice = device;
-            x.MySettings = settings;
-            x.Show();
+            var form = new frmPulseEngine2();
+            form.MyDevice = device;
+            form.MySettings = settings;
+            form.Show();
             Application.DoEvents();
-            return x;
+            return form;
         }
 
         static ctrlAxisConfiguration AxisTab(frmPulseEngine2 f, int axis)
@@ -114,15 +114,15 @@ namespace PoKeys_v2.Tests
             var f = OpenPulseEngine(device, new Settings());
             try
             {
-                ctrlAxisConfiguration y = AxisTab(f, 1);
-                Assert.Equal("30", y.txtSpeed.Text);
-                Assert.Equal("20000", y.txtAcc.Text);
-                Assert.Equal("10000", y.txtDec.Text);
+                ctrlAxisConfiguration axisConfig = AxisTab(f, 1);
+                Assert.Equal("30", axisConfig.txtSpeed.Text);
+                Assert.Equal("20000", axisConfig.txtAcc.Text);
+                Assert.Equal("10000", axisConfig.txtDec.Text);
                 Assert.Equal("Speed", Find<Label>(AxisRow(f, 1), "lblMode").Text);
 
-                y.txtMaxPosition.Text = "1234";
+                axisConfig.txtMaxPosition.Text = "1234";
                 Assert.Equal(1234, AxisOf(device, 1).SoftLimitMaximum[1]);
-                Find<CheckBox>(y, "chkInvertAxis").Checked = true;
+                Find<CheckBox>(axisConfig, "chkInvertAxis").Checked = true;
                 Assert.Equal(7, AxisOf(device, 1).AxesConfig[1]);
             }
             finally { f.Close(); f.Dispose(); }
@@ -169,12 +169,12 @@ namespace PoKeys_v2.Tests
             try
             {
                 Find<HScrollBar>(f, "hScrollJogSpeed").Value = 50;
-                ctrlAxisTest x = AxisRow(f, 0);
-                Press(Find<Button>(x, "cmdJogP"), true);
+                ctrlAxisTest row = AxisRow(f, 0);
+                Press(Find<Button>(row, "cmdJogP"), true);
                 Assert.Equal(5000, settings.PEv2stat.ReferencePositionSpeed[0]);
-                Press(Find<Button>(x, "cmdJogP"), false);
+                Press(Find<Button>(row, "cmdJogP"), false);
                 Assert.Equal(0, settings.PEv2stat.ReferencePositionSpeed[0]);
-                Press(Find<Button>(x, "cmdJogM"), true);
+                Press(Find<Button>(row, "cmdJogM"), true);
                 Assert.Equal(-5000, settings.PEv2stat.ReferencePositionSpeed[0]);
 
                 Find<Button>(AxisRow(f, 2), "cmdClear").PerformClick();
@@ -425,7 +425,7 @@ namespace PoKeys_v2.Tests
             Assert.Equal(DialogResult.OK, ffs.DialogResult);
             cFirmwareFile selected = ffs.selectedUpdate;
             ffs.Dispose();
-            Assert.Equal(11, selected.firmwareHWtype);
+            Assert.Equal((int)eDeviceTypes.PK57E, selected.firmwareHWtype);
 
             var captions = new List<string>();
             string status = RunUpdate(device, entry, selected, false, captions, true);

@@ -450,13 +450,13 @@ namespace PoKeys_v2.Tests
             var device = new ConnectedDevice();
             var settings = new Settings();
             settings.pinNum = 55;
-            settings.PinFunctions[4] = 2;       // pin 5 digital input
+            settings.PinFunctions[4] = (byte)ePoKeysPinFunction.DigitalInput;       // pin 5 digital input
             settings.PinFunctions[40] = 8;      // pin 41 analog input
             settings.EasySensors[0].sensorType = 25;
             settings.EasySensors[0].sensorValue = 2345;
             settings.DownloadSettings(device);
 
-            string file = Path.Combine(Path.GetTempPath(), "t3_datalog_" + delimiterIndex + ".csv");
+            string file = Path.Combine(Path.GetTempPath(), "PoKeysTests_datalog_" + delimiterIndex + ".csv");
             if (File.Exists(file)) File.Delete(file);
 
             var f = new frmDataLogger { MySettings = settings, MyDevice = device };

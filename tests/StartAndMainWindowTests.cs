@@ -26,7 +26,7 @@ namespace PoKeys_v2.Tests
     public class StartAndMainWindowTests : IDisposable
     {
         // %LOCALAPPDATA% (the automatic backup) points into a folder of its own for each test
-        readonly string dataDir = Path.Combine(Path.GetTempPath(), "t1-" + Guid.NewGuid().ToString("N"));
+        readonly string dataDir = Path.Combine(Path.GetTempPath(), "PoKeysTests-" + Guid.NewGuid().ToString("N"));
         readonly string oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
 
         public StartAndMainWindowTests()
@@ -343,7 +343,7 @@ namespace PoKeys_v2.Tests
                 mk.rows = 2;
                 for (int i = 0; i < 8; i++) mk.col_pins[i] = 255;
                 for (int i = 0; i < 16; i++) mk.row_pins[i] = 255;
-                w.Settings.PinFunctions[19] = 2;
+                w.Settings.PinFunctions[19] = (byte)ePoKeysPinFunction.DigitalInput;
                 mk.col_pins[0] = 19;
                 // pin 5 still sits in a column slot of an earlier, larger matrix
                 mk.col_pins[5] = 4;
@@ -455,7 +455,7 @@ namespace PoKeys_v2.Tests
             string file = Path.Combine(dataDir, "pins.pkc");
             using (MainWindow w = MainWindow.ConnectedTo(new ConnectedDevice()))
             {
-                w.Settings.PinFunctions[4] = 2;
+                w.Settings.PinFunctions[4] = (byte)ePoKeysPinFunction.DigitalInput;
                 w.Settings.PinKeyMapping[4] = 3;
                 w.Settings.PinKeyCode[4] = 0x1E;
                 w.Settings.EncoderChannelA[2] = 7;
@@ -505,7 +505,7 @@ namespace PoKeys_v2.Tests
             UnpluggedDevice device = new UnpluggedDevice();
             using (MainWindow w = MainWindow.ConnectedTo(device))
             {
-                w.Settings.PinFunctions[4] = 4;
+                w.Settings.PinFunctions[4] = (byte)ePoKeysPinFunction.DigitalOutput;
                 w.Set("ConfigurationChanged", true);
                 device.unplugged = true;
                 using (Answerer a = new Answerer(f =>
@@ -547,7 +547,7 @@ namespace PoKeys_v2.Tests
             ConnectedDevice device = new ConnectedDevice();
             using (MainWindow w = MainWindow.ConnectedTo(device))
             {
-                w.Settings.PinFunctions[4] = 2;
+                w.Settings.PinFunctions[4] = (byte)ePoKeysPinFunction.DigitalInput;
                 w.Get<Button>("cmdDownload").PerformClick();
                 using (Answerer a = new Answerer(f => Press(f, "Yes")))
                     w.Menu("clearSettingsInDeviceToolStripMenuItem");
@@ -567,7 +567,7 @@ namespace PoKeys_v2.Tests
             ConnectedDevice device = new ConnectedDevice();
             using (MainWindow w = MainWindow.ConnectedTo(device))
             {
-                w.Settings.PinFunctions[4] = 4;
+                w.Settings.PinFunctions[4] = (byte)ePoKeysPinFunction.DigitalOutput;
                 using (Answerer a = new Answerer(f => Press(f, "Yes")))
                     w.Menu("sendSettingsAndLockDeviceToolStripMenuItem");
                 Assert.False(w.Get<bool>("connected"));
@@ -605,7 +605,7 @@ namespace PoKeys_v2.Tests
         {
             public override bool CheckSupport(ePoKeysDeviceSupport request)
             {
-                return (int)request != 30;
+                return request != ePoKeysDeviceSupport.AdvancedFailsafeSettings;
             }
         }
 

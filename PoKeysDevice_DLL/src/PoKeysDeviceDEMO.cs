@@ -1475,16 +1475,11 @@ namespace PoKeysDevice_DLL
 
 	    /// <summary>
 	    /// Capabilities are built from the pin number alone, not from anything set through
-	    /// SetPinData. Every pin reports digital input and output. The pinRestricted start value is
-	    /// always overwritten before it can be returned.
+	    /// SetPinData. Every pin reports digital input and output.
 	    /// </summary>
 	    public override ePinCap GetPinCapabilities(int pinID)
 	    {
-		    ePinCap result = ePinCap.pinRestricted;
-
-		    result = ePinCap.digitalInput;
-
-		    result |= ePinCap.digitalOutput;
+		    ePinCap result = ePinCap.digitalInput | ePinCap.digitalOutput;
 
 		    // Only pins 41 to 47 inclusive report analog input. Pin 40 or 48 does not.
 		    if ((pinID >= 41) && (pinID <= 47))

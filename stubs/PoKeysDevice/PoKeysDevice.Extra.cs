@@ -72,13 +72,13 @@ namespace PoKeysDevice_DLL
         /// </summary>
         static T exFill<T>(T v) { return (T)exFillObj(v); }
 
-        static bool exOurs(Type t) { return t.IsValueType && !t.IsPrimitive && !t.IsEnum && t.Namespace == "PoKeysDevice_DLL"; }
+        static bool exIsLibraryStruct(Type t) { return t.IsValueType && !t.IsPrimitive && !t.IsEnum && t.Namespace == "PoKeysDevice_DLL"; }
 
         static object exFillObj(object v)
         {
             if (v is Array a)
             {
-                if (exOurs(a.GetType().GetElementType()))
+                if (exIsLibraryStruct(a.GetType().GetElementType()))
                     for (int i = 0; i < a.Length; i++) a.SetValue(exFillObj(a.GetValue(i)), i);
                 return a;
             }
@@ -90,7 +90,7 @@ namespace PoKeysDevice_DLL
                     MarshalAsAttribute m = (MarshalAsAttribute)Attribute.GetCustomAttribute(f, typeof(MarshalAsAttribute));
                     x = Array.CreateInstance(f.FieldType.GetElementType(), (m != null && m.SizeConst > 0) ? m.SizeConst : 8);
                 }
-                if (x is Array || exOurs(f.FieldType)) f.SetValue(v, exFillObj(x));
+                if (x is Array || exIsLibraryStruct(f.FieldType)) f.SetValue(v, exFillObj(x));
             }
             return v;
         }
@@ -646,7 +646,7 @@ namespace PoKeysDevice_DLL
         }
     
 
-        // ---- calls of the forms written with the missing parts ----
+        // ---- USB configuration, reboot, WS2812 LEDs, PPM decoder and serial port ----
         public bool USBConfigurationSet(byte USBconfiguration) { exUSBconfiguration = USBconfiguration; return true; }
         public bool RebootDevice() { return true; }
         public virtual bool WS2812_Update(uint[] LEDcolors, int LEDcount) { return true; }

@@ -367,12 +367,12 @@ namespace PoKeysDevice_DLL
             // Hardware type of the board (eDeviceTypes), as the firmware images name it
             switch (GetDeviceType())
             {
-                case 31: case 32: deviceData.HWtype = 11; break;
-                case 34: case 40: deviceData.HWtype = 10; break;
-                case 35: deviceData.HWtype = 16; break;
-                case 36: deviceData.HWtype = 15; break;
-                case 30: case 37: deviceData.HWtype = 30; break;
-                case 20: deviceData.HWtype = 20; break;
+                case 31: case 32: deviceData.HWtype = (int)eDeviceTypes.PK57E; break;
+                case 34: case 40: deviceData.HWtype = (int)eDeviceTypes.PK57U; break;
+                case 35: deviceData.HWtype = (int)eDeviceTypes.PK57E_v1_1; break;
+                case 36: deviceData.HWtype = (int)eDeviceTypes.PK57U_v1_1; break;
+                case 30: case 37: deviceData.HWtype = (int)eDeviceTypes.PK57CNC; break;
+                case 20: deviceData.HWtype = (int)eDeviceTypes.PK56E; break;
             }
             return result;
         }
