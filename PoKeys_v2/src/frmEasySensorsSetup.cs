@@ -141,10 +141,10 @@ namespace PoKeys_v2
             frmEasySensors_DS1WireWizard f = new frmEasySensors_DS1WireWizard(MyDevice, MySettings, ref SensorTypes);
             if (f.ShowDialog(this) == DialogResult.OK)
             {
-                // Only ticked sensors of a known type are added.
+                // Only ticked sensors are added; the wizard unticks those of no known type.
                 foreach (cEasySensor s in f.sensors)
                 {
-                    if (!s.bSelected || s.type == null) continue;
+                    if (!s.bSelected) continue;
                     if (!AddSensor(s.descriptor)) break;
                 }
             }

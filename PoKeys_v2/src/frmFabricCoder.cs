@@ -69,12 +69,9 @@ namespace PoKeys_v2
                 engine.limits.maxDeceleration[axis] = (double)numDecc.Value;
             }
 
-            string[] lines = txtGCode.Lines;
-            for (int i = 0; i < lines.Length; i++)
-                lines[i] = lines[i].Trim().ToUpper();
             try
             {
-                engine.ParseGCode(string.Join("\n", lines));
+                engine.ParseGCode(string.Join("\n", txtGCode.Lines).ToUpper());
             }
             catch (Exception ex)
             {
