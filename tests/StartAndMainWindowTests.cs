@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -643,7 +642,7 @@ namespace PoKeys_v2.Tests
             string index = "<cPKUD><MajorVersion>" + major + "</MajorVersion><MinorVersion>" + minor + "</MinorVersion><Message>m</Message></cPKUD>";
             string request;
             Assert.Equal(announced ? 1 : 0, RunUpdateCheck(index, out request).Count);
-            Assert.Contains("updates.example/PoKeys/PKUD.xml", request);
+            Assert.Equal("https://updates.example/PoKeys/PKUD.xml", request);
         }
 
         [Theory]
@@ -830,62 +829,61 @@ namespace PoKeys_v2.Tests
         }
 
         /// <summary>
-        /// Runs the update check against a local stand-in of the update server (reached as the web
-        /// proxy); null serves nothing. Returns the texts the check announced to the user.
+        /// Runs the update check with https requests to the update server answered here; null
+        /// answers with an error. Returns the texts the check announced to the user.
         /// </summary>
         static List<string> RunUpdateCheck(string index, out string request)
         {
-            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
-            server.Start();
-            int port = ((IPEndPoint)server.LocalEndpoint).Port;
-            string seen = "";
-            Thread serve = null;
-            if (index == null) server.Stop();
-            else
-            {
-                serve = new Thread(() =>
-                {
-                    try
-                    {
-                        using (TcpClient client = server.AcceptTcpClient())
-                        using (NetworkStream stream = client.GetStream())
-                        {
-                            StringBuilder head = new StringBuilder();
-                            while (!head.ToString().Contains("\r\n\r\n")) head.Append((char)stream.ReadByte());
-                            seen = head.ToString();
-                            byte[] body = Encoding.UTF8.GetBytes(index);
-                            byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Type: text/xml\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
-                            stream.Write(reply, 0, reply.Length);
-                            stream.Write(body, 0, body.Length);
-                        }
-                    }
-                    catch { }
-                });
-                serve.Start();
-            }
-
-            IWebProxy oldProxy = WebRequest.DefaultWebProxy;
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port + "/");
+            WebRequest.RegisterPrefix("https://updates.example/", UpdateServer.Instance);
+            UpdateServer.Instance.index = index;
+            UpdateServer.Instance.request = "";
+            UpdateServer.Instance.thread = Thread.CurrentThread.ManagedThreadId;
             PostedTo ui = new PostedTo();
-            try
-            {
-                cCheckForUpdates check = new cCheckForUpdates();
-                typeof(cCheckForUpdates).GetField("uiContext", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(check, ui);
-                check.CheckUpdates();
-            }
-            finally
-            {
-                WebRequest.DefaultWebProxy = oldProxy;
-                server.Stop();
-                if (serve != null) serve.Join(5000);
-            }
-            request = seen;
+            cCheckForUpdates check = new cCheckForUpdates();
+            typeof(cCheckForUpdates).GetField("uiContext", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(check, ui);
+            check.CheckUpdates();
+            request = UpdateServer.Instance.request;
 
             // Show what was posted to the window thread and read the message box
             List<string> shown = new List<string>();
             using (Answerer a = new Answerer(f => { shown.Add(AllText(f)); Press(f, "OK"); }))
                 foreach (KeyValuePair<SendOrPostCallback, object> post in ui.posts) post.Key(post.Value);
             return shown;
+        }
+
+        /// <summary>
+        /// Answers the https requests to the update server made on the test's thread with the
+        /// given index; the background checks of the program's starts get no answer.
+        /// </summary>
+        class UpdateServer : IWebRequestCreate
+        {
+            public static readonly UpdateServer Instance = new UpdateServer();
+            public string index, request;
+            public int thread;
+
+            public WebRequest Create(Uri uri)
+            {
+                if (Thread.CurrentThread.ManagedThreadId != thread) return new Answer();
+                request = uri.ToString();
+                return new Answer { index = index };
+            }
+
+            class Answer : WebRequest
+            {
+                public string index;
+                public override WebResponse GetResponse()
+                {
+                    if (index == null) throw new WebException("no answer");
+                    return new Reply { body = Encoding.UTF8.GetBytes(index) };
+                }
+            }
+
+            class Reply : WebResponse
+            {
+                public byte[] body;
+                public override long ContentLength { get { return body.Length; } set { } }
+                public override Stream GetResponseStream() { return new MemoryStream(body); }
+            }
         }
 
         /// <summary>Keeps what is posted to the window thread, to run it later.</summary>

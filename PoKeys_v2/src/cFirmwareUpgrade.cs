@@ -188,7 +188,7 @@ namespace PoKeys_v2
                 Console.WriteLine("Downloading application update index file...");
 
                 WebClient webc = new WebClient();
-                webc.DownloadFile("http://updates.example/PoKeys/PKUD.xml", tempPath + "PKUD.xml");
+                webc.DownloadFile("https://updates.example/PoKeys/PKUD.xml", tempPath + "PKUD.xml");
                 
                 Console.WriteLine("Download complete");
             }
