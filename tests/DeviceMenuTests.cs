@@ -450,6 +450,11 @@ namespace PoKeys_v2.Tests
             Assert.Equal(0, settings.DashboardItemsEx[last].Source);
             Assert.Equal(1, settings.DashboardItemsEx[3].Source);
             Assert.Equal(1, lst.Items.Count);
+
+            // the one item left can be moved neither up nor down
+            SelectRow(lst, 0);
+            Assert.False(Find<Button>(f, "btnMoveUp").Enabled);
+            Assert.False(Find<Button>(f, "btnMoveDown").Enabled);
             f.Close();
             f.Dispose();
         }
@@ -594,12 +599,18 @@ namespace PoKeys_v2.Tests
             var settings = ReadFrom(device);
             settings.ReportsServerSettings.bRequestType = 32;
             settings.ReportsServerSettings.bRequestHeader = new byte[250];
-            Encoding.ASCII.GetBytes("POST /api/in.php HTTP/1.1\r\nHost: example.com\r\nContent-Type: text/plain\r\n\r\n").CopyTo(settings.ReportsServerSettings.bRequestHeader, 0);
+            Encoding.ASCII.GetBytes("POST /api/in.php HTTP/1.1\r\nHost: example.com\r\nContent-Type: text/plain\r\n\r\nt=").CopyTo(settings.ReportsServerSettings.bRequestHeader, 0);
             var f = new frmReportServerConfiguration();
             f.MyDevice = device;
             f.MySettings = settings;
             Open(f);
             Assert.Equal("example.com/api/in.php", Find<TextBox>(f, "txtReportHTTPDestination").Text);
+            Assert.True(Find<Panel>(f, "panHTTP").Visible);
+            Assert.True(Find<ComboBox>(f, "cmbDataFormat").Enabled);
+
+            // a new content type keeps the data header text
+            Find<TextBox>(f, "txtReportHTTPContentType").Text = "text/csv";
+            Assert.EndsWith("Content-Type: text/csv\r\n\r\nt=", Ascii(settings.ReportsServerSettings.bRequestHeader));
 
             Find<RadioButton>(f, "optHTTP_PUT").Checked = true;
             Application.DoEvents();
@@ -607,6 +618,26 @@ namespace PoKeys_v2.Tests
             Assert.True(Find<RadioButton>(f, "optHTTP_PUT").Checked);
             Assert.StartsWith("PUT /api/in.php HTTP/1.1\r\nHost: example.com\r\n", Encoding.ASCII.GetString(settings.ReportsServerSettings.bRequestHeader));
             Assert.Equal("example.com/api/in.php", Find<TextBox>(f, "txtReportHTTPDestination").Text);
+            f.Close();
+            f.Dispose();
+        }
+
+        [Fact]
+        public void ReportServerRawDataHeaderAndFormatAreStored()
+        {
+            var device = new ConnectedDevice();
+            var settings = ReadFrom(device);
+            settings.ReportsServerSettings.bRequestType = 1;
+            settings.ReportsServerSettings.bRequestHeader = new byte[250];
+            var f = new frmReportServerConfiguration();
+            f.MyDevice = device;
+            f.MySettings = settings;
+            Open(f);
+            Find<TextBox>(f, "txtReportDataHeader").Text = "v=";
+            Assert.Equal("\r\n\r\nv=", Ascii(settings.ReportsServerSettings.bRequestHeader));
+
+            Find<ComboBox>(f, "cmbDataFormat").SelectedIndex = 1;
+            Assert.Equal(1 | (1 << 2), settings.ReportsServerSettings.bRequestType);
             f.Close();
             f.Dispose();
         }

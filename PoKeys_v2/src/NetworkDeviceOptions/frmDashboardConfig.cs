@@ -324,7 +324,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             {
                 btnMoveUp.Enabled = false;
             }
-            else if (lstItems.SelectedIndices[0] == lstItems.Items.Count - 1)
+            if (lstItems.SelectedIndices[0] == lstItems.Items.Count - 1)
             {
                 btnMoveDown.Enabled = false;
             }

@@ -48,15 +48,6 @@ namespace PoKeys_v2.NetworkDeviceOptions
 
             System.Console.WriteLine("Refresh started - " + MySettings.ReportsServerSettings.bRequestType);
 
-            panXively.Visible = optXively.Checked;
-            panHTTP.Visible = optHTTPRequest.Checked;
-            panCustom.Visible = optCustom.Checked;
-            bool enableOptions = (optHTTPRequest.Checked || optRAW.Checked);
-
-            lblDataFormat.Enabled = enableOptions;
-            lblDataHeader.Enabled = enableOptions;
-            txtReportDataHeader.Enabled = enableOptions;
-            cmbDataFormat.Enabled = enableOptions;
             // cmbDataSource is disabled in the designer, but its index still mirrors bit 4.
             cmbDataSource.SelectedIndex = (MySettings.ReportsServerSettings.bRequestType & 0x10) > 0 ? 1 : 0;
 
@@ -231,6 +222,17 @@ namespace PoKeys_v2.NetworkDeviceOptions
                 }
             }
 
+            // The panels and options follow the mode buttons set above from the stored type.
+            panXively.Visible = optXively.Checked;
+            panHTTP.Visible = optHTTPRequest.Checked;
+            panCustom.Visible = optCustom.Checked;
+            bool enableOptions = (optHTTPRequest.Checked || optRAW.Checked);
+
+            lblDataFormat.Enabled = enableOptions;
+            lblDataHeader.Enabled = enableOptions;
+            txtReportDataHeader.Enabled = enableOptions;
+            cmbDataFormat.Enabled = enableOptions;
+
             bIgnoreChanges = false;
         }
 
@@ -375,9 +377,9 @@ namespace PoKeys_v2.NetworkDeviceOptions
         private void cmbDataSource_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (bIgnoreChanges) return;
-            // Mask 224 keeps only the method bits. Format and source are then rebuilt from both
-            // combos, so each handler writes both fields.
-            MySettings.ReportsServerSettings.bRequestType &= 224;
+            // Mask 225 keeps only the method bits and the RAW bit. Format and source are then
+            // rebuilt from both combos, so each handler writes both fields.
+            MySettings.ReportsServerSettings.bRequestType &= 225;
             MySettings.ReportsServerSettings.bRequestType += (byte)((cmbDataFormat.SelectedIndex << 2));
             MySettings.ReportsServerSettings.bRequestType += (byte)(cmbDataSource.SelectedIndex << 4);
             System.Console.WriteLine("Data source changed");
@@ -387,7 +389,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
         {
             if (bIgnoreChanges) return;
 
-            MySettings.ReportsServerSettings.bRequestType &= 224;
+            MySettings.ReportsServerSettings.bRequestType &= 225;
             MySettings.ReportsServerSettings.bRequestType += (byte)((cmbDataFormat.SelectedIndex << 2));
             MySettings.ReportsServerSettings.bRequestType += (byte)(cmbDataSource.SelectedIndex << 4);
             System.Console.WriteLine("Data format changed");
@@ -415,7 +417,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             if (bIgnoreChanges) return;
 
             // Replaces everything after the first blank line with the box text. If there is no
-            // blank line, one is appended.
+            // blank line, one is appended after the header's text, without its zero padding.
             string headerString = GetHeaderString();
 
             int i = 0;
@@ -427,7 +429,7 @@ namespace PoKeys_v2.NetworkDeviceOptions
             }
             else
             {
-                headerString = headerString + "\r\n\r\n" + txtReportDataHeader.Text;
+                headerString = headerString.TrimEnd('\0') + "\r\n\r\n" + txtReportDataHeader.Text;
             }
 
             SetHeaderString(headerString);
@@ -664,12 +666,12 @@ namespace PoKeys_v2.NetworkDeviceOptions
 
             txtReportHTTPDestination.BackColor = Color.White;
 
-            // This header ends at the blank line, and no data header text is appended.
+            // The data header text is kept after the blank line.
             SetHeaderString(reqMethod + " " + s.Substring(i) + " HTTP/1.1" + "\r\n" +
                                 "Host: " + s.Substring(0, i) + "\r\n" +
                                 "User-Agent: " + MyDevice.GetDeviceName() + "\r\n" +
                                 "Content-Type: " + txtReportHTTPContentType.Text + "\r\n" +
-                                "\r\n");
+                                "\r\n" + txtReportDataHeader.Text);
         }
 
         private void label37_Click(object sender, EventArgs e)
