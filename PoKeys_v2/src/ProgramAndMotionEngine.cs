@@ -45,7 +45,7 @@ namespace PoKeys_v2
         public const string currentNewBootloaderFile = "PoKeys_v2.Resources.PoKeysNewBootloader_2.0.10.ppf";
         public const string currentBootloaderFile = "PoKeys_v2.Resources.Bootloader_v2.0.ppb";
         public const string currentFastUpgradeFile = "PoKeys_v2.Resources.PoKeysFirmware_v18_upgrade.ppf";
-        public const string updateLink = "https://updates.example/PoKeys/";
+        public const string updateLink = "http://updates.example/PoKeys/";
         public const string updateIndex = "PKUD.xml";
         private const int SW_RESTORE = 9;
         [DllImport("User32", EntryPoint = "ShowWindow")]
